@@ -1,0 +1,11 @@
+namespace Medical.Resident.Main.manager {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
+    public delegate void UsersRegisterCompletedEventHandler(object sender, 
+            UsersRegisterCompletedEventArgs e);
+}
