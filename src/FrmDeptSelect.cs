@@ -90,6 +90,18 @@ namespace Medical.Resident.Main
             }
         }
 
+        public FrmDeptSelect(string userCardNumber, List<Medical.Entity.Common.DepartmentRightEntity> deptList)
+        {
+            InitializeComponent();
+
+            CmbDept.DisplayMember = "DeptName";
+            CmbDept.ValueMember = "DeptId";
+            CmbDept.DataSource = deptList;
+            listDept.DisplayMember = "DeptName";
+            listDept.ValueMember = "DeptId";
+            listDept.DataSource = deptList;
+        }
+
         private void CmbDept_KeyDown(object sender, KeyEventArgs e)
         {
             try

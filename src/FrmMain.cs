@@ -174,7 +174,7 @@ namespace Medical.Resident.Main
             try
             {
                 InitializeComponent();
-                pluginPath = Application.StartupPath + "\\";
+                pluginPath = Application.StartupPath + Path.DirectorySeparatorChar;
                 string imgPath = pluginPath + "sysimg" + @"\background.jpg";
                 systemName = systemHandler.GetMedicalSystemInfo("V ")[0].SystemName;
                 if (File.Exists(imgPath))

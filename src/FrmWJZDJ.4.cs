@@ -531,7 +531,7 @@ namespace Medical.Resident.Main
                         MessageBox.Show("请维护危急值模版！");
                         return;
                     }
-                    Control activeCtrl = NsOfficeEditorCreator.Instance.GetForm_EMREditorNsOfficeWrite1();
+                    System.Windows.Forms.Control activeCtrl = NsOfficeEditorCreator.Instance.GetForm_EMREditorNsOfficeWrite1();
 
                     InpatientEntity inp = new InpatientEntity();
 

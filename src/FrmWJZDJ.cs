@@ -1,9 +1,5 @@
-using Medical.Common.Emun;
-using Medical.Common.Logic;
 using Medical.Common.Util;
-using Medical.Entity.Bill;
 using Medical.Entity.Common;
-using Medical.Entity.MedicalRecord;
 using System;
 using System.Collections;
 using System.Collections.Generic;

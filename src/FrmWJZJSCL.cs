@@ -260,7 +260,7 @@ namespace Medical.Resident.Main
                     // check therefore runs before the handling form is shown. TopMost is dropped
                     // first so the dialog is not covered.
                     this.TopMost = false;
-                    ResidentCriticalForm frmWJZDJ = new ResidentCriticalForm(rblist, false, jyywidList, testitemnameList);
+                    FrmWJZDJ frmWJZDJ = new FrmWJZDJ(rblist, false, jyywidList, testitemnameList);
                     this.WindowState = FormWindowState.Minimized;
                     frmWJZDJ.ShowDialog();
                 }

@@ -1,18 +1,15 @@
 using Medical.Common.Data;
 using Medical.Common.Util;
-using Medical.Entity.Inpatient;
 using Medical.Entity.Resident;
-using Medical.Resident.Common.Data;
 using System;
 using System.Windows.Forms;
-using Wave;
 
 namespace Medical.Resident.Main
 {
     /// <summary>
     /// 危急值登计认领 窗口
     /// </summary>
-    public partial class ResidentCriticalForm : Form
+    public partial class FrmWJZDJ : Form
     {
         /// <summary>
         /// 发送检验危急值确认回传消息

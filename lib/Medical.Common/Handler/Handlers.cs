@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.OracleClient;
+using System.Linq;
+using Medical.CA;
+using Medical.Common.Data;
+using Medical.Common.Util;
+using Medical.Entity.Common;
+using Medical.Entity.Resident;
+
+namespace Medical.Common.Handler
+{
+    /// <summary>用户科室权限（XT_YHKSQX）</summary>
+    public class RoleHandler
+    {
+        private const string DeptRightSql = "select b.BMBH00,b.BMMC00,b.BMXZ00 from XT_YHKSQX q join BM_BMBM00 b on b.BMBH00=q.BMBH00 join BM_YGBM00 y on y.YGBH00=q.YGBH00 where q.XTDM00=:XTDM00 and ";
+
+        private static List<DepartmentRightEntity> Query(string where, object value, string sysCode)
+        {
+            DataTable dt = OracleDataAccess.ExecuteDataSet(DeptRightSql + where + " order by b.BMBH00",
+                new DbParameter[] { new OracleParameter("XTDM00", sysCode), new OracleParameter("V", value) }).Tables[0];
+            return dt.Rows.Cast<DataRow>().Select(r => new DepartmentRightEntity
+            {
+                DeptId = Convert.ToInt32(r["BMBH00"]),
+                DeptName = r["BMMC00"].ToString(),
+                Bmxz00 = r["BMXZ00"].ToString()
+            }).ToList();
+        }
+
+        public List<DepartmentRightEntity> GetUserDeptRightList(int userId, string sysCode)
+        {
+            return Query("y.YGBH00=:V", userId, sysCode);
+        }
+
+        public List<DepartmentRightEntity> GetUserDeptRightList(string cardNumber, string sysCode)
+        {
+            return Query("y.KH0000=:V", cardNumber, sysCode);
+        }
+    }
+
+    /// <summary>子系统与医院信息</summary>
+    public class SystemHandler
+    {
+        public IList<MedicalSystemEntity> GetMedicalSystemInfo(string systemCode)
+        {
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select XTDM00,XTMC00 from XT_XTXX00 where XTDM00=:XTDM00",
+                new DbParameter[] { new OracleParameter("XTDM00", systemCode) }).Tables[0];
+            return dt.Rows.Cast<DataRow>().Select(r => new MedicalSystemEntity { SystemCode = r["XTDM00"].ToString(), SystemName = r["XTMC00"].ToString() }).ToList();
+        }
+
+        /// <summary>本院信息（XT_YYXX00 第一行）</summary>
+        public HospitalEntity GetHospitalInfo()
+        {
+            DataRow r = OracleDataAccess.ExecuteDataSet("select YYID00,YYMC00,GJBZBM from XT_YYXX00 order by YYID00").Tables[0].Rows[0];
+            return new HospitalEntity { Id = r["YYID00"].ToString(), FullName = r["YYMC00"].ToString(), Gjbzbm = r["GJBZBM"].ToString() };
+        }
+    }
+
+    /// <summary>科室</summary>
+    public class DepartmentHandler
+    {
+    }
+
+    /// <summary>医生</summary>
+    public class DoctorHandler
+    {
+        /// <summary>按卡号取医生，无则 null</summary>
+        public DoctorEntity GetDoctorByCardNumber(string cardNo)
+        {
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select YGBH00,ZWXM00,KH0000,MM0000,YBYGDM,SSKSBH from BM_YGBM00 where KH0000=:KH0000",
+                new DbParameter[] { new OracleParameter("KH0000", cardNo) }).Tables[0];
+            if (dt.Rows.Count == 0) return null;
+            DataRow r = dt.Rows[0];
+            return new DoctorEntity
+            {
+                UserId = Convert.ToInt32(r["YGBH00"]),
+                UserName = r["ZWXM00"].ToString(),
+                CardNumber = r["KH0000"].ToString(),
+                Password = r["MM0000"].ToString(),
+                Ybygdm = r["YBYGDM"].ToString(),
+                Department = new DepartmentRightEntity { DeptId = r["SSKSBH"] == DBNull.Value ? 0 : Convert.ToInt32(r["SSKSBH"]) }
+            };
+        }
+
+        public void Login2(int userId, int deptId)
+        {
+            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+        }
+
+        public DataTable GetNeedHSJCInpatientList(int userId, string deptId, string flag)
+        {
+            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+        }
+
+        /// <summary>13 位毫秒时间戳</summary>
+        public static long ConvertDateTimeTo13Int(DateTime time)
+        {
+            return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+        }
+
+        public void InsertCZRZ(int p1, int p2, string content, string category, string table)
+        {
+            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+        }
+    }
+
+    /// <summary>用户身份校验</summary>
+    public class UserHandler
+    {
+        /// <summary>卡号与密码是否相符（密码以 32 位 MD5 保存）</summary>
+        public bool ReLogin(string cardNumber, string password)
+        {
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select 1 from BM_YGBM00 where KH0000=:KH0000 and MM0000=:MM0000",
+                new DbParameter[] { new OracleParameter("KH0000", cardNumber), new OracleParameter("MM0000", OtherTool.MD5Encrypt32(password ?? "")) }).Tables[0];
+            return dt.Rows.Count > 0;
+        }
+    }
+
+    /// <summary>住院病人</summary>
+    public class InpatientHandler
+    {
+        public InpatientEntity GetInpatientByInHospitalId(int zyid)
+        {
+            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+        }
+
+        public InpatientEntity GetBasyInpatientByInHospitalId(int zyid)
+        {
+            throw new NotImplementedException("Infectious-disease report reminder: FrmDisplayCrbReport, the diagnosis editor and the report card");
+        }
+    }
+
+    /// <summary>通用</summary>
+    public class CommonHandler
+    {
+        public static string CommonPost(string url, string contentType, string body)
+        {
+            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+        }
+
+        public static DateTime GetDateTime(string yyyyMMdd, string HHmmss)
+        {
+            return DateTime.ParseExact(yyyyMMdd + " " + HHmmss, "yyyyMMdd HH:mm:ss", null);
+        }
+    }
+
+    public class MedicalRecordWritHandler
+    {
+        public MedicalRecordItemEntity GetMedicalRecordItem(string code)
+        {
+            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+        }
+    }
+
+    public class MedicalRecordTemplateHandler
+    {
+        public MedicalRecordTemplateEntity GetMedicalRecordTemplate(int templateId, MedicalRecordTemplateType type)
+        {
+            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+        }
+    }
+
+    /// <summary>业务确认网关（签名授权、外部危急值接口）</summary>
+    public class YwqrwgHandler
+    {
+        public OutPutDataCA ZdSqQmCx(string openId)
+        {
+            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+        }
+
+        public static string HttpPost(string url, string body, object p3, string contentType)
+        {
+            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+        }
+    }
+
+    /// <summary>查询报表（常用医嘱、系统消息）</summary>
+    public class JcbbHandler
+    {
+        public void ShowMyJCBB(string args)
+        {
+            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+        }
+
+        public void ShowMyJCBBHS5(string args)
+        {
+            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+        }
+
+        public void ShowMyXTXX(string args)
+        {
+            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+        }
+    }
+}
