@@ -9,7 +9,25 @@ namespace DevComponents.DotNetBar
     public class Balloon : System.Windows.Forms.Form
     {
         private bool _showCloseButton = true;
-        private readonly Button _close;
+        private readonly CloseBox _close;
+
+        /// <summary>The small close glyph in the top-right corner.</summary>
+        private sealed class CloseBox : System.Windows.Forms.Control
+        {
+            public CloseBox()
+            {
+                SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+                BackColor = Color.Transparent; Size = new Size(16, 16); TabStop = false; Cursor = Cursors.Hand;
+            }
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                using (var p = new Pen(Color.FromArgb(21, 66, 139), 2))
+                {
+                    e.Graphics.DrawLine(p, 4, 4, Width - 5, Height - 5);
+                    e.Graphics.DrawLine(p, Width - 5, 4, 4, Height - 5);
+                }
+            }
+        }
 
         public Balloon()
         {
@@ -18,8 +36,7 @@ namespace DevComponents.DotNetBar
             ShowInTaskbar = false;
             TopMost = true;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
-            _close = new Button { Text = "×", FlatStyle = FlatStyle.Flat, Size = new Size(18, 18), TabStop = false, BackColor = Color.Transparent };
-            _close.FlatAppearance.BorderSize = 0;
+            _close = new CloseBox();
             _close.Click += (s, e) => Close();
             Controls.Add(_close);
             PlaceCloseButton();

@@ -98,7 +98,7 @@ namespace DevComponents.DotNetBar
             int x = 2, limit = overflow ? Width - NavWidth : Width;
             for (int i = _first; i < tabs.Count && x < limit; i++)
             {
-                list.Add(new KeyValuePair<TabItem, Rectangle>(tabs[i], new Rectangle(x, 2, Math.Min(widths[i], limit - x), Height - 2)));
+                list.Add(new KeyValuePair<TabItem, Rectangle>(tabs[i], new Rectangle(x, 2, widths[i], Height - 2)));
                 x += widths[i];
             }
             return list;
@@ -128,6 +128,7 @@ namespace DevComponents.DotNetBar
             bool bottom = Owner != null && Owner.TabAlignment == eTabStripAlignment.Bottom;
             StylePainter.DrawSides(g, ClientRectangle, border, bottom ? eBorderSide.Top : eBorderSide.Bottom);
             var headers = Headers(out bool overflow);
+            g.SetClip(new Rectangle(0, 0, overflow ? Width - NavWidth : Width, Height));
             foreach (var p in headers)
             {
                 bool sel = p.Key == Owner.SelectedTab;
@@ -138,6 +139,7 @@ namespace DevComponents.DotNetBar
                 TextRenderer.DrawText(g, p.Key.Text, sel ? BoldFont : Font, r, sel ? Color.Black : Color.FromArgb(21, 66, 139),
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             }
+            g.ResetClip();
             if (overflow)
             {
                 int x = Width - NavWidth;
