@@ -96,7 +96,8 @@ SQL
     local mode="--init-command=SET sql_mode='ORACLE,NO_BACKSLASH_ESCAPES'"
     client his <"$HERE/oracle/compat.sql" || die "loading stubs/oracle/compat.sql failed"
     client "$mode" his <"$ROOT/db/schema.sql" || die "loading db/schema.sql failed"
-    client "$mode" his <"$ROOT/db/demo.sql" || die "loading db/demo.sql failed"
+    # The demo parameters point the outside systems at the services stand-in, on SERVICES_PORT when that is set.
+    sed "s/127\.0\.0\.1:18080/127.0.0.1:${SERVICES_PORT:-18080}/g" "$ROOT/db/demo.sql" | client "$mode" his || die "loading db/demo.sql failed"
 }
 
 has_his() { [ "$(client -N -B -e "SELECT COUNT(*) FROM information_schema.schemata WHERE schema_name='his'")" = 1 ]; }
