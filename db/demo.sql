@@ -60,3 +60,25 @@ insert into XT_JSCD00 select 1, CDBH00 from XT_CDXX00;
 insert into XT_JSCD00 values (2, '09');
 insert into XT_JSCD00 values (2, '0901');
 insert into XT_JSCD00 values (2, '0902');
+
+-- ===== 传染病上报提醒 =====
+-- 每分钟查一次张医生所在医生组、当前科室未上报的传染病诊断。
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_CRBXXTSJG', '1', '传染病上报提醒间隔（分钟）');
+insert into ZS_YSZ000 values (61, '内科一组', '2');
+insert into ZS_YSZMX0 values (61, 1001, '2');
+insert into XT_ICD900 values ('A15.0', '肺结核', '1');
+insert into XT_ICD900 values ('A16.2', '肺结核，未经细菌学或组织学证实', '1');
+insert into XT_ICD900 values ('B18.1', '慢性乙型病毒性肝炎', '1');
+insert into XT_ICD900 values ('I10', '原发性高血压', '0');
+-- 内科一病区、内科一组的三个在院病人：陈传一的肺结核未上报，刘传二的乙肝已上报，周传三没有传染病。
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, RYZDMC, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00, YSZID0)
+  values (60001, 'Z600001', '陈传一', '男', '19650312', '601', '2024-03-01', '肺结核', 101, 101, 1, '2', 60001, 61);
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, RYZDMC, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00, YSZID0)
+  values (60002, 'Z600002', '刘传二', '女', '19780621', '602', '2024-03-02', '慢性乙型病毒性肝炎', 101, 101, 1, '2', 60002, 61);
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, RYZDMC, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00, YSZID0)
+  values (60003, 'Z600003', '周传三', '男', '19520905', '603', '2024-03-03', '原发性高血压', 101, 101, 1, '2', 60003, 61);
+insert into BQ_BRZDXX values (60001, 60001, 'A15.0', '肺结核', null);
+insert into BQ_BRZDXX values (60002, 60001, 'I10', '原发性高血压', null);
+insert into BQ_BRZDXX values (60003, 60002, 'B18.1', '慢性乙型病毒性肝炎', 60001);
+insert into BQ_BRZDXX values (60004, 60003, 'I10', '原发性高血压', null);
+insert into CR_CRBDJ0 values (60001, 60002, '慢性乙型病毒性肝炎', 'B18.1', '确诊病例', '20240228', 1001, '20240302');

@@ -61,3 +61,13 @@ create view VW_ZS_WJZTX0_ZYDZBL as                                              
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
     from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+
+-- ===== 传染病上报提醒 =====
+create table ZS_YSZ000 (YSZID0 int primary key, YSZMC0 varchar(100), YSZZT0 char(1));             -- 医生组（YSZZT0 '2' 有效）
+create table ZS_YSZMX0 (YSZID0 int, YSBH00 int, YSZT00 char(1));                                    -- 医生组成员（YSZT00 '2' 有效）
+create table XT_ICD900 (ICD900 varchar(20), JBMC00 varchar(200), SFCRB0 char(1));                  -- ICD 疾病字典（SFCRB0 '0' 非传染病）
+create table BQ_BRZDXX (                                                              -- 病人诊断（CRDJID 空 = 未上报）
+  ZDID00 int primary key, ZYID00 int, ZDM000 varchar(20), ZDMC00 varchar(200), CRDJID int);
+create table CR_CRBDJ0 (                                                              -- 传染病报告卡
+  DJID00 int primary key, ZYID00 int, JBMC00 varchar(200), ICD900 varchar(20), BLFL00 varchar(20),
+  FBRQ00 varchar(8), BGYS00 int, BGRQ00 varchar(8));

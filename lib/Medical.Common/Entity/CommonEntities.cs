@@ -77,6 +77,14 @@ namespace Medical.Entity.Common
     public class InpatientEntity
     {
         public int InHospitalId { get; set; }
+        /// <summary>住院号 ZYH000</summary>
+        public string InHospitalNo { get; set; }
+        /// <summary>姓名 XM0000</summary>
+        public string Name { get; set; }
+        /// <summary>性别 XB0000</summary>
+        public string Sex { get; set; }
+        /// <summary>床号 RYCWH0</summary>
+        public string BedNo { get; set; }
     }
 
     /// <summary>名称-值，供下拉框绑定</summary>

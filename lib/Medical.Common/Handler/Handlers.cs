@@ -126,9 +126,22 @@ namespace Medical.Common.Handler
             throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
         }
 
+        /// <summary>病案首页用的病人信息（ZY_BRXXB0）；没有这个住院 ID 时返回 null</summary>
         public InpatientEntity GetBasyInpatientByInHospitalId(int zyid)
         {
-            throw new NotImplementedException("Infectious-disease report reminder: FrmDisplayCrbReport, the diagnosis editor and the report card");
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select ZYID00,ZYH000,XM0000,XB0000,RYCWH0 from ZY_BRXXB0 where ZYID00=:ZYID00",
+                new DbParameter[] { new OracleParameter("ZYID00", zyid) }).Tables[0];
+            if (dt.Rows.Count == 0)
+                return null;
+            DataRow r = dt.Rows[0];
+            return new InpatientEntity
+            {
+                InHospitalId = Convert.ToInt32(r["ZYID00"]),
+                InHospitalNo = r["ZYH000"].ToString().Trim(),
+                Name = r["XM0000"].ToString(),
+                Sex = r["XB0000"].ToString(),
+                BedNo = r["RYCWH0"].ToString()
+            };
         }
     }
 
