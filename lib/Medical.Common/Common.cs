@@ -133,17 +133,6 @@ namespace ModuleLib
     {
         void ModuleDisposed();
     }
-
-    /// <summary>诊断维护窗体</summary>
-    public class ResidentDiagnosesCreator
-    {
-        public static ResidentDiagnosesCreator Instance { get; } = new ResidentDiagnosesCreator();
-
-        public DialogResult ShowFrmDiagnoses_TY(Medical.Entity.Common.InpatientEntity patient, string p2, string p3, string p4)
-        {
-            throw new NotImplementedException("Infectious-disease report reminder: FrmDisplayCrbReport, the diagnosis editor and the report card");
-        }
-    }
 }
 
 namespace Medical.CA

@@ -31,20 +31,6 @@ namespace Medical.Resident.SystemLocked
     }
 }
 
-namespace Medical.Resident.Infectious
-{
-    /// <summary>传染病报告卡</summary>
-    public class FrmInfectionChange : Form
-    {
-        public Medical.Entity.Common.InpatientEntity inpatientEntity { get; set; }
-
-        public FrmInfectionChange(string inHospitalId, string p2, string diseaseName, string icd, bool p5, bool p6)
-        {
-            throw new NotImplementedException("Infectious-disease report reminder: FrmDisplayCrbReport, the diagnosis editor and the report card");
-        }
-    }
-}
-
 namespace Medical.Resident.QueryMessage
 {
     /// <summary>状态栏消息</summary>
