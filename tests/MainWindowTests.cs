@@ -39,6 +39,18 @@ namespace Medical.Resident.Tests
         /// <summary>Creates the main window as Program does.</summary>
         public static FrmMain Create(params string[] args)
         {
+            // A main window closes only by ending the process, so the previous test's windows are retired instead:
+            // their timers stopped, their children closed, hidden.
+            foreach (FrmMain old in Application.OpenForms.OfType<FrmMain>().ToList())
+            {
+                foreach (var field in typeof(FrmMain).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                {
+                    if (field.GetValue(old) is Timer timer) timer.Stop();
+                    if (field.GetValue(old) is System.Timers.Timer timer2) timer2.Stop();
+                }
+                foreach (Form child in old.MdiChildren) child.Close();
+                old.Hide();
+            }
             FrmMain frm = new FrmMain();
             frm.args = args;
             return frm;
