@@ -60,3 +60,49 @@ insert into XT_JSCD00 select 1, CDBH00 from XT_CDXX00;
 insert into XT_JSCD00 values (2, '09');
 insert into XT_JSCD00 values (2, '0901');
 insert into XT_JSCD00 values (2, '0902');
+
+-- ===== 检验、检查危急值临床确认 =====
+-- 默认 T 方式（ZS_Observation）：检验危急值取电子病历检验表；确认消息经集成平台（服务替身 /esb）回传 LIS、PACS。
+-- 弹出的定时器默认不开（ZS_ZFWJZQR 'N'，没有 ZS_PACSWJZSXJG）；菜单“危急值”下可打开两个确认窗体。
+insert into XT_XTCS00 (NAME00, VALUE0, BZ0000) values ('ZS_Observation', 'T', '检验危急值确认方式 M/X/Y/T');
+insert into XT_XTCS00 (NAME00, VALUE0, BZ0000) values ('ZS_PTQYLIS', 'Y', '检验危急值确认经集成平台回传');
+insert into XT_XTCS00 (NAME00, VALUE0, BZ0000) values ('ZS_PTQYPACS', 'Y', '检查危急值确认经集成平台回传');
+insert into XT_XTCS00 (NAME00, VALUE0, BZ0000) values ('ZS_JCPTURL', 'http://127.0.0.1:18080/esb/critical', '集成平台地址（服务替身）');
+-- 住院病人（内科一病区）；危急值由李医生开单，内科一病区的医生都可确认
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00)
+  values (5001, 'Z5001', '王建国', '男', '19580312', '12', '2024-05-08', 101, 101, 1, '2', 5001);
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00)
+  values (5002, 'Z5002', '刘秀英', '女', '19670821', '15', '2024-05-10', 101, 101, 1, '2', 5002);
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00)
+  values (5001, 50001, 50001, '0', 5001, null, 101, 1002, '血钾', '钾 6.8 mmol/L（危急值 >6.2）', '2405120001', ora_to_char(ora_sysdate(), 'yyyyMMdd'), '08:15:00');
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00)
+  values (5002, 50002, 50002, '0', 5002, null, 101, 1002, '血小板计数', '血小板 15×10^9/L（危急值 <20）', '2405120002', ora_to_char(ora_sysdate(), 'yyyyMMdd'), '08:20:00');
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00)
+  values (5003, 50003, null, '1', 5001, 'CT5003', 101, 1002, '头颅CT平扫', '左侧基底节区急性脑出血，出血量约30ml', null, ora_to_char(ora_sysdate(), 'yyyyMMdd'), '09:05:00');
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00)
+  values (5004, 50004, null, '1', 5002, 'DR5004', 101, 1002, '胸部正位片', '右侧大量气胸，肺压缩约70%', null, ora_to_char(ora_sysdate(), 'yyyyMMdd'), '09:30:00');
+insert into YJ_YW0000 values (50001, '王建国', 5001, 2101, 'Z5001', '0', 101, 1002);
+insert into YJ_YW0000 values (50002, '刘秀英', 5002, 2102, 'Z5002', '0', 101, 1002);
+insert into YJ_YW0000 values (50003, '王建国', 5001, 3101, 'Z5001', '0', 101, 1002);
+insert into YJ_YW0000 values (50004, '刘秀英', 5002, 3102, 'Z5002', '0', 101, 1002);
+insert into JY_YW0000 values (50001, 101, null, null);
+insert into JY_YW0000 values (50002, 101, null, null);
+insert into JY_YW0000_DZBL values (50001, '2405120001', ora_to_char(ora_sysdate(), 'yyyyMMdd'), '08:10:00', '赵检验', '李医生', 50001);
+insert into JY_YW0000_DZBL values (50002, '2405120002', ora_to_char(ora_sysdate(), 'yyyyMMdd'), '08:18:00', '赵检验', '李医生', 50002);
+insert into JY_JYJG00_DZBL values (50001, '钾(K)', '6.8', 'mmol/L', '3.5-5.3', '危急');
+insert into JY_JYJG00_DZBL values (50002, '血小板计数(PLT)', '15', '10^9/L', '125-350', '危急');
+-- M 方式：中方 LIS 的危急值（条码号只含数字）、确认回传方式（2：集成平台）、SQL Server 连接与弹出间隔（毫秒）
+insert into VW_ZFLIS_JYWJZXX (SECTIONNAME, SAMPLENO, CNAME, PATNO, TECHNICIAN, CHECKER, RECEIVEDATE, SERIALNO, ITEMNO, TESTITEMNAME,
+  TESTITEMENAME, REPORTVALUEALL, REFRANGE, RESULTSTATUS, UNIT, DOCTORNAME, DOCTORNO, EXAMINENO, MZZYBZ, ZT0000, KDKS00)
+  values ('生化室', '0012', '王建国', 'Z5001', '孙技师', '赵检验', '2024-05-12 08:10:00', '240512001', '01', '钾', 'K', '6.8',
+  '3.5-5.3', '危急', 'mmol/L', '李医生', 1002, 'JY240512001', '1', '0', 101);
+insert into VW_ZFLIS_JYWJZXX (SECTIONNAME, SAMPLENO, CNAME, PATNO, TECHNICIAN, CHECKER, RECEIVEDATE, SERIALNO, ITEMNO, TESTITEMNAME,
+  TESTITEMENAME, REPORTVALUEALL, REFRANGE, RESULTSTATUS, UNIT, DOCTORNAME, DOCTORNO, EXAMINENO, MZZYBZ, ZT0000, KDKS00)
+  values ('临检室', '0031', '刘秀英', 'Z5002', '孙技师', '赵检验', '2024-05-12 08:18:00', '240512002', '01', '血小板计数', 'PLT', '15',
+  '125-350', '危急', '10^9/L', '李医生', 1002, 'JY240512002', '1', '0', 101);
+insert into BM_TYZD00 (ZDMC00, MC0000, YXBZ00) values ('危急值确认接口调用配置', '2', '1');
+insert into BM_TYZD00 (ZDMC00, MC0000, YXBZ00, BZ0000) values ('中方危急值配置', '刷新间隔', '1', '30000');
+insert into BM_TYZD00 (ZDMC00, MC0000, YXBZ00, BZ0000) values ('中方危急值配置', '服务器IP', '1', '192.0.2.20');
+insert into BM_TYZD00 (ZDMC00, MC0000, YXBZ00, BZ0000) values ('中方危急值配置', '数据库名', '1', 'ZFLIS');
+insert into BM_TYZD00 (ZDMC00, MC0000, YXBZ00, BZ0000) values ('中方危急值配置', '用户名', '1', 'emr');
+insert into BM_TYZD00 (ZDMC00, MC0000, YXBZ00, BZ0000) values ('中方危急值配置', '密码', '1', 'emr');

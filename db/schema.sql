@@ -60,4 +60,89 @@ create view VW_ZS_WJZTX0_ZYDZBL as                                              
          w.ZDCLR0, w.ANJSR0, w.ANJSRQ, w.ANJSSJ, w.SFZZJS, w.SFTXBQ, w.ZLXMJC, w.ZY0000, w.YJDJH0, w.YWID00,
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
-    from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+    from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00
+   where w.FLAG00 = '0';                                                              -- 未处理、未确认的
+
+-- ===== 检验、检查危急值临床确认 =====
+create table if not exists BM_TYZD00 (                                                -- 通用字典
+  ZDMC00 varchar(100), MC0000 varchar(100), DJ0000 decimal(12,2), YXBZ00 char(1), BZ0000 varchar(200));
+create table if not exists YJ_YW0000 (                                                -- 医技申请
+  YJDJH0 bigint primary key, BRXM00 varchar(50), BRID00 int, ZLXMID int, ZYHGHH varchar(20), MZZYBZ char(1),
+  KDKSBH int, KDYS00 int);
+create table JY_YW0000 (JYYWID bigint primary key, SQKS00 int, BGCKSJ varchar(17), BGCKR0 varchar(20)); -- 检验业务（报告查看）
+create table JY_YW0000_DZBL (                                                         -- 检验业务（电子病历）
+  JYYWID bigint primary key, YBH000 varchar(40), CBGRQ0 varchar(8), CBGSJ0 varchar(8), BGRXM0 varchar(50),
+  SQYSXM varchar(50), YJDJH0 bigint);
+create table JY_JYJG00_DZBL (                                                         -- 检验结果（电子病历）
+  JYYWID bigint, BGXMMC varchar(100), BGJYJG varchar(100), JGDW00 varchar(20), CKFW00 varchar(50), JGZCBZ varchar(10));
+-- 中方 LIS 发布的检验危急值（生产环境为 LIS 库的视图，这里是一张表）；ZT0000 '0' 待临床确认
+create table VW_ZFLIS_JYWJZXX (
+  SECTIONNAME varchar(50), SAMPLENO varchar(20), CNAME varchar(50), PATNO varchar(20), TECHNICIAN varchar(50),
+  CHECKER varchar(50), RECEIVEDATE varchar(19), SERIALNO varchar(20), ITEMNO varchar(20), TESTITEMNAME varchar(100),
+  TESTITEMENAME varchar(100), REPORTVALUEALL varchar(100), REFRANGE varchar(50), RESULTSTATUS varchar(20), UNIT varchar(20),
+  DOCTORNAME varchar(50), DOCTORNO int, EXAMINENO varchar(20), LCYJ00 varchar(500), LCLXDH varchar(50), LCYGBH int,
+  LCYGXM varchar(50), MZZYBZ char(1), ZT0000 char(1), KDKS00 int);
+create view VW_JY_JYJGXX_ZYDZBL as                                                    -- 未查看的危急检验结果（按申请科室）
+  select j.JYYWID, j.SQKS00, d.BRXM00 CNAME, d.ZYHGHH PATNO, z.RYCWH0 CWH000, a.YBH000 SAMPLENO,
+         a.CBGRQ0 || ' ' || a.CBGSJ0 CHECKDATETIME, b.BGXMMC TESTITEMNAME, b.BGJYJG REPORTVALUEALL, b.JGDW00 UNIT,
+         b.CKFW00 REFRANGE, b.JGZCBZ RESULTSTATUS, a.SQYSXM DOCTORNAME, a.YJDJH0
+    from JY_YW0000 j join JY_YW0000_DZBL a on a.JYYWID = j.JYYWID join JY_JYJG00_DZBL b on b.JYYWID = j.JYYWID
+         join YJ_YW0000 d on d.YJDJH0 = a.YJDJH0 left join ZY_BRXXB0 z on z.ZYH000 = d.ZYHGHH
+   where j.BGCKSJ is null and exists (select 1 from JY_WJZTX0 w where w.JYYWID = j.JYYWID and w.XMLX00 = '0');
+
+DELIMITER $$
+-- HL7 segments (PID, PV1, PRB, OBX, then "NTE|1||" for the caller to append the note) of a lab or exam alert by its
+-- YJDJH0, with the confirmer already written in the same transaction; p_orc = 1 adds an ORC with request and sample numbers.
+create or replace function SF_ZS_WJZHL7(p_yjdjh0 number, p_xmlx00 varchar2, p_orc number) return varchar2 as
+  v varchar2(4000);
+begin
+  select 'PID|1||' || z.ZYH000 || '^^^^IP||' || z.XM0000 || '||' || z.CSRQ00 || '|' || z.XB0000 || chr(10)
+      || 'PV1|1|I|' || z.DQKS00 || '^^' || z.RYCWH0 || chr(10)
+      || case when p_orc = 1 then 'ORC|SC|' || w.YJDJH0 || '|' || nvl(w.REQUID, w.YWID00) || chr(10) end
+      || 'PRB|UC|' || w.QRRQ00 || replace(w.QRSJ00, ':', '') || '|' || w.ID0000 || '^' || w.ZLXMJC || '||' || w.YJDJH0 || chr(10)
+      || 'OBX|1|' || case when p_xmlx00 = '1' then 'TX' else 'ST' end || '|' || w.YJDJH0 || '^' || w.ZLXMJC || '||' || w.ZY0000
+      || '|||HH|||F|||' || w.BJRQ00 || replace(w.BJSJ00, ':', '') || '||' || w.QRYS00 || '^' || y.ZWXM00 || chr(10)
+      || 'NTE|1||'
+    into v
+    from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.QRYS00
+   where w.YJDJH0 = p_yjdjh0 and w.XMLX00 = p_xmlx00 and rownum = 1;
+  return v;
+exception when no_data_found then return null;
+end$$
+create or replace function EmrReturnTestCritical(p_yjdjh0 number) return varchar2 as
+begin
+  return SF_ZS_WJZHL7(p_yjdjh0, '0', 0);
+end$$
+create or replace function EmrReturnTestCriticalBRILATRO(p_yjdjh0 number) return varchar2 as
+begin
+  return SF_ZS_WJZHL7(p_yjdjh0, '0', 1);
+end$$
+create or replace function SP_ZS_PACSWJZ_ZYDZBL(p_yjdjh0 number) return varchar2 as
+begin
+  return SF_ZS_WJZHL7(p_yjdjh0, '1', 1);
+end$$
+-- Records the clinical confirmation of a Zhongfang LIS alert (every item of the barcode).
+create or replace procedure SP_WJ_ZFJYWJZSR(as_SERIALNO varchar2, as_LCYJ00 varchar2, as_LCLXDH varchar2, ad_LCYGBH number,
+                                            as_LCYGXM varchar2) as
+begin
+  update VW_ZFLIS_JYWJZXX set LCYJ00 = as_LCYJ00, LCLXDH = as_LCLXDH, LCYGBH = ad_LCYGBH, LCYGXM = as_LCYGXM, ZT0000 = '1'
+   where SERIALNO = as_SERIALNO;
+end$$
+-- HL7 segments of a Zhongfang LIS alert by barcode: PID, ORC, one OBX per item, NTE with the recorded confirmation.
+create or replace function SF_ZS_WJZQR0_ZYDZBL(p_serialno varchar2) return varchar2 as
+  v varchar2(4000);
+  nte varchar2(1000);
+  n number := 0;
+begin
+  for r in (select * from VW_ZFLIS_JYWJZXX where SERIALNO = p_serialno order by ITEMNO) loop
+    n := n + 1;
+    if n = 1 then
+      v := 'PID|1||' || r.PATNO || '^^^^IP||' || r.CNAME || chr(10) || 'ORC|SC|' || r.EXAMINENO || '|' || r.SERIALNO || chr(10);
+      nte := 'NTE|1||' || r.LCYJ00 || '^' || r.LCYGBH || '^' || r.LCYGXM || '^' || r.LCLXDH;
+    end if;
+    v := v || 'OBX|' || n || '|ST|' || r.ITEMNO || '^' || r.TESTITEMNAME || '||' || r.REPORTVALUEALL || '|' || r.UNIT || '|'
+           || r.REFRANGE || '|' || r.RESULTSTATUS || '|||F' || chr(10);
+  end loop;
+  return v || nte;
+end$$
+DELIMITER ;

@@ -35,8 +35,8 @@ namespace Medical.Resident.Main
             try
             {
                 // ZS_Observation selects the query and the visible columns. In each branch an
-                // empty result closes the form at once, so a ShowDialog caller gets
-                // DialogResult.Cancel.
+                // empty result closes the form once Load has returned (Mono fails on an MDI child
+                // closed inside Load), so a ShowDialog caller gets DialogResult.Cancel.
                 string ZS_WST = (string)SystemUtil.GetSystemParameter("ZS_Observation");
 
                 if (ZS_WST != null && ZS_WST == "M")
@@ -51,7 +51,7 @@ namespace Medical.Resident.Main
                     dgvCrisisValue.DataSource = dtempInfo;
                     if (dtempInfo.Rows.Count <= 0)
                     {
-                        Close();
+                        BeginInvoke(new MethodInvoker(Close));
                     }
                 }
                 else if (ZS_WST != null && ZS_WST == "X")
@@ -83,7 +83,7 @@ namespace Medical.Resident.Main
                     dgvCrisisValue.DataSource = dtempInfo;
                     if (dtempInfo.Rows.Count <= 0)
                     {
-                        Close();
+                        BeginInvoke(new MethodInvoker(Close));
                     }
                 }
                 else if (ZS_WST != null && ZS_WST == "Y")
@@ -104,7 +104,7 @@ namespace Medical.Resident.Main
                     dgvCrisisValue.DataSource = dtempInfo;
                     if (dtempInfo.Rows.Count <= 0)
                     {
-                        Close();
+                        BeginInvoke(new MethodInvoker(Close));
                     }
                 }
                 else if (ZS_WST == "T" ||
@@ -132,7 +132,7 @@ namespace Medical.Resident.Main
                     dgvCrisisValue.DataSource = dtempInfo;
                     if (dtempInfo.Rows.Count <= 0)
                     {
-                        Close();
+                        BeginInvoke(new MethodInvoker(Close));
                     }
 
                 }

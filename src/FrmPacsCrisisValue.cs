@@ -64,12 +64,12 @@ namespace Medical.Resident.Main
                     
                     DataTable dtbl = OracleDataAccess.ExecuteDataSet(strSQL.ToString()).Tables[0];
 
-                    // An empty result closes the form from inside Load, so it shuts without any
-                    // prompt.
+                    // An empty result closes the form as soon as Load has returned, so it shuts
+                    // without any prompt.
                     if (dtbl.Rows.Count <= 0)
                     {
                         //如果没有危急值则退出这个窗口
-                        this.Close();
+                        this.BeginInvoke(new MethodInvoker(this.Close));
                     }
 
                     this.dgvCrisisValue1.AutoGenerateColumns = false;
@@ -79,7 +79,7 @@ namespace Medical.Resident.Main
                     if (dtbl.Rows.Count <= 0)
                     {
                         //如果没有危急值则退出这个窗口
-                        this.Close();
+                        this.BeginInvoke(new MethodInvoker(this.Close));
                     }
                 }
             }

@@ -110,14 +110,15 @@ namespace Medical.Resident.Main.authoriytService
 
 namespace Medical.Resident.Main.LisService
 {
-    /// <summary>LIS 危急值回复服务（SOAP）</summary>
-    public class LisWebService
+    /// <summary>LIS 危急值回复服务（SOAP，document/literal）</summary>
+    [System.Web.Services.WebServiceBinding(Name = "LisWebServiceSoap", Namespace = "http://tempuri.org/")]
+    public class LisWebService : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
-        public string Url { get; set; }
-
+        [System.Web.Services.Protocols.SoapDocumentMethod("http://tempuri.org/LisServiceReceiveCrisis", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/",
+            Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string LisServiceReceiveCrisis(string requestXml)
         {
-            throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
+            return (string)Invoke("LisServiceReceiveCrisis", new object[] { requestXml })[0];
         }
     }
 }

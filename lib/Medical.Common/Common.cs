@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Medical.Common
@@ -47,9 +48,15 @@ namespace Medical.Common
     /// <summary>平台服务调用</summary>
     public static class FwjhgnHandler
     {
+        /// <summary>调用集成平台的服务：消息以 HTTP POST 发到该服务配置的地址（SystemUtil.fwjhgns，不分大小写；没有时为平台地址
+        /// ZS_JCPTURL），服务名与请求、应答消息类型放在请求头里；返回平台的应答</summary>
         public static string CallPtService(string message, string serviceName, string requestType, string responseType)
         {
-            throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
+            string url = Medical.Common.Util.SystemUtil.fwjhgns.Where(f => string.Equals(f.Key, serviceName, StringComparison.OrdinalIgnoreCase))
+                .Select(f => f.Value.Fwdz00).FirstOrDefault() ?? Medical.Common.Util.SystemUtil.GetSystemParameter("ZS_JCPTURL");
+            var headers = new System.Collections.Generic.Dictionary<string, string> {
+                { "ServiceName", serviceName }, { "RequestMessageType", requestType }, { "ResponseMessageType", responseType } };
+            return ESBModule.EsbService.Post(url, "text/xml; charset=utf-8", message, headers);
         }
     }
 }

@@ -13,7 +13,10 @@ Handlers (what each stands in for):
                        XT_DJDLWSURL; WnjkdddlHandler.VerifyLogin). retcode 0 + login name, or AE + reason.
     SystemColsed       WNJK single sign-on: the workstation tells the portal it is closing (WnjkdddlHandler.ColseSystem).
     LoginInfoRegister  WNJK single sign-on: register an operator's login (WnjkdddlHandler.RegisterLoginInfo).
-  Plain HTTP handlers, dispatched on the path prefix: none yet (PATH_HANDLERS).
+  Plain HTTP handlers, dispatched on the path prefix (PATH_HANDLERS):
+    POST /esb          integration platform (ESB): an HL7 v2 message posted as text (EsbService.Examine_Critical_Confirm
+                       at ZS_JCPTURL: critical-value confirmation PPR^PC2^PPR_PC1); answers an HL7 ACK, MSA AA when it
+                       is a PPR^PC2 message with a PID segment, AE without one, AR when it is no HL7 or another type.
 
 Add a service by writing a function and registering it in SOAP_HANDLERS (operation name -> function(req, op_elem)
 returning the response body element as XML text) or PATH_HANDLERS ((method, path prefix) -> function(req)
@@ -144,6 +147,27 @@ def wnjk_login_info_register(req, op_elem):
 
 
 # ---------------------------------------------------------------------------------------------------------------
+# integration platform (ESB): HL7 v2 over HTTP
+
+def esb_hl7(req):
+    text = req.body.decode("utf-8", errors="replace")
+    segs = [s for s in text.replace("\r\n", "\n").replace("\r", "\n").split("\n") if s.strip()]
+    msh = segs[0].split("|") if segs and segs[0].startswith("MSH|") else None
+    field = lambda n: msh[n - 1] if msh and len(msh) >= n else ""      # MSH-n (MSH-1 is the separator itself)
+    if msh is None:
+        code, why = "AR", "不是 HL7 消息（缺少 MSH 段）"
+    elif not field(9).startswith("PPR^PC2"):
+        code, why = "AR", "不支持的消息类型 " + field(9)
+    elif not any(s.startswith("PID|") for s in segs[1:]):
+        code, why = "AE", "缺少病人信息（PID 段）"
+    else:
+        code, why = "AA", "危急值确认已接收"
+    now = datetime.datetime.now().strftime("%Y%m%d%H%M%S")
+    ack = "MSH|^~\\&|ESB||%s||%s||ACK^PC2^ACK|ACK-%s|P|2.7\rMSA|%s|%s|%s\r" % (field(3), now, field(10), code, field(10), why)
+    return 200, "application/hl7-v2; charset=utf-8", ack.encode("utf-8")
+
+
+# ---------------------------------------------------------------------------------------------------------------
 # dispatch tables
 
 SOAP_HANDLERS = {
@@ -154,6 +178,7 @@ SOAP_HANDLERS = {
 
 PATH_HANDLERS = {
     # ("POST", "/some/prefix"): function(req) -> (status, content_type, body_bytes)
+    ("POST", "/esb"): esb_hl7,
 }
 
 

@@ -76,19 +76,35 @@ namespace Medical.Common.Handler
             return root;
         }
 
+        /// <summary>检验危急值弹出的刷新间隔（毫秒，通用字典“中方危急值配置”的“刷新间隔”）；未配置或不是正数时 0</summary>
         public int getZFWJSPZ()
         {
-            throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select BZ0000 from BM_TYZD00 where ZDMC00=:ZDMC00 and MC0000=:MC0000 and YXBZ00='1'",
+                new DbParameter[] { new OracleParameter("ZDMC00", "中方危急值配置"), new OracleParameter("MC0000", "刷新间隔") }).Tables[0];
+            int ms;
+            return dt.Rows.Count > 0 && int.TryParse(Convert.ToString(dt.Rows[0][0]).Trim(), out ms) && ms > 0 ? ms : 0;
         }
 
+        /// <summary>中方 LIS 的配置（MC0000 名称：服务器IP、数据库名、用户名、密码，BZ0000 值）</summary>
         public DataTable getAllZFWJSPZ()
         {
-            throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
+            return OracleDataAccess.ExecuteDataSet("select MC0000,BZ0000 from BM_TYZD00 where ZDMC00=:ZDMC00 and YXBZ00='1'",
+                new DbParameter[] { new OracleParameter("ZDMC00", "中方危急值配置") }).Tables[0];
         }
 
+        /// <summary>等登录医生或当前科室确认的检验危急值条数（Rows[0][0]），按 ZS_Observation 取危急值临床确认窗体列出的来源：
+        /// M 中方 LIS 视图，Y 未查看的检验结果，其他为未确认的检验危急值提醒</summary>
         public DataTable getMessageJYWJZXX()
         {
-            throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
+            OracleParameter user = new OracleParameter("YGBH00", SystemUtil.LoginUser.UserId);
+            OracleParameter dept = new OracleParameter("KSBH00", SystemUtil.CurrentDeptRight.DeptId);
+            string mode = SystemUtil.GetSystemParameter("ZS_Observation");
+            if (mode == "Y")
+                return OracleDataAccess.ExecuteDataSet("select count(1) from VW_JY_JYJGXX_ZYDZBL where SQKS00=:KSBH00", new DbParameter[] { dept }).Tables[0];
+            string sql = mode == "M"
+                ? "select count(1) from VW_ZFLIS_JYWJZXX where ZT0000='0' and MZZYBZ='1' and (DOCTORNO=:YGBH00 or KDKS00=:KSBH00)"
+                : "select count(1) from JY_WJZTX0 where XMLX00='0' and FLAG00='0' and (KDKSBH=:KSBH00 or KDYS00=:YGBH00)";
+            return OracleDataAccess.ExecuteDataSet(sql, new DbParameter[] { user, dept }).Tables[0];
         }
 
         public DataTable GetMessage(string deptId, int userId, string noticeIds)
