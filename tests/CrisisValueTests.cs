@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Medical.Resident.Tests
 {
-    /// <summary>Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue, from FrmMain's timers.</summary>
+    /// <summary>The lab (FrmDisplayCrisisValue) and exam (FrmPacsCrisisValue) critical-value confirmation, from FrmMain's timers.</summary>
     public class CrisisValueTests
     {
         public CrisisValueTests()
