@@ -61,3 +61,11 @@ create view VW_ZS_WJZTX0_ZYDZBL as                                              
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
     from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+
+-- ===== 菜单特殊项、网址插件、住院病人一览 =====
+create table ZS_CYYZ00 (                                                              -- 常用医嘱（医生在科室的常用医嘱及使用次数）
+  YGBH00 int, KSBH00 int, YZMC00 varchar(200), JL0000 varchar(50), YF0000 varchar(50), PL0000 varchar(50), SYCS00 int);
+create table XT_XXTZ00 (                                                              -- 系统消息（接收人、科室为空 = 全部）
+  XXID00 int primary key, XTDM00 varchar(10), JSRYBH int, JSKSBH int, XXBT00 varchar(200), XXNR00 varchar(1000),
+  FSRQ00 varchar(8), FSSJ00 varchar(8));
+create table XT_KSJKDZ (BMBH00 int, JKBH01 varchar(40));                              -- 科室对应的 LIS 病区编号

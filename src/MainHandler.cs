@@ -37,14 +37,22 @@ namespace Medical.Resident.Main
             }
         }
 
+        /// <summary>科室对应的全部 LIS 病区编号（XT_KSJKDZ），以逗号分隔</summary>
         public string GetQBJkbh01(int deptId)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            DataTable dt = Medical.Common.Data.OracleDataAccess.ExecuteDataSet("select JKBH01 from XT_KSJKDZ where BMBH00=:BMBH00 order by JKBH01",
+                new System.Data.Common.DbParameter[] { new System.Data.OracleClient.OracleParameter("BMBH00", deptId) }).Tables[0];
+            string[] codes = new string[dt.Rows.Count];
+            for (int i = 0; i < codes.Length; i++)
+                codes[i] = dt.Rows[i]["JKBH01"].ToString();
+            return string.Join(",", codes);
         }
 
+        /// <summary>科室对应的（第一个）LIS 病区编号，无则 ""</summary>
         public string GetJkbh01(int deptId)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            string all = GetQBJkbh01(deptId);
+            return all.Split(',')[0];
         }
     }
 

@@ -8,14 +8,14 @@ using Medical.Entity.Resident;
 namespace Medical.Resident.Inpatient
 {
     /// <summary>住院病人一览（Inpatient.dll 插件主窗体）</summary>
-    public class FrmMain : Form
+    public partial class FrmMain : Form
     {
         /// <summary>由主程序设置：在主窗体内打开网页</summary>
         public EMRClientBrowserShowDialog EMRClientBrowser { get; set; }
 
         public FrmMain()
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            InitializeComponent();
         }
     }
 
@@ -31,9 +31,12 @@ namespace Medical.Resident.Inpatient
     /// <summary>病人一览界面控制</summary>
     public static class InpatientHandle
     {
+        /// <summary>启用或停用打开着的病人一览窗口</summary>
         public static void SetInpatientView(bool enabled, Form[] mdiChildren)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            foreach (Form child in mdiChildren)
+                if (child is FrmMain)
+                    child.Enabled = enabled;
         }
     }
 

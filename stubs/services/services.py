@@ -13,7 +13,10 @@ Handlers (what each stands in for):
                        XT_DJDLWSURL; WnjkdddlHandler.VerifyLogin). retcode 0 + login name, or AE + reason.
     SystemColsed       WNJK single sign-on: the workstation tells the portal it is closing (WnjkdddlHandler.ColseSystem).
     LoginInfoRegister  WNJK single sign-on: register an operator's login (WnjkdddlHandler.RegisterLoginInfo).
-  Plain HTTP handlers, dispatched on the path prefix: none yet (PATH_HANDLERS).
+  Plain HTTP handlers, dispatched on the path prefix (PATH_HANDLERS):
+    POST /bsemr/sso    BSEMR nursing system single sign-on (CommonHandler.CommonPost from a "BSEMR" URL menu item):
+                       checks the signed SsoRequest JSON and answers {"code","msg","data": page address}; a bad
+                       signature or app id gets no "data".
 
 Add a service by writing a function and registering it in SOAP_HANDLERS (operation name -> function(req, op_elem)
 returning the response body element as XML text) or PATH_HANDLERS ((method, path prefix) -> function(req)
@@ -144,6 +147,35 @@ def wnjk_login_info_register(req, op_elem):
 
 
 # ---------------------------------------------------------------------------------------------------------------
+# BSEMR nursing system: single sign-on of a workstation user into one of its pages
+
+def bsemr_sso(req):
+    """SsoRequest {AppId, DeptCode, Page, UserId, Param, Sign}; Sign = md5 of
+    "AppId=..&DeptCode=..&Page=..&UserId=..&Param=..&Key=his" (lower-case hex). The answer's data is the page
+    address on this server, with a token derived from the request."""
+    import hashlib
+    try:
+        r = json.loads(req.body.decode("utf-8"))
+    except ValueError:
+        r = None
+    if not isinstance(r, dict):
+        answer = {"code": "1", "msg": "请求格式错误"}
+    else:
+        f = {k: "" if r.get(k) is None else str(r.get(k)) for k in ("AppId", "DeptCode", "Page", "UserId", "Param")}
+        text = "AppId=%(AppId)s&DeptCode=%(DeptCode)s&Page=%(Page)s&UserId=%(UserId)s&Param=%(Param)s&Key=his" % f
+        if f["AppId"] != "his" or str(r.get("Sign") or "") != hashlib.md5(text.encode("utf-8")).hexdigest():
+            answer = {"code": "1", "msg": "签名错误"}
+        elif not f["Page"]:
+            answer = {"code": "1", "msg": "页面为空"}
+        else:
+            token = hashlib.md5(("%(UserId)s:%(DeptCode)s:%(Page)s" % f).encode("utf-8")).hexdigest()[:16]
+            host = req.headers.get("Host") or "127.0.0.1"
+            answer = {"code": "0", "msg": "成功", "data": "http://%s/bsemr/page/%s?deptCode=%s&userId=%s&token=%s"
+                      % (host, f["Page"], f["DeptCode"], f["UserId"], token)}
+    return 200, "application/json; charset=utf-8", json.dumps(answer, ensure_ascii=False).encode("utf-8")
+
+
+# ---------------------------------------------------------------------------------------------------------------
 # dispatch tables
 
 SOAP_HANDLERS = {
@@ -154,6 +186,7 @@ SOAP_HANDLERS = {
 
 PATH_HANDLERS = {
     # ("POST", "/some/prefix"): function(req) -> (status, content_type, body_bytes)
+    ("POST", "/bsemr/sso"): bsemr_sso,
 }
 
 

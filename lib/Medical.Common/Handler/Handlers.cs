@@ -135,9 +135,20 @@ namespace Medical.Common.Handler
     /// <summary>通用</summary>
     public class CommonHandler
     {
+        /// <summary>以 UTF-8 POST 正文到 url，返回应答正文</summary>
         public static string CommonPost(string url, string contentType, string body)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
+            request.Method = "POST";
+            request.ContentType = contentType;
+            request.Timeout = 30000;
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(body ?? "");
+            request.ContentLength = data.Length;
+            using (System.IO.Stream stream = request.GetRequestStream())
+                stream.Write(data, 0, data.Length);
+            using (System.Net.WebResponse response = request.GetResponse())
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
+                return reader.ReadToEnd();
         }
 
         public static DateTime GetDateTime(string yyyyMMdd, string HHmmss)
@@ -176,22 +187,32 @@ namespace Medical.Common.Handler
         }
     }
 
-    /// <summary>查询报表（常用医嘱、系统消息）</summary>
+    /// <summary>查询报表（常用医嘱、系统消息），参数为 "用户号,科室号[,系统代码]"</summary>
     public class JcbbHandler
     {
+        private const string CyyzSql = "select YZMC00,JL0000,YF0000,PL0000,SYCS00 from ZS_CYYZ00 where YGBH00=:YGBH00 and KSBH00=:KSBH00 order by SYCS00 desc";
+        private static readonly string[] CyyzColumns = { "医嘱名称", "剂量", "用法", "频次", "使用次数" };
+
+        /// <summary>常用医嘱：本人在本科室的常用医嘱，按使用次数排列</summary>
         public void ShowMyJCBB(string args)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            string[] a = args.Split(',');
+            FrmJcbb.ShowReport("常用医嘱", CyyzSql, CyyzColumns, new OracleParameter("YGBH00", a[0]), new OracleParameter("KSBH00", a[1]));
         }
 
+        /// <summary>常用医嘱（旧版菜单 V787 的同一报表）</summary>
         public void ShowMyJCBBHS5(string args)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            ShowMyJCBB(args);
         }
 
+        /// <summary>系统消息：本系统发给本人、本科室或全部人员的消息，新的在前</summary>
         public void ShowMyXTXX(string args)
         {
-            throw new NotImplementedException("Menu special items, URL plug-ins and the embedded browser, the Inpatient plug-in");
+            string[] a = args.Split(',');
+            FrmJcbb.ShowReport("系统消息", "select FSRQ00,FSSJ00,XXBT00,XXNR00 from XT_XXTZ00 where XTDM00=:XTDM00 and (JSRYBH is null or JSRYBH=:YGBH00)"
+                + " and (JSKSBH is null or JSKSBH=:KSBH00) order by FSRQ00 desc,FSSJ00 desc", new[] { "日期", "时间", "标题", "内容" },
+                new OracleParameter("XTDM00", a[2]), new OracleParameter("YGBH00", a[0]), new OracleParameter("KSBH00", a[1]));
         }
     }
 }
