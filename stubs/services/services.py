@@ -17,6 +17,9 @@ Handlers (what each stands in for):
     POST /esb          integration platform (ESB): an HL7 v2 message posted as text (EsbService.Examine_Critical_Confirm
                        at ZS_JCPTURL: critical-value confirmation PPR^PC2^PPR_PC1); answers an HL7 ACK, MSA AA when it
                        is a PPR^PC2 message with a PID segment, AE without one, AR when it is no HL7 or another type.
+    POST /bsemr/sso    BSEMR nursing system single sign-on (CommonHandler.CommonPost from a "BSEMR" URL menu item):
+                       checks the signed SsoRequest JSON and answers {"code","msg","data": page address}; a bad
+                       signature or app id gets no "data".
 
 Add a service by writing a function and registering it in SOAP_HANDLERS (operation name -> function(req, op_elem)
 returning the response body element as XML text) or PATH_HANDLERS ((method, path prefix) -> function(req)
@@ -165,6 +168,32 @@ def esb_hl7(req):
     now = datetime.datetime.now().strftime("%Y%m%d%H%M%S")
     ack = "MSH|^~\\&|ESB||%s||%s||ACK^PC2^ACK|ACK-%s|P|2.7\rMSA|%s|%s|%s\r" % (field(3), now, field(10), code, field(10), why)
     return 200, "application/hl7-v2; charset=utf-8", ack.encode("utf-8")
+# BSEMR nursing system: single sign-on of a workstation user into one of its pages
+
+def bsemr_sso(req):
+    """SsoRequest {AppId, DeptCode, Page, UserId, Param, Sign}; Sign = md5 of
+    "AppId=..&DeptCode=..&Page=..&UserId=..&Param=..&Key=his" (lower-case hex). The answer's data is the page
+    address on this server, with a token derived from the request."""
+    import hashlib
+    try:
+        r = json.loads(req.body.decode("utf-8"))
+    except ValueError:
+        r = None
+    if not isinstance(r, dict):
+        answer = {"code": "1", "msg": "请求格式错误"}
+    else:
+        f = {k: "" if r.get(k) is None else str(r.get(k)) for k in ("AppId", "DeptCode", "Page", "UserId", "Param")}
+        text = "AppId=%(AppId)s&DeptCode=%(DeptCode)s&Page=%(Page)s&UserId=%(UserId)s&Param=%(Param)s&Key=his" % f
+        if f["AppId"] != "his" or str(r.get("Sign") or "") != hashlib.md5(text.encode("utf-8")).hexdigest():
+            answer = {"code": "1", "msg": "签名错误"}
+        elif not f["Page"]:
+            answer = {"code": "1", "msg": "页面为空"}
+        else:
+            token = hashlib.md5(("%(UserId)s:%(DeptCode)s:%(Page)s" % f).encode("utf-8")).hexdigest()[:16]
+            host = req.headers.get("Host") or "127.0.0.1"
+            answer = {"code": "0", "msg": "成功", "data": "http://%s/bsemr/page/%s?deptCode=%s&userId=%s&token=%s"
+                      % (host, f["Page"], f["DeptCode"], f["UserId"], token)}
+    return 200, "application/json; charset=utf-8", json.dumps(answer, ensure_ascii=False).encode("utf-8")
 
 
 # ---------------------------------------------------------------------------------------------------------------
@@ -179,6 +208,7 @@ SOAP_HANDLERS = {
 PATH_HANDLERS = {
     # ("POST", "/some/prefix"): function(req) -> (status, content_type, body_bytes)
     ("POST", "/esb"): esb_hl7,
+    ("POST", "/bsemr/sso"): bsemr_sso,
 }
 
 
