@@ -60,3 +60,50 @@ insert into XT_JSCD00 select 1, CDBH00 from XT_CDXX00;
 insert into XT_JSCD00 values (2, '09');
 insert into XT_JSCD00 values (2, '0901');
 insert into XT_JSCD00 values (2, '0902');
+
+-- ===== 危急值接收和处理 =====
+-- 启用危急值接收和处理：主窗口每 30 秒查本科室待处理的危急值，打开“危急值接收和处理”；通知发往服务替身
+UPDATE XT_XTCS00 SET VALUE0 = 'Y' WHERE NAME00 = 'ZS_ISUSEWJZCL';
+delete from XT_XTCS00 where NAME00 in ('ZS_PACSWJZSXJG', 'ZS_JCPTURL');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_PACSWJZSXJG', '30000', '危急值提醒刷新间隔（毫秒）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_JCPTURL', 'http://127.0.0.1:18080/esb/hl7', '集成平台危急值确认（HL7）地址（服务替身）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_SFQYRTJCXTWJZ', 'http://127.0.0.1:18080/ruitu/CrisisService', '睿图检查危急值确认服务（服务替身）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_NLWJZFWURL', 'http://127.0.0.1:18080/nalong/WjztxService', '纳龙检查危急值确认服务（服务替身）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_WJZQRYXJYURL', 'http://127.0.0.1:18080/lis/CriticalService', '检验危急值确认服务（服务替身）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_SFQYYTWJZJK', 'http://127.0.0.1:18080/yitong/risk/feedback', '亿同危急值处理队列（服务替身）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_SFQYQYWXJK', 'Y', '危急值处理后推送企业微信');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_QYWXURL', 'http://127.0.0.1:18080/qywx/cgi-bin', '企业微信接口地址（服务替身）');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_QYWXCORPID', 'ww7a3c0d1e2f', '企业微信企业 ID');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_QYWXSECRET', 'wjz-demo-secret', '企业微信应用密钥');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_QYWXAGENTID', '1000002', '企业微信应用 ID');
+INSERT INTO XT_XTCS00 (NAME00, VALUE0, BZ0000) VALUES ('ZS_QYWJZBCTX', 'Y', '处理后提示创建危急值病程');
+
+-- 内科一病区的两位病人，一小时前报告的危急值：7001 血钾（未接收）、7002 头颅CT（未接收）；7003 血糖（已指定张医生处理）、7004 心电图（已指定李医生处理）
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, RYZDMC, SXYSXM, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00, MRN000)
+  values (7001, 'ZY7001', '陈国强', '男', '19620315', '12', '2024-05-06', '慢性肾功能不全', '张医生', 101, 101, 1, '2', 70001, 'BA7001');
+insert into ZY_BRXXB0 (ZYID00, ZYH000, XM0000, XB0000, CSRQ00, RYCWH0, RYRQ00, RYZDMC, SXYSXM, DQKS00, RZKS00, ZRZYBZ, BRZT00, BRID00, MRN000)
+  values (7002, 'ZY7002', '林秀英', '女', '19781102', '15', '2024-05-07', '2型糖尿病', '张医生', 101, 101, 1, '2', 70002, 'BA7002');
+insert into BM_ZLZD00 values (7101, null, null);
+insert into BM_ZLZD00 values (7102, null, '睿图');
+insert into BM_ZLZD00 values (7103, '10', '纳龙');
+insert into YJ_YW0000 (YJDJH0, BRXM00, BRID00, ZLXMID, ZYHGHH, KDKSBH, KDYS00) values (70011, '陈国强', 70001, 7101, 'ZY7001', 101, 1001);
+insert into YJ_YW0000 (YJDJH0, BRXM00, BRID00, ZLXMID, ZYHGHH, KDKSBH, KDYS00) values (70012, '陈国强', 70001, 7102, 'ZY7001', 101, 1001);
+insert into YJ_YW0000 (YJDJH0, BRXM00, BRID00, ZLXMID, ZYHGHH, KDKSBH, KDYS00) values (70013, '林秀英', 70002, 7101, 'ZY7002', 101, 1002);
+insert into YJ_YW0000 (YJDJH0, BRXM00, BRID00, ZLXMID, ZYHGHH, KDKSBH, KDYS00) values (70014, '林秀英', 70002, 7103, 'ZY7002', 101, 1002);
+-- 时间相对装入时刻（不早于当天零点）：报告 1 小时前，已指定的两条 50 分钟前接收并指定
+SET @bj = GREATEST(NOW() - INTERVAL 60 MINUTE, CURDATE()), @fs = GREATEST(NOW() - INTERVAL 58 MINUTE, CURDATE()), @js = GREATEST(NOW() - INTERVAL 50 MINUTE, CURDATE());
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00, XXFSRQ, XXFSSJ, DHBGR0, DHBGRQ, DHBGSJ, TZRXM0)
+  values (7001, 70011, 700111, '0', 7001, null, 101, 1001, '血钾', '2.1 mmol/L', 'S7001', DATE_FORMAT(@bj, '%Y%m%d'), DATE_FORMAT(@bj, '%H:%i:%s'),
+          DATE_FORMAT(@fs, '%Y%m%d'), DATE_FORMAT(@fs, '%H:%i:%s'), 1003, DATE_FORMAT(@fs, '%Y%m%d'), DATE_FORMAT(@fs, '%H:%i:%s'), '检验科周护士');
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00, XXFSRQ, XXFSSJ, TZRXM0)
+  values (7002, 70012, null, '1', 7001, 'CT7002', 101, 1001, '头颅CT平扫', '左侧基底节区出血', 'CT7002', DATE_FORMAT(@bj, '%Y%m%d'), DATE_FORMAT(@bj, '%H:%i:%s'),
+          DATE_FORMAT(@fs, '%Y%m%d'), DATE_FORMAT(@fs, '%H:%i:%s'), '放射科吴医生');
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00, SFZZJS, JSPTBZ, ANJSR0, ANJSRQ, ANJSSJ, SSKSBH, ZDCLR0, QRYS00, QRRQ00, QRSJ00, YSHBRQ, YSHBSJ)
+  values (7003, 70013, 700131, '0', 7002, 101, 1002, '血糖', '1.8 mmol/L', 'S7003', DATE_FORMAT(@bj, '%Y%m%d'), DATE_FORMAT(@bj, '%H:%i:%s'), '0', '住院医生站', 1002,
+          DATE_FORMAT(@js, '%Y%m%d'), DATE_FORMAT(@js, '%H:%i:%s'), 101, 1001, 1002, DATE_FORMAT(@js, '%Y%m%d'), DATE_FORMAT(@js, '%H:%i:%s'), DATE_FORMAT(@js, '%Y%m%d'), DATE_FORMAT(@js, '%H:%i:%s'));
+insert into JY_WJZTX0 (ID0000, YJDJH0, JYYWID, XMLX00, ZYGHID, REQUID, KDKSBH, KDYS00, ZLXMJC, ZY0000, YWID00, BJRQ00, BJSJ00, SFZZJS, JSPTBZ, ANJSR0, ANJSRQ, ANJSSJ, SSKSBH, ZDCLR0, QRYS00, QRRQ00, QRSJ00, YSHBRQ, YSHBSJ)
+  values (7004, 70014, null, '1', 7002, 'ECG7004', 101, 1002, '常规心电图', '心室颤动', 'ECG7004', DATE_FORMAT(@bj, '%Y%m%d'), DATE_FORMAT(@bj, '%H:%i:%s'), '0', '住院医生站', 1001,
+          DATE_FORMAT(@js, '%Y%m%d'), DATE_FORMAT(@js, '%H:%i:%s'), 101, 1002, 1001, DATE_FORMAT(@js, '%Y%m%d'), DATE_FORMAT(@js, '%H:%i:%s'), DATE_FORMAT(@js, '%Y%m%d'), DATE_FORMAT(@js, '%H:%i:%s'));
+insert into BM_TYZD00 values ('危急值处理', '危急值处理释放时间', '10', '1');
+insert into ZS_BLMB01 values (7001, '危急值病程记录（检验）', 1, '住院医师', '3N', '20240101', '09:00:00', 1001, '张医生', '{日期} 接检验科危急值报告：{项目} {结果}。处理：', '1');
+insert into ZS_BLMB01 values (7002, '危急值病程记录（检查）', 1, '住院医师', '3N', '20240101', '09:05:00', 1001, '张医生', '{日期} 接医技科室危急值报告：{项目} 提示 {结果}。处理：', '1');

@@ -61,3 +61,68 @@ create view VW_ZS_WJZTX0_ZYDZBL as                                              
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
     from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+
+-- ===== 危急值接收和处理 =====
+-- 医技申请（危急值的检查、检验单）与诊疗项目（JCLBID '10' = 监护仪/心电；CJMC00 = 检查系统厂家：睿图、纳龙）
+create table if not exists YJ_YW0000 (YJDJH0 bigint primary key, BRXM00 varchar(50), BRID00 int, ZLXMID int, ZYHGHH varchar(20), MZZYBZ char(1), KDKSBH int, KDYS00 int);
+create table if not exists BM_ZLZD00 (ZLXMID int primary key, JCLBID varchar(10), CJMC00 varchar(50));
+create or replace view VW_ZS_GETJCXMCJ as select y.YJDJH0, z.CJMC00 from YJ_YW0000 y join BM_ZLZD00 z on z.ZLXMID = y.ZLXMID;
+-- 通用字典（危急值处理释放时间等）
+create table if not exists BM_TYZD00 (ZDMC00 varchar(100), MC0000 varchar(100), DJ0000 varchar(50), YXBZ00 char(1));
+-- 已处理危急值、病历模板（危急值病程）、操作日志（DoctorHandler.InsertCZRZ）
+create table if not exists ZS_YCLWJZ (ZYID00 int, WJZID0 int);
+create table if not exists ZS_BLMB01 (
+  MBID00 int primary key, MBMC00 varchar(200), MBLBID int, SYJBMC varchar(50), XMBH00 varchar(20), CJRQ00 varchar(8), CJSJ00 varchar(8),
+  CZYBH0 int, CZYXM0 varchar(50), MBNR01 varchar(4000), SFYX00 char(1));
+create table if not exists XT_CZRZ00 (
+  CZLX00 int, YWID00 int, CZNR00 varchar(4000), CZLB00 varchar(50), CZBM00 varchar(50), YGBH00 int, KSBH00 int, CZRQ00 varchar(8), CZSJ00 varchar(8));
+-- 医生字典（SelectBox 选择处置医生：本科室 VW_ZS_YSZYSXX 按 SSKSBH 过滤，全院 vw_zs_ysxx00）
+create or replace view VW_ZS_YSZYSXX as
+  select y.YGBH00, y.ZWXM00, y.PYSM00, y.SSKSBH, b.BMMC00 from BM_YGBM00 y left join BM_BMBM00 b on b.BMBH00 = y.SSKSBH;
+create or replace view VW_ZS_YSXX00 as
+  select y.YGBH00, y.ZWXM00, y.PYSM00, y.SSKSBH, b.BMMC00 from BM_YGBM00 y left join BM_BMBM00 b on b.BMBH00 = y.SSKSBH;
+
+DELIMITER $$
+-- 出生日期（yyyyMMdd）→ 年龄文字：满一岁为“n岁”，不满一岁“n个月”，不满一月“n天”
+CREATE OR REPLACE FUNCTION SF_XT_CSRQTONL(p_csrq VARCHAR2) RETURN VARCHAR2 AS
+  d DATE;
+  n INT;
+BEGIN
+  IF p_csrq IS NULL THEN
+    RETURN NULL;
+  END IF;
+  d := STR_TO_DATE(p_csrq, '%Y%m%d');
+  n := TIMESTAMPDIFF(YEAR, d, CURDATE());
+  IF n >= 1 THEN
+    RETURN n || '岁';
+  END IF;
+  n := TIMESTAMPDIFF(MONTH, d, CURDATE());
+  IF n >= 1 THEN
+    RETURN n || '个月';
+  END IF;
+  RETURN TIMESTAMPDIFF(DAY, d, CURDATE()) || '天';
+END$$
+
+-- 危急值平台消息（HL7 v2.7 PPR^PC2 中 MSH 之后的各段）：p_model 1 = 已指定处置医生，2 = 已处理
+CREATE OR REPLACE FUNCTION SP_ZS_WJZPTCS_ZYDZBL(p_model NUMBER, p_yjdjh0 NUMBER, p_id NUMBER) RETURN VARCHAR2 AS
+  v VARCHAR2(4000);
+BEGIN
+  SELECT 'PID|1||' || z.BRID00 || '^^^^PI||' || z.XM0000 || '||' || z.CSRQ00 || '|' || DECODE(z.XB0000, '男', 'M', '女', 'F', 'U') || CHR(10)
+      || 'PV1|1|I|' || z.DQKS00 || '^^' || z.RYCWH0 || '||||||||||||||||' || z.ZYH000 || CHR(10)
+      || 'OBR|1|' || w.YJDJH0 || '|' || NVL(w.REQUID, w.YWID00) || '|^' || w.ZLXMJC || CHR(10)
+      || 'OBX|1|ST|^' || w.ZLXMJC || '||' || w.ZY0000 || CHR(10)
+      || 'PRB|UP|' || ora_to_char(ora_sysdate(), 'yyyyMMddHH24miss') || '|' || w.ID0000 || '^' || w.ZLXMJC || '|' || w.ID0000 || CHR(10)
+      || 'NTE|1||' || CASE WHEN p_model = 1
+           THEN '指定处置医生:' || (SELECT ZWXM00 FROM BM_YGBM00 WHERE YGBH00 = w.ZDCLR0) || ' 汇报时间:' || w.YSHBRQ || ' ' || w.YSHBSJ
+                || ' 接收医生:' || (SELECT ZWXM00 FROM BM_YGBM00 WHERE YGBH00 = w.QRYS00)
+           ELSE '处理医生:' || (SELECT ZWXM00 FROM BM_YGBM00 WHERE YGBH00 = w.SJCLR0) || ' 处理时间:' || w.CLRQ00 || ' ' || w.CLSJ00
+                || ' 处理意见:' || w.CLCS00 || ' 处理措施:' || w.CLYJ00 END
+    INTO v
+    FROM JY_WJZTX0 w JOIN ZY_BRXXB0 z ON z.ZYID00 = w.ZYGHID
+   WHERE w.ID0000 = p_id AND w.YJDJH0 = p_yjdjh0;
+  RETURN v;
+EXCEPTION
+  WHEN NO_DATA_FOUND THEN
+    RETURN NULL;
+END$$
+DELIMITER ;
