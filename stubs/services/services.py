@@ -13,7 +13,16 @@ Handlers (what each stands in for):
                        XT_DJDLWSURL; WnjkdddlHandler.VerifyLogin). retcode 0 + login name, or AE + reason.
     SystemColsed       WNJK single sign-on: the workstation tells the portal it is closing (WnjkdddlHandler.ColseSystem).
     LoginInfoRegister  WNJK single sign-on: register an operator's login (WnjkdddlHandler.RegisterLoginInfo).
-  Plain HTTP handlers, dispatched on the path prefix: none yet (PATH_HANDLERS).
+    SynCrisisResponseInfo         睿图 exam system: critical value handled (EsbService.InvokeWebService at ZS_SFQYRTJCXTWJZ).
+    YlzSynWjztxServiceService     纳龙 exam system: critical value noticed (EsbService.InvokeWebService at ZS_NLWJZFWURL).
+    Criticalconfirmation          lab system: critical value confirmed (EsbService.InvokeWebService at ZS_WJZQRYXJYURL).
+    PSServer                      医惠 integration platform, ESBEntry PS25011/PS20008 (WS01HttpService at ZS_YHWJZQRURL).
+  Plain HTTP handlers, dispatched on the path prefix (PATH_HANDLERS):
+    POST /esb/hl7                 integration platform (ESB): HL7 v2.7 PPR^PC2 critical-value confirmation
+                                  (EsbService.Examine_Critical_Confirm at ZS_JCPTURL) -> HL7 ACK.
+    POST /yitong/                 亿同 critical-value queue: handling feedback JSON (YwqrwgHandler.HttpPost at ZS_SFQYYTWJZJK).
+    GET  /qywx/cgi-bin/gettoken, POST /qywx/cgi-bin/message/send
+                                  WeChat Work API: access token and text message (EnterpriseWeChatHandler at ZS_QYWXURL).
 
 Add a service by writing a function and registering it in SOAP_HANDLERS (operation name -> function(req, op_elem)
 returning the response body element as XML text) or PATH_HANDLERS ((method, path prefix) -> function(req)
@@ -25,6 +34,8 @@ Usage: services.py [--port 18080] [--log <repo>/.run/services.log] [--known stub
 
 import argparse
 import datetime
+import hashlib
+import urllib.parse
 import json
 import os
 import sys
@@ -144,16 +155,147 @@ def wnjk_login_info_register(req, op_elem):
 
 
 # ---------------------------------------------------------------------------------------------------------------
+# Critical-value notifications (FrmWJZDJ.SendMessge and the handling step)
+
+def hl7_ack(req):
+    """ESB: answers an HL7 PPR^PC2 message with ACK; AA when it is a PPR^PC2 with a PID and OBX, else AR."""
+    text = req.body.decode("utf-8", errors="replace")
+    segs = [s for s in text.replace("\r", "\n").split("\n") if s]
+    msh = segs[0].split("|") if segs and segs[0].startswith("MSH|") else []
+    ctrl = msh[9] if len(msh) > 9 else ""
+    names = [s[:3] for s in segs]
+    if not msh or (msh[8] if len(msh) > 8 else "") != "PPR^PC2^PPR_PC1":
+        code, msg = "AR", "不是 PPR^PC2 消息"
+    elif "PID" not in names or "OBX" not in names:
+        code, msg = "AR", "缺少 PID/OBX 段（危急值数据为空）"
+    else:
+        code, msg = "AA", "%s 已接收危急值确认" % (msh[4] or "平台")
+    now = datetime.datetime.now().strftime("%Y%m%d%H%M%S")
+    ack = "MSH|^~\\&|ESB||%s||%s||ACK^PC2^ACK|ACK-%s|P|2.7\rMSA|%s|%s|%s" % (msh[2] if len(msh) > 2 else "", now, ctrl, code, ctrl, msg)
+    return 200, "application/hl7-v2; charset=utf-8", ack.encode("utf-8")
+
+
+def soap_arg_xml(op_elem, name):
+    """The XML text carried in the op's child `name` (arg0 / input), parsed; None when absent or not XML."""
+    try:
+        return ET.fromstring(child_text(op_elem, name) or "")
+    except ET.ParseError:
+        return None
+
+
+def find_text(root, name):
+    """Text of the first descendant named name (any namespace), stripped; "" when absent."""
+    if root is not None:
+        for e in root.iter():
+            if local(e.tag) == name:
+                return (e.text or "").strip()
+    return ""
+
+
+def crisis_reply(op, ok, key, msg):
+    return bare_string_response(op, '<?xml version="1.0" encoding="UTF-8"?><Response><ResultCode>%s</ResultCode>'
+                                    '<ResultMsg>%s</ResultMsg><Key>%s</Key></Response>' % ("0" if ok else "1", escape(msg), escape(key)))
+
+
+def ruitu_crisis_response(req, op_elem):
+    doc = soap_arg_xml(op_elem, "arg0")
+    exam, receiver = find_text(doc, "ExamNo"), find_text(doc, "CrisisReceiver")
+    ok = bool(exam and receiver and find_text(doc, "ProcessResult"))
+    return crisis_reply("SynCrisisResponseInfo", ok, exam, "检查%s危急值已由%s处理" % (exam, receiver) if ok else "ExamNo/CrisisReceiver/ProcessResult 不能为空")
+
+
+def nalong_crisis(req, op_elem):
+    doc = soap_arg_xml(op_elem, "arg0")
+    exam, doctor = find_text(doc, "ExamNo"), find_text(doc, "NoticeDoctor")
+    ok = bool(exam and doctor)
+    return crisis_reply("YlzSynWjztxServiceService", ok, exam, "检查%s危急值已通知%s" % (exam, doctor) if ok else "ExamNo/NoticeDoctor 不能为空")
+
+
+def lis_critical_confirmation(req, op_elem):
+    doc = soap_arg_xml(op_elem, "arg0")
+    apply_no, name = find_text(doc, "ELECTR_REQUISITION_NO"), find_text(doc, "CONFIRMER_NAME")
+    ok = find_text(doc, "Fid") == "PS20008" and bool(apply_no and name)
+    return crisis_reply("Criticalconfirmation", ok, apply_no, "检验申请%s危急值已由%s确认" % (apply_no, name) if ok else "Fid/ELECTR_REQUISITION_NO/CONFIRMER_NAME 不正确")
+
+
+def yh_ps_server(req, op_elem):
+    """医惠 platform PSServer: ESBEntry in `input`; answers an ESBEntry with RetInfo (RetCode 1 = success)."""
+    doc = soap_arg_xml(op_elem, "input")
+    fid, apply_no = find_text(doc, "Fid"), find_text(doc, "ELECTR_REQUISITION_NO")
+    ok = fid in ("PS25011", "PS20008") and bool(apply_no)
+    out = ("<ESBEntry><RetInfo><RetCode>%s</RetCode><RetCon>%s</RetCon></RetInfo><MessageHeader><Fid>%s</Fid></MessageHeader></ESBEntry>"
+           % ("1" if ok else "0", escape("申请单%s确认消息已接收" % apply_no if ok else "Fid 或申请单号不正确"), escape(fid)))
+    return '<PSServerResponse xmlns="%s"><output>%s</output></PSServerResponse>' % (TEMPURI, escape(out))
+
+
+def yitong_feedback(req):
+    try:
+        data = json.loads(req.body.decode("utf-8"))
+    except ValueError:
+        data = None
+    missing = [k for k in ("feedbackId", "reqId", "responseStaff", "responseTime") if not isinstance(data, dict) or data.get(k) in (None, "")]
+    if missing:
+        reply = {"code": 400, "msg": "缺少字段：" + ",".join(missing)}
+    else:
+        reply = {"code": 200, "msg": "接收成功", "data": {"feedbackId": data["feedbackId"], "riskId": data.get("riskId"), "flag": data.get("flag")}}
+    return 200, "application/json; charset=utf-8", json.dumps(reply, ensure_ascii=False).encode("utf-8")
+
+
+QYWX_CORPS = {"ww7a3c0d1e2f": "wjz-demo-secret"}        # corpid -> application secret (demo parameters ZS_QYWXCORPID/SECRET)
+
+
+def qywx_token(corpid):
+    return "tk" + hashlib.sha1((corpid + QYWX_CORPS.get(corpid, "")).encode()).hexdigest()[:24]
+
+
+def qywx_gettoken(req):
+    q = urllib.parse.parse_qs(urllib.parse.urlsplit(req.path).query)
+    corpid, secret = q.get("corpid", [""])[0], q.get("corpsecret", [""])[0]
+    if corpid not in QYWX_CORPS:
+        reply = {"errcode": 40013, "errmsg": "invalid corpid"}
+    elif QYWX_CORPS[corpid] != secret:
+        reply = {"errcode": 40001, "errmsg": "invalid credential"}
+    else:
+        reply = {"errcode": 0, "errmsg": "ok", "access_token": qywx_token(corpid), "expires_in": 7200}
+    return 200, "application/json; charset=utf-8", json.dumps(reply).encode()
+
+
+def qywx_message_send(req):
+    token = urllib.parse.parse_qs(urllib.parse.urlsplit(req.path).query).get("access_token", [""])[0]
+    try:
+        msg = json.loads(req.body.decode("utf-8"))
+    except ValueError:
+        msg = {}
+    if token not in [qywx_token(c) for c in QYWX_CORPS]:
+        reply = {"errcode": 40014, "errmsg": "invalid access_token"}
+    elif msg.get("msgtype") != "text" or not (msg.get("text") or {}).get("content"):
+        reply = {"errcode": 44004, "errmsg": "empty content"}
+    elif not msg.get("touser"):
+        reply = {"errcode": 40003, "errmsg": "invalid userid", "invaliduser": ""}
+    else:
+        reply = {"errcode": 0, "errmsg": "ok", "invaliduser": "", "msgid": hashlib.sha1(req.body).hexdigest()[:16]}
+    return 200, "application/json; charset=utf-8", json.dumps(reply).encode()
+
+
+# ---------------------------------------------------------------------------------------------------------------
 # dispatch tables
 
 SOAP_HANDLERS = {
     "LoginVerify": wnjk_login_verify,
     "SystemColsed": wnjk_system_closed,
     "LoginInfoRegister": wnjk_login_info_register,
+    "SynCrisisResponseInfo": ruitu_crisis_response,
+    "YlzSynWjztxServiceService": nalong_crisis,
+    "Criticalconfirmation": lis_critical_confirmation,
+    "PSServer": yh_ps_server,
 }
 
 PATH_HANDLERS = {
     # ("POST", "/some/prefix"): function(req) -> (status, content_type, body_bytes)
+    ("POST", "/esb/hl7"): hl7_ack,
+    ("POST", "/yitong/"): yitong_feedback,
+    ("GET", "/qywx/cgi-bin/gettoken"): qywx_gettoken,
+    ("POST", "/qywx/cgi-bin/message/send"): qywx_message_send,
 }
 
 
