@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Medical.Resident.Main
@@ -10,12 +13,22 @@ namespace Medical.Resident.Main
     {
         public static Form LoadForm(string dllName, string typeFullName)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            Assembly assembly = Assembly.LoadFile(Path.Combine(Application.StartupPath, dllName));
+            return (Form)assembly.CreateInstance(typeFullName);
         }
 
         public static object InvokeMQSDK(string typeName, string method, object[] args)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            // 消息 SDK 的类按名称查找：先找已加载的程序集，再找程序目录下的 DLL
+            Type type = AppDomain.CurrentDomain.GetAssemblies().Select(x => x.GetType(typeName)).FirstOrDefault(t => t != null);
+            foreach (string file in type == null ? Directory.GetFiles(Application.StartupPath, "*.dll") : new string[0])
+            {
+                try { type = Assembly.LoadFrom(file).GetType(typeName); } catch (Exception) { }
+                if (type != null) break;
+            }
+            if (type == null)
+                throw new TypeLoadException("未找到消息 SDK：" + typeName);
+            return type.GetMethod(method).Invoke(Activator.CreateInstance(type), args);
         }
 
         public DataTable GetSubDoctors(int userId, string password)

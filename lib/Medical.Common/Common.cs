@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 
 namespace Medical.Common
 {
@@ -38,9 +39,37 @@ namespace Medical.Common
     /// <summary>企业微信消息</summary>
     public class EnterpriseWeChatHandler
     {
+        /// <summary>危急值处理后向开单医生推送企业微信消息（接口地址、企业 ID、应用密钥、应用 ID 取系统参数 ZS_QYWXURL/ZS_QYWXCORPID/ZS_QYWXSECRET/ZS_QYWXAGENTID）；返回接口应答，失败记日志并返回 null</summary>
         public string SendmessageQYWX_WJZ(string alertId)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            try
+            {
+                DataTable dt = Data.OracleDataAccess.ExecuteDataSet("select a.BRXM00,a.ZLXMJC,a.ZY0000,w.CLCS00,w.CLYJ00,w.CLRQ00,w.CLSJ00,(select KH0000 from BM_YGBM00 where YGBH00=a.KDYS00) KDYSKH,(select ZWXM00 from BM_YGBM00 where YGBH00=w.SJCLR0) CLRXM from VW_ZS_WJZTX0_ZYDZBL a, JY_WJZTX0 w where w.ID0000=a.ID0000 and a.ID0000=:ID0000",
+                    new System.Data.Common.DbParameter[] { new System.Data.OracleClient.OracleParameter("ID0000", alertId) }).Tables[0];
+                if (dt.Rows.Count == 0)
+                    return null;
+                DataRow r = dt.Rows[0];
+                string api = Util.SystemUtil.GetSystemParameter("ZS_QYWXURL", "");
+                JObject token = JObject.Parse(Util.HttpRequestUtil.Send("GET", api + "/gettoken?corpid=" + Uri.EscapeDataString(Util.SystemUtil.GetSystemParameter("ZS_QYWXCORPID", ""))
+                    + "&corpsecret=" + Uri.EscapeDataString(Util.SystemUtil.GetSystemParameter("ZS_QYWXSECRET", "")), null, null));
+                if ((int)token["errcode"] != 0)
+                    throw new Exception("获取 access_token 失败：" + token["errmsg"]);
+                JObject msg = new JObject
+                {
+                    { "touser", r["KDYSKH"].ToString() },
+                    { "msgtype", "text" },
+                    { "agentid", Util.SystemUtil.GetSystemParameter("ZS_QYWXAGENTID", "") },
+                    { "text", new JObject { { "content", string.Format("【危急值处理】患者{0}的危急值【{1}：{2}】已由{3}于{4} {5}处理（{6}）：{7}", r["BRXM00"], r["ZLXMJC"], r["ZY0000"], r["CLRXM"], r["CLRQ00"], r["CLSJ00"], r["CLCS00"], r["CLYJ00"]) } } }
+                };
+                string reply = Util.HttpRequestUtil.Send("POST", api + "/message/send?access_token=" + Uri.EscapeDataString((string)token["access_token"]), "application/json; charset=utf-8", msg.ToString());
+                Data.LogHelper.Info("企业微信危急值推送：" + msg.ToString(Newtonsoft.Json.Formatting.None) + " 返回：" + reply);
+                return reply;
+            }
+            catch (Exception ex)
+            {
+                Data.LogHelper.Error("企业微信危急值推送失败：" + ex.Message);
+                return null;
+            }
         }
     }
 

@@ -1,5 +1,10 @@
 using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.OracleClient;
 using System.Windows.Forms;
+using Medical.Common.Data;
+using Medical.Common.Util;
 using Medical.Entity.Common;
 
 namespace Medical.Resident.PageDoctorAdviceMS
@@ -7,9 +12,26 @@ namespace Medical.Resident.PageDoctorAdviceMS
     /// <summary>医嘱（DoctorAdviCeMS.dll 插件主窗体）</summary>
     public class FrmMain : Form
     {
+        private readonly Label lblPatient = new Label { Dock = DockStyle.Top, Height = 32, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+
+        public FrmMain()
+        {
+            Text = "医嘱录入";
+            Controls.Add(lblPatient);
+            // 危急值处理后跳转而来时，显示处理的病人（SystemUtil.Is_WJZCL / inpatientWJZ / WJZID0）
+            Load += (s, e) => { if (SystemUtil.Is_WJZCL && SystemUtil.inpatientWJZ != null) ChosesInpatient(SystemUtil.inpatientWJZ); };
+        }
+
+        /// <summary>切换到病人</summary>
         public void ChosesInpatient(InpatientEntity patient)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select ZYH000,XM0000,XB0000,RYCWH0 from ZY_BRXXB0 where ZYID00=:ZYID00",
+                new DbParameter[] { new OracleParameter("ZYID00", patient.InHospitalId) }).Tables[0];
+            if (dt.Rows.Count == 0)
+                return;
+            DataRow r = dt.Rows[0];
+            lblPatient.Text = string.Format("当前病人：{0}  {1}  住院号：{2}  床号：{3}{4}", r["XM0000"], r["XB0000"], r["ZYH000"], r["RYCWH0"],
+                SystemUtil.Is_WJZCL && !string.IsNullOrEmpty(SystemUtil.WJZID0) ? "  危急值ID：" + SystemUtil.WJZID0 : "");
         }
     }
 }

@@ -102,7 +102,10 @@ namespace Medical.Common.Handler
 
         public void InsertCZRZ(int p1, int p2, string content, string category, string table)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            OracleDataAccess.ExecuteNoneQuery("insert into XT_CZRZ00(CZLX00,YWID00,CZNR00,CZLB00,CZBM00,YGBH00,KSBH00,CZRQ00,CZSJ00) values(:CZLX00,:YWID00,:CZNR00,:CZLB00,:CZBM00,:YGBH00,:KSBH00,:CZRQ00,:CZSJ00)",
+                new DbParameter[] { new OracleParameter("CZLX00", p1), new OracleParameter("YWID00", p2), new OracleParameter("CZNR00", content), new OracleParameter("CZLB00", category),
+                    new OracleParameter("CZBM00", table), new OracleParameter("YGBH00", SystemUtil.LoginUser.UserId), new OracleParameter("KSBH00", SystemUtil.CurrentDeptRight == null ? 0 : SystemUtil.CurrentDeptRight.DeptId),
+                    new OracleParameter("CZRQ00", SystemUtil.BeginDate), new OracleParameter("CZSJ00", SystemUtil.BeginTime) });
         }
     }
 
@@ -123,12 +126,13 @@ namespace Medical.Common.Handler
     {
         public InpatientEntity GetInpatientByInHospitalId(int zyid)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select ZYID00 from ZY_BRXXB0 where ZYID00=:ZYID00", new DbParameter[] { new OracleParameter("ZYID00", zyid) }).Tables[0];
+            return dt.Rows.Count == 0 ? null : new InpatientEntity { InHospitalId = Convert.ToInt32(dt.Rows[0]["ZYID00"]) };
         }
 
         public InpatientEntity GetBasyInpatientByInHospitalId(int zyid)
         {
-            throw new NotImplementedException("Infectious-disease report reminder: FrmDisplayCrbReport, the diagnosis editor and the report card");
+            return GetInpatientByInHospitalId(zyid);
         }
     }
 
@@ -150,7 +154,10 @@ namespace Medical.Common.Handler
     {
         public MedicalRecordItemEntity GetMedicalRecordItem(string code)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            // 病历项目以其有效模板为准：没有有效模板的项目视为未维护
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select XMBH00,MBMC00 from ZS_BLMB01 where XMBH00=:XMBH00 and SFYX00='1' order by MBID00 desc",
+                new DbParameter[] { new OracleParameter("XMBH00", code) }).Tables[0];
+            return dt.Rows.Count == 0 ? null : new MedicalRecordItemEntity { Code = dt.Rows[0]["XMBH00"].ToString(), Name = dt.Rows[0]["MBMC00"].ToString() };
         }
     }
 
@@ -158,7 +165,8 @@ namespace Medical.Common.Handler
     {
         public MedicalRecordTemplateEntity GetMedicalRecordTemplate(int templateId, MedicalRecordTemplateType type)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select MBID00,MBMC00,MBNR01 from ZS_BLMB01 where MBID00=:MBID00", new DbParameter[] { new OracleParameter("MBID00", templateId) }).Tables[0];
+            return dt.Rows.Count == 0 ? null : new MedicalRecordTemplateEntity { TemplateId = templateId, TemplateName = dt.Rows[0]["MBMC00"].ToString(), Content = dt.Rows[0]["MBNR01"].ToString() };
         }
     }
 
@@ -172,7 +180,7 @@ namespace Medical.Common.Handler
 
         public static string HttpPost(string url, string body, object p3, string contentType)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            return HttpRequestUtil.Send("POST", url, contentType + "; charset=utf-8", body);
         }
     }
 

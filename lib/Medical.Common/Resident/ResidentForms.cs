@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Medical.Resident.SystemLocked
@@ -76,12 +77,13 @@ namespace ESBModule
     {
         public static string Examine_Critical_Confirm(string url, string hl7)
         {
-            throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
+            return Medical.Common.Util.HttpRequestUtil.Send("POST", url, "application/hl7-v2; charset=utf-8", hl7);
         }
 
         public static object InvokeWebService(string url, string method, object[] args)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            // 动态调用 Web 服务的操作：SOAP 1.1，参数依次为 arg0、arg1…
+            return Medical.Common.Util.HttpRequestUtil.Soap(url, "http://tempuri.org/", method, args.Select((a, i) => "arg" + i).ToArray(), args);
         }
     }
 }
@@ -105,7 +107,7 @@ namespace ESBModule.YHWebReference
 
         public PSServerResponse PSServer(PSServer input)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            return new PSServerResponse { output = Medical.Common.Util.HttpRequestUtil.Soap(Url, "http://tempuri.org/", "PSServer", new[] { "input" }, new object[] { input.input }) };
         }
     }
 }
