@@ -417,6 +417,7 @@ namespace Medical.Resident.Main
 
         private DevComponents.DotNetBar.Bar bar1;
         private DevComponents.DotNetBar.ButtonItem btnSave;
+        private DevComponents.DotNetBar.ButtonItem buttonItemWJZJS;
         private DevComponents.DotNetBar.ButtonItem BtnClose;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgvCrisisValue;
         private DevComponents.DotNetBar.LabelItem lblShow;
@@ -462,6 +463,7 @@ namespace Medical.Resident.Main
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             this.bar1 = new DevComponents.DotNetBar.Bar();
             this.btnSave = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItemWJZJS = new DevComponents.DotNetBar.ButtonItem();
             this.BtnClose = new DevComponents.DotNetBar.ButtonItem();
             this.lblShow = new DevComponents.DotNetBar.LabelItem();
             this.dgvCrisisValue = new DevComponents.DotNetBar.Controls.DataGridViewX();
@@ -509,6 +511,7 @@ namespace Medical.Resident.Main
             this.bar1.ImageSize = DevComponents.DotNetBar.eBarImageSize.Default;
             this.bar1.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.btnSave,
+            this.buttonItemWJZJS,
             this.BtnClose,
             this.lblShow});
             this.bar1.LayoutType = DevComponents.DotNetBar.eLayoutType.Toolbar;
@@ -541,6 +544,9 @@ namespace Medical.Resident.Main
             this.btnSave.PopupType = DevComponents.DotNetBar.ePopupType.Menu;
             this.btnSave.Text = "危急值接收/处理";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.buttonItemWJZJS.Name = "buttonItemWJZJS";
+            this.buttonItemWJZJS.Text = "接收";
+            this.buttonItemWJZJS.Click += new System.EventHandler(this.buttonItemWJZJS_Click);
             // 
             // BtnClose
             // 

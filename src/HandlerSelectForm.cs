@@ -54,6 +54,13 @@ namespace Medical.Resident.Main
 
 		private void BtnOk_Click(object sender, System.EventArgs e)
 		{
+			if (this.returnObject_selysName["YGBH00"] == null || !new Medical.Common.Handler.UserHandler().ReLogin(Medical.Common.Util.SystemUtil.LoginUser.CardNumber, this.txtPassword.Text.Trim()))
+			{
+				MessageBox.Show(this.returnObject_selysName["YGBH00"] == null ? "未选择处理人！" : "密码错误！");
+				return;
+			}
+			Medical.Common.Data.OracleDataAccess.ExecuteNoneQuery("update JY_WJZTX0 set ZDCLR0=:ZDCLR0 where YJDJH0=:YJDJH0", new System.Data.Common.DbParameter[] { new System.Data.OracleClient.OracleParameter("ZDCLR0", this.returnObject_selysName["YGBH00"]), new System.Data.OracleClient.OracleParameter("YJDJH0", this._Yjdjh0) });
+			this.DialogResult = System.Windows.Forms.DialogResult.Yes;
 		}
 
 		private void FrmWJZCLRen_Load(object sender, System.EventArgs e)
