@@ -14,6 +14,10 @@ namespace Medical.Resident.Tests
         public MainWindowTests()
         {
             Db.Reset();
+            // The main window's own jobs, without the demo's critical-value handling: its pending alerts block exit, and
+            // its timer would open the alert list in whatever test runs when it ticks.
+            Db.Param("ZS_ISUSEWJZCL", "N");
+            Db.Param("ZS_PACSWJZSXJG", "0");
         }
 
         /// <summary>Steps that log in through the login plug-in and pick department <paramref name="dept"/> (null: the user has one).</summary>
