@@ -55,12 +55,12 @@ create table JY_WJZTX0 (                                                        
   KDKSBH int, KDYS00 int, ZLXMJC varchar(200), ZY0000 varchar(500), YWID00 varchar(40), BJRQ00 varchar(8), BJSJ00 varchar(8),
   XXFSRQ varchar(8), XXFSSJ varchar(8), GZLXR0 varchar(50), GZLCSJ varchar(20), DHBGRQ varchar(8), DHBGSJ varchar(8),
   TZRXM0 varchar(50), TZR000 int);
-create view VW_ZS_WJZTX0_ZYDZBL as                                                    -- 危急值提醒（住院电子病历）
+create view VW_ZS_WJZTX0_ZYDZBL as                                                    -- 危急值提醒（住院电子病历）：未处理的
   select w.ID0000, w.ZYGHID, z.ZYID00, z.ZYH000 ZYHGHH, w.FLAG00, w.XMLX00, w.KDKSBH, w.KDYS00, y.ZWXM00 KDYSXM,
          w.ZDCLR0, w.ANJSR0, w.ANJSRQ, w.ANJSSJ, w.SFZZJS, w.SFTXBQ, w.ZLXMJC, w.ZY0000, w.YJDJH0, w.YWID00,
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
-    from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+    from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00 where w.FLAG00 = '0';
 
 -- ===== 危急值接收和处理 =====
 -- 医技申请（危急值的检查、检验单）与诊疗项目（JCLBID '10' = 监护仪/心电；CJMC00 = 检查系统厂家：睿图、纳龙）

@@ -44,7 +44,7 @@ namespace Medical.Common
         {
             try
             {
-                DataTable dt = Data.OracleDataAccess.ExecuteDataSet("select a.BRXM00,a.ZLXMJC,a.ZY0000,w.CLCS00,w.CLYJ00,w.CLRQ00,w.CLSJ00,(select KH0000 from BM_YGBM00 where YGBH00=a.KDYS00) KDYSKH,(select ZWXM00 from BM_YGBM00 where YGBH00=w.SJCLR0) CLRXM from VW_ZS_WJZTX0_ZYDZBL a, JY_WJZTX0 w where w.ID0000=a.ID0000 and a.ID0000=:ID0000",
+                DataTable dt = Data.OracleDataAccess.ExecuteDataSet("select z.XM0000,w.ZLXMJC,w.ZY0000,w.CLCS00,w.CLYJ00,w.CLRQ00,w.CLSJ00,(select KH0000 from BM_YGBM00 where YGBH00=w.KDYS00) KDYSKH,(select ZWXM00 from BM_YGBM00 where YGBH00=w.SJCLR0) CLRXM from JY_WJZTX0 w, ZY_BRXXB0 z where z.ZYID00=w.ZYGHID and w.ID0000=:ID0000",
                     new System.Data.Common.DbParameter[] { new System.Data.OracleClient.OracleParameter("ID0000", alertId) }).Tables[0];
                 if (dt.Rows.Count == 0)
                     return null;
@@ -59,7 +59,7 @@ namespace Medical.Common
                     { "touser", r["KDYSKH"].ToString() },
                     { "msgtype", "text" },
                     { "agentid", Util.SystemUtil.GetSystemParameter("ZS_QYWXAGENTID", "") },
-                    { "text", new JObject { { "content", string.Format("【危急值处理】患者{0}的危急值【{1}：{2}】已由{3}于{4} {5}处理（{6}）：{7}", r["BRXM00"], r["ZLXMJC"], r["ZY0000"], r["CLRXM"], r["CLRQ00"], r["CLSJ00"], r["CLCS00"], r["CLYJ00"]) } } }
+                    { "text", new JObject { { "content", string.Format("【危急值处理】患者{0}的危急值【{1}：{2}】已由{3}于{4} {5}处理（{6}）：{7}", r["XM0000"], r["ZLXMJC"], r["ZY0000"], r["CLRXM"], r["CLRQ00"], r["CLSJ00"], r["CLCS00"], r["CLYJ00"]) } } }
                 };
                 string reply = Util.HttpRequestUtil.Send("POST", api + "/message/send?access_token=" + Uri.EscapeDataString((string)token["access_token"]), "application/json; charset=utf-8", msg.ToString());
                 Data.LogHelper.Info("企业微信危急值推送：" + msg.ToString(Newtonsoft.Json.Formatting.None) + " 返回：" + reply);

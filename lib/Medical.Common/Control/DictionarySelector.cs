@@ -201,7 +201,7 @@ namespace Medical.Control.DictionarySelector
             grid.DataSource = dt;
             popup.Location = PointToScreen(new Point(0, Height));
             if (!popup.Visible)
-                popup.Show(FindForm());
+                popup.Show();
             textBox.Focus();
         }
 
@@ -226,11 +226,15 @@ namespace Medical.Control.DictionarySelector
             OnValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void Dispose(bool disposing)
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            if (disposing && popup != null)
+            // 所在窗体关闭时一并释放列表窗
+            if (popup != null)
+            {
                 popup.Dispose();
-            base.Dispose(disposing);
+                popup = null;
+            }
+            base.OnHandleDestroyed(e);
         }
 
         /// <summary>不抢焦点的无边框列表窗</summary>
