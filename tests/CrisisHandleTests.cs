@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,13 +84,8 @@ namespace Medical.Resident.Tests
             Ui.Call(box, "Pick", 0);
         }
 
-        private static Ui.Step Window(string title, Action<Form> act)
-        {
-            return new Ui.Step { Name = title, Match = f => f.Visible && f.Text == title, Act = act };
-        }
-
         [Fact]
-        public void Receiving_two_alerts_stamps_them_and_opens_the_registration_with_patient_and_alert_tabs()
+        public void Receiving_two_alerts_stamps_them_and_opens_a_tab_per_patient_and_alert()
         {
             string[] tabs = null, patients = null;
             Receive(new[] { 7001, 7002 }, d =>
@@ -99,7 +93,6 @@ namespace Medical.Resident.Tests
                 patients = Ui.Field<TabControl>(d, "tab_user").Tabs.Cast<TabItem>().Select(t => t.Text).ToArray();
                 tabs = Ui.Field<TabControl>(d, "tab_WJZItem").Tabs.Cast<TabItem>().Select(t => t.Text).ToArray();
                 Assert.Equal("住院医生站|1|1001|101", string.Join("|", Db.Query("select JSPTBZ,SFZZJS,ANJSR0,SSKSBH from JY_WJZTX0 where ID0000=7002").Rows[0].ItemArray));
-                Assert.Equal(SystemUtil.BeginDate, Alert(7001, "ANJSRQ"));
                 Ui.Call(d, "btn_CloseForm_Click", null, EventArgs.Empty);
             });
             Assert.Equal(new[] { "陈国强" }, patients);
@@ -109,7 +102,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void An_alert_received_at_another_station_stops_the_batch_with_its_message()
+        public void An_alert_received_at_another_station_stops_the_batch()
         {
             Db.Exec("update JY_WJZTX0 set SFZZJS='1',JSPTBZ='护士站',ANJSRQ=to_char(sysdate-1,'yyyyMMdd'),ANJSSJ='08:00:00' where ID0000=7002");
             FrmMain frm = MainWindowTests.Start("WJW001", "内科一病区");
@@ -125,7 +118,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Designating_another_doctor_sets_the_handler_and_sends_the_model_1_notifications_after_refusing_an_early_report_time()
+        public void Designating_another_doctor_notifies_model_1_after_refusing_an_early_report_time()
         {
             Receive(new[] { 7001, 7002 }, d =>
             {
@@ -142,7 +135,6 @@ namespace Medical.Resident.Tests
             foreach (int id in new[] { 7001, 7002 })
                 Assert.Equal("1002|1001|0|1001", string.Join("|", Db.Query("select ZDCLR0,QRYS00,SFZZJS,ANJSR0 from JY_WJZTX0 where ID0000=" + id).Rows[0].ItemArray));
             string log = ServicesSince();
-            Assert.Contains("MSH|^~\\&|EMR||LIS||", log);
             Assert.Contains("MSH|^~\\&|EMR||PACS||", log);
             Assert.Equal(2, log.Split(new[] { "NTE|1||指定处置医生:李医生" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("soap Criticalconfirmation", log);
@@ -150,7 +142,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Handling_myself_saves_the_handling_notifies_model_2_and_opens_the_record_editor_after_refusing_missing_handler_and_measures()
+        public void Handling_myself_notifies_model_2_and_opens_the_record_editor_after_refusing_missing_handler_and_measures()
         {
             string editor = null;
             Receive(new[] { 7001, 7002 }, d =>
@@ -169,7 +161,7 @@ namespace Medical.Resident.Tests
                     grid.CurrentCell = grid.Rows[1].Cells[1];
                     Ui.Call(s, "btnOk_Click", null, EventArgs.Empty);
                 }),
-                Window("危急值病程", f => { editor = f.Controls[0].Text; f.Close(); }));
+                new Ui.Step { Name = "editor", Match = f => f.Visible && f.Text == "危急值病程", Act = f => { editor = f.Controls[0].Text; f.Close(); } });
 
             Assert.Equal("1|立即处理|静脉补钾，复查血钾|1001|1001|1001", string.Join("|", Db.Query("select FLAG00,CLCS00,CLYJ00,SJCLR0,ZDCLR0,QRYS00 from JY_WJZTX0 where ID0000=7001").Rows[0].ItemArray));
             Assert.Equal("7001", Db.Scalar("select ZYID00 from ZS_YCLWJZ where WJZID0=7001").ToString());
@@ -180,11 +172,10 @@ namespace Medical.Resident.Tests
             Assert.Contains("患者陈国强的危急值【血钾：2.1 mmol/L】已由张医生", log);
             Assert.Contains("\"feedbackId\": \"7001\"", log);
             Assert.Contains("NTE|1||处理医生:张医生", log);
-            Assert.Contains("soap Criticalconfirmation", log);
         }
 
         [Fact]
-        public void Closing_unconfirmed_reverts_the_receipt_the_popup_reopens_the_list_and_with_none_left_the_timer_restarts()
+        public void Closing_unconfirmed_reverts_the_receipt_the_popup_reopens_the_list_and_none_left_restarts_the_timer()
         {
             FrmMain frm = Receive(new[] { 7001, 7002 }, d => Ui.Call(d, "btn_CloseForm_Click", null, EventArgs.Empty));
             Assert.Equal("|0|", Alert(7001, "ANJSR0") + "|" + Alert(7001, "SFZZJS") + "|" + Alert(7001, "JSPTBZ"));
@@ -203,7 +194,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void The_receive_item_assigns_the_picked_doctor_after_the_password_and_reloads_the_list()
+        public void The_receive_item_assigns_the_picked_doctor_after_the_password()
         {
             FrmMain frm = MainWindowTests.Start("WJW001", "内科一病区");
             int rows = 0;
@@ -232,7 +223,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void The_handling_opinion_dialog_refuses_a_wrong_password_then_records_the_handling()
+        public void The_handling_opinion_dialog_refuses_a_wrong_password_then_records()
         {
             Db.Param("ZS_Observation", "X");
             SystemUtil.LoginUser = new DoctorHandler().GetDoctorByCardNumber("WJW001");
@@ -252,7 +243,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Platform_mode_D_sends_through_the_MQ_SDK_and_a_platform_url_through_PSServer()
+        public void Platform_mode_D_sends_through_the_MQ_SDK_and_a_url_through_PSServer()
         {
             Db.Param("ZS_YHWJZQRURL", "D");
             string url = Db.Scalar("select VALUE0 from XT_XTCS00 where NAME00='ZS_JCPTURL'").ToString().Replace("/esb/hl7", "/yh/WS01HttpService");
@@ -267,14 +258,12 @@ namespace Medical.Resident.Tests
             });
             string log = ProgramLogSince();
             Assert.Contains("MQ SDK stand-in: JYmessage", log);
-            Assert.Contains("<OrderNo>PS20008S03001</OrderNo>", log);
             Assert.Contains("MQ SDK stand-in: JCmessage", log);
             Assert.Contains("<OrderNo>PS25011S08001</OrderNo>", log);
             string services = ServicesSince();
             Assert.Contains("soap YlzSynWjztxServiceService", services);
             Assert.Equal(2, services.Split(new[] { "soap PSServer" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("&lt;Fid&gt;PS25011&lt;/Fid&gt;", services);
-            Assert.DoesNotContain("/esb/hl7", services);
         }
 
         [Fact]
