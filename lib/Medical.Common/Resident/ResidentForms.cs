@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Medical.Resident.SystemLocked
@@ -93,33 +94,16 @@ namespace ESBModule
         /// <summary>把危急值确认的 HL7 消息（PPR^PC2^PPR_PC1）以 HTTP POST 发给集成平台，返回平台的应答（HL7 ACK）</summary>
         public static string Examine_Critical_Confirm(string url, string hl7)
         {
-            return Post(url, "application/hl7-v2; charset=utf-8", hl7, null);
-        }
-
-        /// <summary>HTTP POST 文本（UTF-8），返回应答正文；地址不是 http(s) 时说明未配置</summary>
-        internal static string Post(string url, string contentType, string body, System.Collections.Generic.IDictionary<string, string> headers)
-        {
             Uri uri;
             if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || !uri.Scheme.StartsWith("http"))
                 throw new Exception("集成平台地址未配置或不正确：" + url);
-            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(uri);
-            request.Method = "POST";
-            request.ContentType = contentType;
-            request.Timeout = 30000;
-            if (headers != null)
-                foreach (var h in headers)
-                    request.Headers[h.Key] = h.Value;
-            byte[] data = System.Text.Encoding.UTF8.GetBytes(body ?? "");
-            using (System.IO.Stream s = request.GetRequestStream())
-                s.Write(data, 0, data.Length);
-            using (System.Net.WebResponse response = request.GetResponse())
-            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
-                return reader.ReadToEnd();
+            return Medical.Common.Util.HttpRequestUtil.Send("POST", url, "application/hl7-v2; charset=utf-8", hl7);
         }
 
         public static object InvokeWebService(string url, string method, object[] args)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            // 动态调用 Web 服务的操作：SOAP 1.1，参数依次为 arg0、arg1…
+            return Medical.Common.Util.HttpRequestUtil.Soap(url, "http://tempuri.org/", method, args.Select((a, i) => "arg" + i).ToArray(), args);
         }
     }
 }
@@ -143,7 +127,7 @@ namespace ESBModule.YHWebReference
 
         public PSServerResponse PSServer(PSServer input)
         {
-            throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
+            return new PSServerResponse { output = Medical.Common.Util.HttpRequestUtil.Soap(Url, "http://tempuri.org/", "PSServer", new[] { "input" }, new object[] { input.input }) };
         }
     }
 }
