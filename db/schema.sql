@@ -61,3 +61,18 @@ create view VW_ZS_WJZTX0_ZYDZBL as                                              
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
     from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+
+-- ===== 消息提醒、锁屏与危急值轮询 =====
+-- 消息中心（MenuHandler.GetMessage）：JSKS00/JSR000 为空 = 全院/全科；XXGLLX 'N' 每次登录只提醒一次，'Y' 提醒到查看为止.
+create table XT_XXZX00 (
+  XH0000 int primary key, XXBT00 varchar(100), XXNR00 varchar(1000), FSRXM0 varchar(50), FSRQ00 varchar(8),
+  FSSJ00 varchar(8), JSKS00 int, JSR000 int, YXRQ00 varchar(8), XXGLLX char(1));
+-- 处方审方（MenuHandler.getMessageCFDP）：SHZT00 '0' 待审方；TJRQ00/TJSJ00 提交时间.
+create table ZS_CFDP00 (
+  CFID00 int primary key, ZYID00 int, YPMC00 varchar(200), KDYS00 int, TJRQ00 varchar(8), TJSJ00 varchar(8), SHZT00 char(1));
+-- 用户密码有效期（MenuHandler.GetNameBackList）：MMXGRQ 最后修改日期，MMYXTS 有效天数.
+create table XT_YHMMXX (YGBH00 int primary key, MMXGRQ varchar(8), MMYXTS int);
+-- 病历借阅（MenuHandler.GetBorrowedList；登录时的未归还提醒也读它）：ZT0000 '4' 借出未还，SQDQRQ 授权到期日期.
+create table if not exists ZS_BLJYXX (JYR000 int, JYRQ00 varchar(8), ZT0000 char(1));
+alter table ZS_BLJYXX add column if not exists JYID00 int, add column if not exists ZYID00 int,
+  add column if not exists SQDQRQ varchar(8);

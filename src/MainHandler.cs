@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Medical.Resident.Main
@@ -23,9 +24,12 @@ namespace Medical.Resident.Main
             throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
         }
 
+        /// <summary>科室在院病人的住院号，逗号分隔</summary>
         public string GetZyh000s(int deptId)
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            DataTable dt = Medical.Common.Data.OracleDataAccess.ExecuteDataSet("select trim(ZYH000) from ZY_BRXXB0 where DQKS00=:DQKS00 and BRZT00 like '2%' order by ZYH000",
+                new System.Data.Common.DbParameter[] { new System.Data.OracleClient.OracleParameter("DQKS00", deptId) }).Tables[0];
+            return string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         /// <summary>结束上次遗留的文档编辑器进程</summary>

@@ -54,61 +54,6 @@ namespace Medical.Common
     }
 }
 
-namespace Medical.Common.MessageShow
-{
-    /// <summary>右下角消息提醒</summary>
-    public class ShowMessage : DevComponents.DotNetBar.Balloon
-    {
-        public ShowMessage()
-        {
-        }
-
-        public ShowMessage(string noticeIds, DataTable messages)
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-
-        public string NoticeIds { get; set; }
-        public string Return { get; set; }
-        public bool sfxbrtx { get; set; }
-        public event EventHandler CloseMsg;
-
-        public void GetMesageByCFDP(int userId)
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-
-        public void GetMesageByJy()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-
-        public void GetMesageByXBR()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-
-        public void GetMesageByMMTH()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-
-        public void ShowBorrowBackMessage(int type, DataTable dt)
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-    }
-
-    /// <summary>异常提示框</summary>
-    public static class CustomerMessageBox
-    {
-        public static DialogResult Show(string text, string caption, Exception ex, string source)
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-    }
-}
-
 namespace ModuleLib
 {
     /// <summary>模块加载后由主程序调用（由其他模块实现）</summary>

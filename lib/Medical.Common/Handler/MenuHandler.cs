@@ -91,34 +91,74 @@ namespace Medical.Common.Handler
             throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
         }
 
+        /// <summary>科室、用户的有效消息（XT_XXZX00），不含已查看的 noticeIds（逗号分隔的序号）</summary>
         public DataTable GetMessage(string deptId, int userId, string noticeIds)
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            return OracleDataAccess.ExecuteDataSet("select XH0000,XXBT00,XXNR00,FSRXM0,FSRQ00,FSSJ00,XXGLLX from XT_XXZX00"
+                + " where (JSKS00 is null or JSKS00=:JSKS00) and (JSR000 is null or JSR000=:JSR000) and (YXRQ00 is null or YXRQ00>=to_char(sysdate,'yyyymmdd'))"
+                + " and instr(','||:XH0000||',', ','||XH0000||',')=0 order by FSRQ00 desc,FSSJ00 desc,XH0000 desc",
+                new DbParameter[] { new OracleParameter("JSKS00", deptId), new OracleParameter("JSR000", userId), new OracleParameter("XH0000", noticeIds ?? "") }).Tables[0];
         }
 
+        /// <summary>医生提交审方超过 10 分钟仍未审的处方（ZS_CFDP00）</summary>
         public DataTable getMessageCFDP(int userId)
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            return OracleDataAccess.ExecuteDataSet("select c.CFID00,z.XM0000 BRXM00,z.RYCWH0,c.YPMC00,ROUND(TO_NUMBER(sysdate-to_date(c.TJRQ00||' '||c.TJSJ00,'yyyyMMdd HH24:mi:ss'))*24*60) DDFZ00"
+                + " from ZS_CFDP00 c join ZY_BRXXB0 z on z.ZYID00=c.ZYID00 where c.KDYS00=:KDYS00 and c.SHZT00='0'"
+                + " and ROUND(TO_NUMBER(sysdate-to_date(c.TJRQ00||' '||c.TJSJ00,'yyyyMMdd HH24:mi:ss'))*24*60)>10 order by c.TJRQ00,c.TJSJ00",
+                new DbParameter[] { new OracleParameter("KDYS00", userId) }).Tables[0];
         }
 
+        private const string WjzWhere = " from VW_ZS_WJZTX0_ZYDZBL a where a.XMLX00='0' and a.FLAG00='0' and a.SFTXBQ='1'"
+            + " and instr(','||:ZYH000||',', ','||trim(a.ZYHGHH)||',')>0 and (a.ZDCLR0 is null or a.ZDCLR0=:ZDCLR0)";
+
+        private static DbParameter[] WjzParas()
+        {
+            return new DbParameter[] { new OracleParameter("ZYH000", SystemUtil.zyh000s ?? ""), new OracleParameter("ZDCLR0", SystemUtil.LoginUser.UserId) };
+        }
+
+        /// <summary>本科在院病人（SystemUtil.zyh000s）未处理的检验危急值条数（指定给本人或未指定处理人）</summary>
         public DataTable getMessageWJZXX()
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            return OracleDataAccess.ExecuteDataSet("select count(1)" + WjzWhere, WjzParas()).Tables[0];
         }
 
+        /// <summary>同 getMessageWJZXX 的危急值明细</summary>
+        public DataTable getMessageWJZXXList()
+        {
+            return OracleDataAccess.ExecuteDataSet("select a.YJDJH0,a.BRXM00,a.ZYHGHH,a.ZLXMJC,a.ZY0000,a.BJRQ00,a.BJSJ00" + WjzWhere + " order by a.BJRQ00,a.BJSJ00", WjzParas()).Tables[0];
+        }
+
+        private const string XbrWhere = " from ZY_BRXXB0 where DQKS00=:DQKS00 and BRZT00 like '2%' and RYRQ00=to_char(sysdate,'yyyy-MM-dd')";
+
+        /// <summary>当前科室今日新入院病人数</summary>
         public DataTable getMessageXBRXX()
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            return OracleDataAccess.ExecuteDataSet("select count(1)" + XbrWhere, new DbParameter[] { new OracleParameter("DQKS00", SystemUtil.CurrentDeptRight.DeptId) }).Tables[0];
         }
 
+        /// <summary>当前科室今日新入院病人</summary>
+        public DataTable getMessageXBRXXList()
+        {
+            return OracleDataAccess.ExecuteDataSet("select ZYID00,RYCWH0,XM0000,XB0000,ZYH000,RYZDMC" + XbrWhere + " order by RYCWH0",
+                new DbParameter[] { new OracleParameter("DQKS00", SystemUtil.CurrentDeptRight.DeptId) }).Tables[0];
+        }
+
+        /// <summary>本人借出未还、授权明日及以前到期的病历（ZS_BLJYXX）</summary>
         public DataTable GetBorrowedList(int userId)
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            return OracleDataAccess.ExecuteDataSet("select b.JYID00,z.XM0000 BRXM00,z.ZYH000,b.JYRQ00,b.SQDQRQ,"
+                + "case when b.SQDQRQ<to_char(sysdate,'yyyymmdd') then '已到期，待归还' else '授权即将到期' end ZTMC00"
+                + " from ZS_BLJYXX b join ZY_BRXXB0 z on z.ZYID00=b.ZYID00 where b.JYR000=:JYR000 and b.ZT0000='4' and b.SQDQRQ<=to_char(sysdate+1,'yyyymmdd') order by b.SQDQRQ",
+                new DbParameter[] { new OracleParameter("JYR000", userId) }).Tables[0];
         }
 
+        /// <summary>本人密码 7 天内到期（到期后冻结）：到期日期与剩余天数（XT_YHMMXX）</summary>
         public DataTable GetNameBackList(int userId)
         {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
+            return OracleDataAccess.ExecuteDataSet("select to_char(to_date(MMXGRQ,'yyyyMMdd')+MMYXTS,'yyyy-MM-dd') DQRQ00,ceil(to_date(MMXGRQ,'yyyyMMdd')+MMYXTS-sysdate) SYTS00"
+                + " from XT_YHMMXX where YGBH00=:YGBH00 and to_date(MMXGRQ,'yyyyMMdd')+MMYXTS-sysdate<=7",
+                new DbParameter[] { new OracleParameter("YGBH00", userId) }).Tables[0];
         }
     }
 }

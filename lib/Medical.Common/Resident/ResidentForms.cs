@@ -3,30 +3,12 @@ using System.Windows.Forms;
 
 namespace Medical.Resident.SystemLocked
 {
-    /// <summary>系统锁定</summary>
-    public class FrmMain : Form
-    {
-        public FrmMain()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-    }
-
     /// <summary>操作确认：当前用户重新输入密码</summary>
     public class FrmUserConfirm : Form
     {
         public FrmUserConfirm()
         {
             throw new NotImplementedException("Lab and exam critical-value confirmation: FrmDisplayCrisisValue and FrmPacsCrisisValue");
-        }
-    }
-
-    /// <summary>空闲时间</summary>
-    public class SystemAutoLock
-    {
-        public long GetLastInputTime()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
         }
     }
 }
@@ -41,18 +23,6 @@ namespace Medical.Resident.Infectious
         public FrmInfectionChange(string inHospitalId, string p2, string diseaseName, string icd, bool p5, bool p6)
         {
             throw new NotImplementedException("Infectious-disease report reminder: FrmDisplayCrbReport, the diagnosis editor and the report card");
-        }
-    }
-}
-
-namespace Medical.Resident.QueryMessage
-{
-    /// <summary>状态栏消息</summary>
-    public class Sysmessage : DevComponents.DotNetBar.Balloon
-    {
-        public Sysmessage()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
         }
     }
 }
