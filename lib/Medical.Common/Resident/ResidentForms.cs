@@ -4,15 +4,6 @@ using System.Windows.Forms;
 
 namespace Medical.Resident.SystemLocked
 {
-    /// <summary>系统锁定</summary>
-    public class FrmMain : Form
-    {
-        public FrmMain()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-    }
-
     /// <summary>操作确认：当前用户重新输入密码</summary>
     public class FrmUserConfirm : Form
     {
@@ -49,27 +40,6 @@ namespace Medical.Resident.SystemLocked
             MessageBox.Show("密码错误，请重新输入！", "身份确认", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtPassword.SelectAll();
             txtPassword.Focus();
-        }
-    }
-
-    /// <summary>空闲时间</summary>
-    public class SystemAutoLock
-    {
-        public long GetLastInputTime()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
-        }
-    }
-}
-
-namespace Medical.Resident.QueryMessage
-{
-    /// <summary>状态栏消息</summary>
-    public class Sysmessage : DevComponents.DotNetBar.Balloon
-    {
-        public Sysmessage()
-        {
-            throw new NotImplementedException("Reminders, locks and critical-value polling: message center, status bar, new patients, password and borrowing reminders, auto-lock and Ctrl+L");
         }
     }
 }
