@@ -19,7 +19,7 @@ namespace Medical.Resident.Tests
         /// <summary>Logs in to 内科一病区; the demo's ZS_CRBXXTSJG=1 has started TimeCRB, which is stopped here so that only the test ticks it.</summary>
         private static FrmMain Login(string card)
         {
-            FrmMain frm = MainWindowTests.Start(card, card == "WJW001" ? "内科一病区" : null);
+            FrmMain frm = MainWindowTests.StartWithTimers(card, card == "WJW001" ? "内科一病区" : null);
             Timer timer = Ui.Get(() => Ui.Field<Timer>(frm, "TimeCRB"));
             Assert.True(Ui.Get(() => timer.Enabled));
             Assert.Equal(60000, timer.Interval);

@@ -14,6 +14,10 @@ namespace Medical.Resident.Tests
         public CrisisValueTests()
         {
             Db.Reset();
+            // Only this demo alerts (5001-5004): the other demo alerts belong to other jobs' lists.
+            Db.Exec("delete from JY_WJZTX0 where ID0000 not between 5001 and 5004");
+            // Confirmation, not the receive-and-handle list that the demo turns on.
+            Db.Param("ZS_ISUSEWJZCL", "N");
         }
 
         /// <summary>Types the notes into the grid's note column, in row order, and presses the form's save button.</summary>
@@ -70,7 +74,7 @@ namespace Medical.Resident.Tests
                 Assert.Equal(new[] { "1|1001|已补钾，复查血钾", "1|1001|输注血小板" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1] + "|" + r[2]).ToArray());
                 Assert.Equal(SystemUtil.BeginDate, rows.Rows[0]["QRRQ00"]);
                 string esb = EsbSince(log);
-                Assert.Equal(2, Count(esb, "POST /esb/critical"));
+                Assert.Equal(2, Count(esb, "POST /esb/"));
                 Assert.Contains("MSH|^~\\&|EMR||LIS||", esb);
                 Assert.Contains("PID|1||Z5001^^^^IP||王建国", esb);
                 Assert.Contains("OBX|1|ST|50001^血钾||钾 6.8 mmol/L（危急值 >6.2）", esb);

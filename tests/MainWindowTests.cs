@@ -47,11 +47,7 @@ namespace Medical.Resident.Tests
             // their timers stopped, their children closed, hidden.
             foreach (FrmMain old in Application.OpenForms.OfType<FrmMain>().ToList())
             {
-                foreach (var field in typeof(FrmMain).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
-                {
-                    if (field.GetValue(old) is Timer timer) timer.Stop();
-                    if (field.GetValue(old) is System.Timers.Timer timer2) timer2.Stop();
-                }
+                StopTimers(old);
                 foreach (Form child in old.MdiChildren) child.Close();
                 old.Hide();
             }
@@ -60,12 +56,30 @@ namespace Medical.Resident.Tests
             return frm;
         }
 
-        /// <summary>Starts the main window as Program does and logs in.</summary>
-        public static FrmMain Start(string card, string dept, params Ui.Step[] before)
+        /// <summary>Starts the main window as Program does and logs in, with the timers the settings start.</summary>
+        public static FrmMain StartWithTimers(string card, string dept, params Ui.Step[] before)
         {
             FrmMain frm = null;
             Ui.Run(() => { frm = Create(); frm.Show(); }, before.Concat(LoginSteps(card, "123", dept)).ToArray());
             return frm;
+        }
+
+        /// <summary>Starts the main window as Program does and logs in, then stops the timers the demo settings started,
+        /// so that only the test's own calls tick (a reminder popping up in the middle of a test would block it).</summary>
+        public static FrmMain Start(string card, string dept, params Ui.Step[] before)
+        {
+            FrmMain frm = StartWithTimers(card, dept, before);
+            Ui.Run(() => StopTimers(frm));
+            return frm;
+        }
+
+        public static void StopTimers(FrmMain frm)
+        {
+            foreach (var field in typeof(FrmMain).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+            {
+                if (field.GetValue(frm) is Timer timer) timer.Stop();
+                if (field.GetValue(frm) is System.Timers.Timer timer2) timer2.Stop();
+            }
         }
 
         public static ToolStripMenuItem MenuItem(FrmMain frm, params string[] path)

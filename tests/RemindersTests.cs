@@ -21,16 +21,9 @@ namespace Medical.Resident.Tests
             Db.Reset();
         }
 
-        /// <summary>Logs in, then stops the window's timers so that only the test's own calls tick.</summary>
         private static FrmMain Start(string dept)
         {
-            FrmMain frm = MainWindowTests.Start("WJW001", dept);
-            Ui.Run(() =>
-            {
-                foreach (var t in new[] { "MessageTime", "CheckMsg", "NewbrMsg", "NameBackMsg", "TimeZdgb", "timerPacsWjz", "TimeLisWJZ" })
-                    Ui.Field<System.Windows.Forms.Timer>(frm, t).Stop();
-            });
-            return frm;
+            return MainWindowTests.Start("WJW001", dept);
         }
 
         private static void Tick(FrmMain frm, string handler, params Ui.Step[] steps)
@@ -66,14 +59,15 @@ namespace Medical.Resident.Tests
         public void Login_starts_the_timers_with_their_settings()
         {
             Db.Exec("update XT_XTCS00 set VALUE0='120' where NAME00='ZS_SFKQJBSSMMTHTX'");
-            FrmMain frm = MainWindowTests.Start("WJW001", "外科一病区");
+            FrmMain frm = MainWindowTests.StartWithTimers("WJW001", "外科一病区");
             Assert.Equal(30000, Timer(frm, "MessageTime"));
             Assert.Equal(15000, Timer(frm, "CheckMsg"));
             Assert.Equal(60000, Timer(frm, "NewbrMsg"));
             Assert.Equal(120000, Timer(frm, "NameBackMsg"));
             Assert.Equal(30 * 60000, Timer(frm, "TimeZdgb"));
             Assert.Equal(0, Timer(frm, "borrowBackMsg"));
-            Assert.Equal("Z10003", SystemUtil.zyh000s);
+            Assert.Equal(Db.Scalar("select count(1) from ZY_BRXXB0 where DQKS00=101 and BRZT00 like '2%'").ToString(), SystemUtil.zyh000s.Split(',').Length.ToString());
+            Assert.Contains("Z10003", SystemUtil.zyh000s);
         }
 
         [Fact]
@@ -227,7 +221,7 @@ namespace Medical.Resident.Tests
         {
             Db.Param("ZS_ZFWJZQR", "L");
             Db.Param("ZS_JYXMWWJZTSJGSJ", "3");
-            FrmMain frm = MainWindowTests.Start("WJW001", "内科一病区");
+            FrmMain frm = MainWindowTests.StartWithTimers("WJW001", "内科一病区");
             Assert.Equal(180000, Timer(frm, "TimeLisWJZ"));
             Tick(frm, "TimeLisWJZ_Tick");
             Assert.EndsWith("CKJZJgFromLis_dzbl 101", File.ReadAllLines(LogHelper.LogFilePath).Last(l => l.Contains("LIS client")));

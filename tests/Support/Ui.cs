@@ -88,7 +88,8 @@ namespace Medical.Resident.Tests
                 finally { done.Set(); }
             }));
             if (!done.Wait(TimeSpan.FromSeconds(90)))
-                throw new TimeoutException("UI action did not finish; steps left: " + string.Join(", ", pending.Select(s => s.Name)));
+                throw new TimeoutException("UI action did not finish; steps left: " + string.Join(", ", pending.Select(s => s.Name))
+                    + "; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + (MessageText(f) ?? f.Text))));
             if (error != null || stepError != null)
                 throw new Exception("UI action failed", error ?? stepError);
             lock (pending)
