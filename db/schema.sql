@@ -61,3 +61,35 @@ create view VW_ZS_WJZTX0_ZYDZBL as                                              
          z.XM0000 BRXM00, z.BRID00, w.BJRQ00, w.BJSJ00, w.XXFSRQ, w.XXFSSJ, w.GZLXR0, w.GZLCSJ, w.DHBGRQ, w.DHBGSJ,
          w.DHBGR0, w.TZRXM0, w.TZR000
     from JY_WJZTX0 w join ZY_BRXXB0 z on z.ZYID00 = w.ZYGHID left join BM_YGBM00 y on y.YGBH00 = w.KDYS00;
+
+-- ===== Sign-in routes and the dialogs after login =====
+create table XT_YGZT00 (YGBH00 int, BMBH00 int, ZXZT00 char(1), IP0000 varchar(50), DLRQ00 varchar(8), DLSJ00 varchar(8)); -- 员工在线状态（DoctorHandler.Login2）
+create table BM_SZZSXX (YGBH00 int, ZSXLH0 varchar(64), ZSZT00 char(1), OPENID varchar(64));  -- 数字证书：序列号、状态 '1' 在用、医网签 OpenID
+create table BM_YGZGH0 (YGBH00 int, ZGHXM0 varchar(50), XH0000 int);                           -- 医生子工号
+create table ZS_YBTZXX (XH0000 int, BT0000 varchar(200), NR0000 varchar(2000), FBRQ00 varchar(8), YXBZ00 char(1)); -- 医保通知（YXBZ00 '1' 有效）
+create table BQ_JSYPKC (BMBH00 int, YPMC00 varchar(100), YPGG00 varchar(50), SCPH00 varchar(30), YXQ000 varchar(8), KCSL00 int, DW0000 varchar(10)); -- 病区基数药品库存
+create table ZS_BLJYXX (ID0000 int primary key, ZYID00 int, JYR000 int, JYRQ00 varchar(8), ZT0000 char(1)); -- 病历借阅（ZT0000 '4' 借出）
+create table BM_BRXXB0 (BRID00 int primary key, BRDH00 varchar(50));                            -- 病人基本信息
+create table ZS_HSJCJL (ZYID00 int, JCRQ00 varchar(8), JCJG00 varchar(20), XCFCRQ varchar(8));  -- 核酸检测记录（XCFCRQ 复查日期）
+
+-- 入院日期（'yyyy-MM-dd'）到今天的工作日数（周一至周五，不含入院当天）
+DELIMITER $$
+CREATE FUNCTION SF_ZS_GetCompareDate(ryrq VARCHAR2(20)) RETURN NUMBER AS
+  d NUMBER;
+  t NUMBER := FLOOR(ora_sysdate());
+  n NUMBER := 0;
+BEGIN
+  IF ryrq IS NULL THEN
+    RETURN NULL;
+  END IF;
+  d := to_date(ryrq, 'yyyy-MM-dd');
+  WHILE d < t LOOP
+    d := d + 1;
+    IF DAYOFWEEK(ora_day2dt(d)) NOT IN (1, 7) THEN
+      n := n + 1;
+    END IF;
+  END LOOP;
+  RETURN n;
+END;
+$$
+DELIMITER ;

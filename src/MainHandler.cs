@@ -1,7 +1,10 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using System.Data.OracleClient;
 using System.Diagnostics;
 using System.Windows.Forms;
+using Medical.Common.Data;
 
 namespace Medical.Resident.Main
 {
@@ -18,9 +21,11 @@ namespace Medical.Resident.Main
             throw new NotImplementedException("Critical-value receive and handle: FrmWJZJSCL, FrmWJZDJ (with ResidentCriticalForm), HandlerSelectForm, CriticalValueResponseForm, FrmShowWJZMSG");
         }
 
+        /// <summary>医生的子工号（BM_YGZGH0，密码须与主工号相符）；第一列为子工号医生姓名</summary>
         public DataTable GetSubDoctors(int userId, string password)
         {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+            return OracleDataAccess.ExecuteDataSet("select z.ZGHXM0 from BM_YGZGH0 z join BM_YGBM00 y on y.YGBH00=z.YGBH00 where z.YGBH00=:YGBH00 and y.MM0000=:MM0000 order by z.XH0000",
+                new DbParameter[] { new OracleParameter("YGBH00", userId), new OracleParameter("MM0000", password) }).Tables[0];
         }
 
         public string GetZyh000s(int deptId)
@@ -60,50 +65,21 @@ namespace Medical.Resident.Main
         public ushort wSecond;
         public ushort wMilliseconds;
     }
-
-    /// <summary>医保提示信息</summary>
-    public class FrmShowYBMessage : Form
-    {
-        public FrmShowYBMessage()
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
-
-    /// <summary>失效药品查询</summary>
-    public class FrmFailureDrugQuery : Form
-    {
-        public FrmFailureDrugQuery(int deptId)
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-
-        public int BindData()
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
-
-    /// <summary>入院第四日病人提醒</summary>
-    public class FrmZRBRTX : Form
-    {
-        public FrmZRBRTX(string sql)
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
 }
 
 namespace Medical.Resident.Main.authoriytService
 {
-    /// <summary>单点登录会话验证服务（SOAP）</summary>
-    public class AuthorityServerService
+    /// <summary>单点登录会话验证服务（SOAP，document/literal）：loginBySession 返回 JSON {success, userID}</summary>
+    [System.Web.Services.WebServiceBinding(Name = "AuthorityServerServiceSoapBinding", Namespace = "http://tempuri.org/")]
+    public class AuthorityServerService : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
-        public string Url { get; set; }
-
-        public string loginBySession(string sId, string cId)
+        [System.Web.Services.Protocols.SoapDocumentMethod("", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/",
+            Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElement("return", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string loginBySession([System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)] string sId,
+            [System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)] string cId)
         {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+            return (string)Invoke("loginBySession", new object[] { sId, cId })[0];
         }
     }
 }

@@ -7,16 +7,66 @@ namespace Medical.Common
     /// <summary>打开浏览器窗口（Inpatient 插件经主窗体打开网页）</summary>
     public delegate void EMRClientBrowserShowDialog(string url, string titleText, bool changePage);
 
-    /// <summary>等待窗口</summary>
+    /// <summary>
+    /// 等待窗口。调用方在另一线程上 ShowDialog，事毕以 Thread.Abort 结束该线程。Mono 下中止若落在建窗口、画窗口的半途
+    /// 会卡住整个界面，窗口也不随线程结束而销毁；所以建窗口、显示和处理消息都在 finally 中做（中止推迟到做完），中止只在
+    /// 等待时到来：这时撤销中止，稍候（再来的中止一并撤销）关闭窗口，线程随之正常结束。
+    /// </summary>
     public class FrmLoading : Form
     {
-        public Label lbLoadText = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Text = "正在加载，请稍候..." };
+        public Label lbLoadText = new LoadLabel { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Text = "正在加载，请稍候..." };
+        private bool shown, pumping;
 
         public FrmLoading()
         {
             FormBorderStyle = FormBorderStyle.None;
             Size = new System.Drawing.Size(300, 80);
             Controls.Add(lbLoadText);
+        }
+
+        protected override void CreateHandle()
+        {
+            try { } finally { base.CreateHandle(); }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            shown = true;
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            try { } finally { base.SetVisibleCore(value); }
+            // Mono 在显示时同步触发 Shown：此后由本窗口处理消息，直到关闭或中止
+            if (!value || !shown || pumping)
+                return;
+            pumping = true;
+            DateTime closeAt = DateTime.MaxValue;
+            while (true)
+            {
+                try
+                {
+                    if (DateTime.Now >= closeAt || IsDisposed || DialogResult != DialogResult.None)
+                        break;
+                    try { } finally { Application.DoEvents(); }
+                    System.Threading.Thread.Sleep(50);
+                }
+                catch (System.Threading.ThreadAbortException)
+                {
+                    System.Threading.Thread.ResetAbort();
+                    closeAt = DateTime.Now.AddMilliseconds(300);
+                }
+            }
+            try { } finally { if (!IsDisposed && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel; }
+        }
+
+        private class LoadLabel : Label
+        {
+            protected override void CreateHandle()
+            {
+                try { } finally { base.CreateHandle(); }
+            }
         }
     }
 
@@ -151,9 +201,22 @@ namespace Medical.CA
     /// <summary>CA 接口 JSON 调用</summary>
     public static class Utils
     {
+        /// <summary>以 JSON 提交 data（headers 为附加请求头，可为 null），返回应答正文</summary>
         public static string PostJson(string url, object headers, System.Collections.Hashtable data)
         {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
+            request.Method = "POST";
+            request.ContentType = "application/json;charset=UTF-8";
+            request.Timeout = 15000;
+            if (headers is System.Collections.IDictionary dict)
+                foreach (System.Collections.DictionaryEntry h in dict)
+                    request.Headers[h.Key.ToString()] = Convert.ToString(h.Value);
+            byte[] body = System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(data));
+            using (System.IO.Stream s = request.GetRequestStream())
+                s.Write(body, 0, body.Length);
+            using (System.Net.WebResponse response = request.GetResponse())
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
+                return reader.ReadToEnd();
         }
     }
 
@@ -161,18 +224,5 @@ namespace Medical.CA
     public class OutPutDataCA
     {
         public System.Collections.Hashtable BeanMap { get; set; } = new System.Collections.Hashtable();
-    }
-
-    /// <summary>签名授权二维码</summary>
-    public class FrmEWMSC : Form
-    {
-        public delegate void CloseTimeHandler();
-        public CloseTimeHandler CloseTime;
-        public string openId { get; set; }
-
-        public bool ShowYwqSqEWM()
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
     }
 }

@@ -19,15 +19,6 @@ namespace Medical.Resident.Inpatient
         }
     }
 
-    /// <summary>核酸检测复查提醒</summary>
-    public class CtrlHSRemind : UserControl
-    {
-        public CtrlHSRemind(DataTable dt, string flag)
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
-
     /// <summary>病人一览界面控制</summary>
     public static class InpatientHandle
     {

@@ -40,6 +40,14 @@ namespace Medical.Resident.Login
             {
                 if (!startupdate && SystemUtil.LoginUser != null)
                     txtCard.Text = SystemUtil.LoginUser.CardNumber;
+                // 证书登录（SystemUtil.calogn）：卡号取自 UKey 证书绑定的用户，密码框输入证书口令
+                if (SystemUtil.calogn)
+                {
+                    var certUser = FrmLoginByCer.CertificateUser();
+                    txtCard.Text = certUser == null ? "" : certUser.CardNumber;
+                    txtCard.ReadOnly = true;
+                    Text = caption + "（证书）";
+                }
             };
         }
 
@@ -48,9 +56,9 @@ namespace Medical.Resident.Login
             try
             {
                 string card = txtCard.Text.Trim();
-                if (!new UserHandler().ReLogin(card, txtPassword.Text))
+                if (SystemUtil.calogn ? card == "" || !Medical.CA.CALibrary.VerifyPin(txtPassword.Text) : !new UserHandler().ReLogin(card, txtPassword.Text))
                 {
-                    MessageBox.Show("卡号或密码错误！", caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(SystemUtil.calogn ? "证书口令错误！" : "卡号或密码错误！", caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtPassword.Focus();
                     return;
                 }
@@ -60,7 +68,10 @@ namespace Medical.Resident.Login
                     return;
                 user.Department = SystemUtil.CurrentDeptRight;
                 SystemUtil.LoginUser = user;
-                SystemUtil.loginUserType = "0";
+                // 有子工号的医生（"1"）登录后由主窗体选择子工号
+                SystemUtil.loginUserType = new MainHandler().GetSubDoctors(user.UserId, user.Password).Rows.Count > 0 ? "1" : "0";
+                if (SystemUtil.calogn)
+                    SystemUtil.calosj = DateTime.Now;
                 SystemUtil.HospitalInfo = new SystemHandler().GetHospitalInfo();
                 DialogResult = DialogResult.OK;
             }
@@ -70,41 +81,18 @@ namespace Medical.Resident.Login
                 SystemUtil.LogError(ex, "");
             }
         }
+
+        /// <summary>Mono 下关闭后的消息框、科室窗口仍归本窗口所有且未释放，终结时会在终结器线程上重排本窗口而出错：关闭时解除</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in OwnedForms)
+                owned.Owner = null;
+        }
     }
 
     /// <summary>病历系统登录（医保新，插件 V158）</summary>
     public class FrmModuleLogin : FrmLogin
     {
-    }
-
-    /// <summary>选择登录方式：证书登录 "1"、密码登录 "2"</summary>
-    public class FrmRelogin : Form
-    {
-        public string Option { get; set; }
-
-        public FrmRelogin()
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
-
-    /// <summary>证书登录</summary>
-    public class FrmLoginByCer : Form
-    {
-        public Medical.Entity.Common.DepartmentRightEntity selectedDept { get; set; }
-
-        public FrmLoginByCer()
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
-
-    /// <summary>选择医生子工号</summary>
-    public class FrmSubDoctors : Form
-    {
-        public FrmSubDoctors(System.Data.DataTable subDoctors)
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
     }
 }

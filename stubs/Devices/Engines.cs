@@ -1,4 +1,4 @@
-// Stand-ins for engines and devices with no protocol here: the CA USB key and its vendors' clients, the CefSharp
+// Stand-ins for engines and devices with no protocol here: the CA vendors' clients (the CA USB key: CAKey.cs), the CefSharp
 // browser engine behind EMRClientBrowser, and the NsOffice document editor. They do the least that lets the
 // program's code run: the browser form shows the address it was given, the editor shows the template and patient.
 using System;
@@ -7,15 +7,6 @@ using Medical.Common.Data;
 
 namespace Medical.CA
 {
-    /// <summary>Stand-in: CA USB key library (no key is ever connected here).</summary>
-    public static class CALibrary
-    {
-        public static bool IsCAKeyConnected()
-        {
-            return false;
-        }
-    }
-
     /// <summary>Stand-in: 数字证书 (SZCA) ActiveX client.</summary>
     public class SZCAHandler
     {

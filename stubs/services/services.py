@@ -13,18 +13,29 @@ Handlers (what each stands in for):
                        XT_DJDLWSURL; WnjkdddlHandler.VerifyLogin). retcode 0 + login name, or AE + reason.
     SystemColsed       WNJK single sign-on: the workstation tells the portal it is closing (WnjkdddlHandler.ColseSystem).
     LoginInfoRegister  WNJK single sign-on: register an operator's login (WnjkdddlHandler.RegisterLoginInfo).
-  Plain HTTP handlers, dispatched on the path prefix: none yet (PATH_HANDLERS).
+    loginBySession     session single sign-on (AuthorityServerService at XT_DJDLWSURL): a known session id (sId) with
+                       its client id (cId) gives {"success":"true","userID":<card no.>}, anything else success "false".
+  Plain HTTP handlers, dispatched on the path prefix (PATH_HANDLERS):
+    POST /hzyh/userByPortal   HZYH single sign-on (XT_DJDLWSURL = http://host:port/hzyh/): JSON {appId, token}; a known
+                              appId and token give {"status":"0","staffCode":<card no.>}, else status "1" + message.
+    POST /ywq/sqEwm           医网签 signing authorization (ZS_YWQFWDZ = http://host:port/ywq/): {openId} -> the text of
+                              the authorization QR code for a known OpenID; issuing it starts a new grant.
+    POST /ywq/zdSqQmCx        poll of that grant: {"beanMap":{"grantStep":"0"|"1"}}. It GRANTS once a POST /ywq/grant
+                              for the OpenID has arrived (the doctor confirming on the phone) or, without one, at the
+                              Nth poll after the QR code was issued (N = --ywq-grant-polls, default 5).
+    POST /ywq/grant           the doctor's confirmation on the phone: {openId}.
 
 Add a service by writing a function and registering it in SOAP_HANDLERS (operation name -> function(req, op_elem)
 returning the response body element as XML text) or PATH_HANDLERS ((method, path prefix) -> function(req)
 returning (status, content type, body bytes)).
 
 Usage: services.py [--port 18080] [--log <repo>/.run/services.log] [--known stubs/services/known.json]
-                   [--wnjk-loginid ID=NAME ...]
+                   [--wnjk-loginid ID=NAME ...] [--ywq-grant-polls 5]
 """
 
 import argparse
 import datetime
+import itertools
 import json
 import os
 import sys
@@ -41,7 +52,7 @@ SOAP12_NS = "http://www.w3.org/2003/05/soap-envelope"
 TEMPURI = "http://tempuri.org/"
 
 # Filled from known.json and the command line: data the handlers check requests against.
-KNOWN = {"wnjk_loginids": {}}
+KNOWN = {"wnjk_loginids": {}, "hzyh_apps": {}, "hzyh_tokens": {}, "sso_sessions": {}, "ywq_openids": {}}
 _known_lock = threading.Lock()
 
 
@@ -144,16 +155,92 @@ def wnjk_login_info_register(req, op_elem):
 
 
 # ---------------------------------------------------------------------------------------------------------------
+# session single sign-on (AuthorityServerService, document/literal wrapped, namespace http://tempuri.org/)
+
+def sso_login_by_session(req, op_elem):
+    sid = child_text(op_elem, "sId") or ""
+    cid = child_text(op_elem, "cId") or ""
+    with _known_lock:
+        session = KNOWN["sso_sessions"].get(sid)
+    if session and session.get("cId") == cid:
+        answer = {"success": "true", "userID": session.get("userID", "")}
+    else:
+        answer = {"success": "false", "userID": "", "message": "会话无效或已过期"}
+    return '<ns:loginBySessionResponse xmlns:ns="%s"><return>%s</return></ns:loginBySessionResponse>' % (
+        TEMPURI, escape(json.dumps(answer, ensure_ascii=False)))
+
+
+# ---------------------------------------------------------------------------------------------------------------
+# JSON services
+
+def json_body(req):
+    try:
+        data = json.loads(req.body.decode("utf-8") or "{}")
+    except ValueError:
+        return None
+    return data if isinstance(data, dict) else None
+
+
+def json_answer(answer):
+    return 200, "application/json; charset=utf-8", json.dumps(answer, ensure_ascii=False).encode("utf-8")
+
+
+def hzyh_user_by_portal(req):
+    data = json_body(req)
+    if data is None:
+        return json_answer({"status": "1", "message": "入参格式错误"})
+    with _known_lock:
+        app_ok = (data.get("appId") or "") in KNOWN["hzyh_apps"]
+        staff = KNOWN["hzyh_tokens"].get(data.get("token") or "")
+    if not app_ok:
+        return json_answer({"status": "1", "message": "appId无效"})
+    if staff is None:
+        return json_answer({"status": "1", "message": "token无效或已过期"})
+    return json_answer({"status": "0", "staffCode": staff, "message": "成功"})
+
+
+YWQ_GRANT_POLLS = 5
+YWQ_TICKETS = itertools.count(1)
+YWQ_GRANTS = {}        # openId -> {"polls": polls since the QR code was issued, "granted": confirmed on the phone}
+
+
+def ywq(action):
+    def handler(req):
+        data = json_body(req) or {}
+        open_id = data.get("openId") or ""
+        with _known_lock:
+            if open_id not in KNOWN["ywq_openids"]:
+                return json_answer({"status": "1", "message": "该OpenID未开通医网签"})
+            if action == "sqEwm":
+                YWQ_GRANTS[open_id] = {"polls": 0, "granted": False}
+                ticket = "%s%04d" % (datetime.datetime.now().strftime("%Y%m%d%H%M%S"), next(YWQ_TICKETS))
+                return json_answer({"status": "0", "message": "", "data": {"qrCode": "ywq://grant?openId=%s&ticket=%s" % (open_id, ticket)}})
+            grant = YWQ_GRANTS.setdefault(open_id, {"polls": 0, "granted": False})
+            if action == "grant":
+                grant["granted"] = True
+                return json_answer({"status": "0", "message": "已授权"})
+            grant["polls"] += 1
+            step = "1" if grant["granted"] or grant["polls"] >= YWQ_GRANT_POLLS else "0"
+            return json_answer({"status": "0", "message": "", "beanMap": {"openId": open_id, "grantStep": step}})
+    return handler
+
+
+# ---------------------------------------------------------------------------------------------------------------
 # dispatch tables
 
 SOAP_HANDLERS = {
     "LoginVerify": wnjk_login_verify,
     "SystemColsed": wnjk_system_closed,
     "LoginInfoRegister": wnjk_login_info_register,
+    "loginBySession": sso_login_by_session,
 }
 
 PATH_HANDLERS = {
     # ("POST", "/some/prefix"): function(req) -> (status, content_type, body_bytes)
+    ("POST", "/hzyh/userByPortal"): hzyh_user_by_portal,
+    ("POST", "/ywq/sqEwm"): ywq("sqEwm"),
+    ("POST", "/ywq/zdSqQmCx"): ywq("zdSqQmCx"),
+    ("POST", "/ywq/grant"): ywq("grant"),
 }
 
 
@@ -282,7 +369,10 @@ def main(argv=None):
     ap.add_argument("--log", default=os.path.join(REPO, ".run", "services.log"))
     ap.add_argument("--known", default=os.path.join(HERE, "known.json"), help="JSON data file of known ids")
     ap.add_argument("--wnjk-loginid", action="append", metavar="ID=NAME", help="add a known WNJK login id")
+    ap.add_argument("--ywq-grant-polls", type=int, default=5, help="医网签: grant at this poll without a confirmation")
     args = ap.parse_args(argv)
+    global YWQ_GRANT_POLLS
+    YWQ_GRANT_POLLS = args.ywq_grant_polls
 
     load_known(args.known, args.wnjk_loginid)
     os.makedirs(os.path.dirname(os.path.abspath(args.log)), exist_ok=True)

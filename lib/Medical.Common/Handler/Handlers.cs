@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -9,6 +10,7 @@ using Medical.Common.Data;
 using Medical.Common.Util;
 using Medical.Entity.Common;
 using Medical.Entity.Resident;
+using Newtonsoft.Json;
 
 namespace Medical.Common.Handler
 {
@@ -84,14 +86,26 @@ namespace Medical.Common.Handler
             };
         }
 
+        /// <summary>单点登录、证书登录后登记在线状态（XT_YGZT00），并以该医生为当前登录用户</summary>
         public void Login2(int userId, int deptId)
         {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+            OracleDataAccess.ExecuteNoneQuery("delete from XT_YGZT00 where YGBH00=:YGBH00", new DbParameter[] { new OracleParameter("YGBH00", userId) });
+            OracleDataAccess.ExecuteNoneQuery("insert into XT_YGZT00(YGBH00,BMBH00,ZXZT00,IP0000,DLRQ00,DLSJ00) values(:YGBH00,:BMBH00,'1',:IP0000,to_char(sysdate,'yyyymmdd'),to_char(sysdate,'HH24:MI:SS'))",
+                new DbParameter[] { new OracleParameter("YGBH00", userId), new OracleParameter("BMBH00", deptId), new OracleParameter("IP0000", SystemUtil.getIp()) });
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select KH0000 from BM_YGBM00 where YGBH00=:YGBH00", new DbParameter[] { new OracleParameter("YGBH00", userId) }).Tables[0];
+            DoctorEntity user = GetDoctorByCardNumber(dt.Rows[0]["KH0000"].ToString());
+            user.Department = SystemUtil.CurrentDeptRight != null && SystemUtil.CurrentDeptRight.DeptId == deptId ? SystemUtil.CurrentDeptRight : new DepartmentRightEntity { DeptId = deptId };
+            SystemUtil.LoginUser = user;
+            SystemUtil.HospitalInfo = new SystemHandler().GetHospitalInfo();
         }
 
+        /// <summary>科室在院病人中需复查核酸的（最近一次检测记录的复查日期已到）；flag "1" 只取已到期的，其他取全部有复查日期的</summary>
         public DataTable GetNeedHSJCInpatientList(int userId, string deptId, string flag)
         {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+            return OracleDataAccess.ExecuteDataSet("select a.ZYID00,a.RYCWH0,a.XM0000,a.XB0000,a.ZYH000,h.JCRQ00,h.JCJG00,h.XCFCRQ from ZY_BRXXB0 a join ZS_HSJCJL h on h.ZYID00=a.ZYID00"
+                + " where a.DQKS00=:DQKS00 and a.BRZT00 like '2%' and h.JCRQ00=(select max(JCRQ00) from ZS_HSJCJL where ZYID00=a.ZYID00)"
+                + " and (:FLAG <> '1' or h.XCFCRQ<=to_char(sysdate,'yyyymmdd')) order by h.XCFCRQ,a.RYCWH0",
+                new DbParameter[] { new OracleParameter("DQKS00", deptId), new OracleParameter("FLAG", flag) }).Tables[0];
         }
 
         /// <summary>13 位毫秒时间戳</summary>
@@ -165,9 +179,21 @@ namespace Medical.Common.Handler
     /// <summary>业务确认网关（签名授权、外部危急值接口）</summary>
     public class YwqrwgHandler
     {
+        /// <summary>查询医网签自动签名授权结果（BeanMap["grantStep"] 为 "1" 即已授权）；未配置服务地址或查询失败时返回 null</summary>
         public OutPutDataCA ZdSqQmCx(string openId)
         {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
+            string url = SystemUtil.GetSystemParameter("ZS_YWQFWDZ", "N");
+            if (url == "N")
+                return null;
+            try
+            {
+                return JsonConvert.DeserializeObject<OutPutDataCA>(Utils.PostJson(url + "zdSqQmCx", null, new Hashtable { { "openId", openId } }));
+            }
+            catch (Exception ex)
+            {
+                SystemUtil.LogError(ex, "查询签名授权结果失败");
+                return null;
+            }
         }
 
         public static string HttpPost(string url, string body, object p3, string contentType)

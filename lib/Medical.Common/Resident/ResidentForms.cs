@@ -57,18 +57,6 @@ namespace Medical.Resident.QueryMessage
     }
 }
 
-namespace Medical.Resident.MedicalArchiveRecord
-{
-    /// <summary>未归还病历提醒</summary>
-    public class FrmBlghtx : Form
-    {
-        public FrmBlghtx()
-        {
-            throw new NotImplementedException("Sign-in routes and the dialogs after login: single sign-on, CA, QR authorization, sub-doctors and the login reminders");
-        }
-    }
-}
-
 namespace ESBModule
 {
     /// <summary>集成平台（ESB）</summary>

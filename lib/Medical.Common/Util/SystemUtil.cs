@@ -28,7 +28,8 @@ namespace Medical.Common.Util
         public static Form mainForm { get; set; }
         public static bool calogn { get; set; }
         public static DateTime calosj { get; set; }
-        public static bool BlnDigitalCertificate { get; set; }
+        /// <summary>是否启用数字证书（ZS_SFQYSZZS = "Y"）：启用且插着 CA UKey 时登录先选证书登录或密码登录</summary>
+        public static bool BlnDigitalCertificate { get { return GetSystemParameter("ZS_SFQYSZZS", "N") == "Y"; } }
         public static Dictionary<string, string> dictFrontFunction { get; set; } = new Dictionary<string, string>();
         public static Dictionary<string, string> dictFrontMenuFunction { get; set; } = new Dictionary<string, string>();
         public static string zyh000s { get; set; }
