@@ -28,6 +28,8 @@ namespace Medical.Resident.Tests
         public CrisisHandleTests()
         {
             Db.Reset();
+            // Only this job's demo alerts (7001-7004): the other demo alerts belong to other jobs' lists.
+            Db.Exec("delete from JY_WJZTX0 where ID0000 not between 7001 and 7004");
             servicesMark = Db.ServicesLog().Length;
             logMark = File.Exists(LogHelper.LogFilePath) ? File.ReadAllText(LogHelper.LogFilePath).Length : 0;
         }
