@@ -66,7 +66,7 @@ namespace Medical.Resident.Tests
             Assert.Equal(120000, Timer(frm, "NameBackMsg"));
             Assert.Equal(30 * 60000, Timer(frm, "TimeZdgb"));
             Assert.Equal(0, Timer(frm, "borrowBackMsg"));
-            Assert.Equal(Db.Scalar("select count(1) from ZY_BRXXB0 where DQKS00=101 and BRZT00 like '2%'").ToString(), SystemUtil.zyh000s.Split(',').Length.ToString());
+            Assert.Equal(Db.Scalar("select count(1) from ZY_BRXXB0 where DQKS00=102 and BRZT00 like '2%'").ToString(), SystemUtil.zyh000s.Split(',').Length.ToString());
             Assert.Contains("Z10003", SystemUtil.zyh000s);
         }
 

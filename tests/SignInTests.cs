@@ -17,6 +17,9 @@ namespace Medical.Resident.Tests
         public SignInTests()
         {
             Db.Reset();
+            // Sign-in alone: no pending critical values to block the exit, no other job's borrowed records.
+            Db.Param("ZS_ISUSEWJZCL", "N");
+            Db.Exec("delete from ZS_BLJYXX where JYID00 < 11");
             SystemUtil.loginUserType = null;
         }
 
