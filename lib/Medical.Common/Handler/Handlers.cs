@@ -140,8 +140,7 @@ namespace Medical.Common.Handler
     {
         public InpatientEntity GetInpatientByInHospitalId(int zyid)
         {
-            DataTable dt = OracleDataAccess.ExecuteDataSet("select ZYID00 from ZY_BRXXB0 where ZYID00=:ZYID00", new DbParameter[] { new OracleParameter("ZYID00", zyid) }).Tables[0];
-            return dt.Rows.Count == 0 ? null : new InpatientEntity { InHospitalId = Convert.ToInt32(dt.Rows[0]["ZYID00"]) };
+            return GetBasyInpatientByInHospitalId(zyid);
         }
 
         /// <summary>病案首页用的病人信息（ZY_BRXXB0）；没有这个住院 ID 时返回 null</summary>
