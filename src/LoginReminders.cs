@@ -39,7 +39,7 @@ namespace Medical.Resident.Main
     /// <summary>医保提示信息：登录后显示有效的医保通知（ZS_YBTZXX）</summary>
     public class FrmShowYBMessage : Form
     {
-        private readonly TextBox txtMessage = new TextBox { Name = "txtMessage", Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, BackColor = Color.White };
+        private readonly TextBox txtMessage = new TextBox { Name = "txtMessage", Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Vertical, BackColor = Color.White };
 
         public FrmShowYBMessage()
         {

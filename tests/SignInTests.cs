@@ -12,12 +12,18 @@ using Xunit;
 namespace Medical.Resident.Tests
 {
     /// <summary>The sign-in routes of FrmMain (single sign-on, CA, QR authorization) and the dialogs after login.</summary>
-    public class SignInTests
+    public class SignInTests : IDisposable
     {
         public SignInTests()
         {
             Db.Reset();
             SystemUtil.loginUserType = null;
+        }
+
+        /// <summary>Hides the main windows this test opened (closing one ends the process), so that they stop repainting.</summary>
+        public void Dispose()
+        {
+            Ui.Run(() => { foreach (FrmMain f in Application.OpenForms.OfType<FrmMain>().ToList()) f.Hide(); });
         }
 
         private static string Stand_in

@@ -29,6 +29,11 @@ namespace Medical.Common
             try { } finally { base.CreateHandle(); }
         }
 
+        protected override void WndProc(ref Message m)
+        {
+            try { } finally { base.WndProc(ref m); }
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
@@ -58,7 +63,8 @@ namespace Medical.Common
                     closeAt = DateTime.Now.AddMilliseconds(300);
                 }
             }
-            try { } finally { if (!IsDisposed && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel; }
+            // 结束模态循环；投一条消息唤醒它，否则没有消息时它会一直等在取消息上
+            try { } finally { if (!IsDisposed) { if (DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel; BeginInvoke(new MethodInvoker(delegate { })); } }
         }
 
         private class LoadLabel : Label
@@ -66,6 +72,11 @@ namespace Medical.Common
             protected override void CreateHandle()
             {
                 try { } finally { base.CreateHandle(); }
+            }
+
+            protected override void WndProc(ref Message m)
+            {
+                try { } finally { base.WndProc(ref m); }
             }
         }
     }
