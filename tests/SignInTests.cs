@@ -12,7 +12,7 @@ using Xunit;
 namespace Medical.Resident.Tests
 {
     /// <summary>The sign-in routes of FrmMain (single sign-on, CA, QR authorization) and the dialogs after login.</summary>
-    public class SignInTests
+    public class SignInTests : IDisposable
     {
         public SignInTests()
         {
@@ -21,6 +21,12 @@ namespace Medical.Resident.Tests
             Db.Param("ZS_ISUSEWJZCL", "N");
             Db.Exec("delete from ZS_BLJYXX where JYID00 < 11");
             SystemUtil.loginUserType = null;
+        }
+
+        /// <summary>Hides the main windows this test opened (closing one ends the process), so that they stop repainting.</summary>
+        public void Dispose()
+        {
+            Ui.Run(() => { foreach (FrmMain f in Application.OpenForms.OfType<FrmMain>().ToList()) f.Hide(); });
         }
 
         private static string Stand_in
