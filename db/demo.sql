@@ -37,16 +37,14 @@ insert into XT_YHJS00 values (1003, 2);
 -- ===== 插件：登录插件与菜单功能在程序自身的文件中 =====
 insert into XT_CJXX00 values ('V145', 'Medical.Resident.Main.exe', 'Medical.Resident.Login.FrmLogin', 'ShowDialog', null, null, null, '1', '1', null);
 insert into XT_CJXX00 values ('V158', 'Medical.Resident.Main.exe', 'Medical.Resident.Login.FrmModuleLogin', 'ShowDialog', null, null, null, '1', '1', null);
-insert into XT_CJXX00 values ('V_PACSWJZ', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmPacsWjz', 'Show', null, null, '1', '2', '1', 'JH_PACSWJZ');
-insert into XT_CJXX00 values ('V_JYWJZQR', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmDisplayCrisisValue', 'Show', null, null, null, '2', '1', 'JH_JYWJZQR');
-insert into XT_CJXX00 values ('V_JCWJZQR', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmPacsCrisisValue', 'Show', null, null, null, '2', '1', 'JH_JCWJZQR');
-insert into XT_CJXX00 values ('V_CRBTX', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmDisplayCrbReport', 'Show', null, null, null, '2', '1', 'JH_CRBTX');
+insert into XT_CJXX00 values ('V_JYWJZQR', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmDisplayCrisisValue', 'ShowDialog', null, null, null, '2', '1', 'JH_JYWJZQR');
+insert into XT_CJXX00 values ('V_JCWJZQR', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmPacsCrisisValue', 'ShowDialog', null, null, null, '2', '1', 'JH_JCWJZQR');
+insert into XT_CJXX00 values ('V_CRBTX', 'Medical.Resident.Main.exe', 'Medical.Resident.Main.FrmDisplayCrbReport', 'ShowDialog', null, null, null, '2', '1', 'JH_CRBTX');
 insert into XT_CJXX00 values ('V634', 'Medical.Resident.Main.exe', 'Medical.Resident.Login.FrmLogin', 'ShowDialog', null, null, null, '2', '1', 'JH_QHKS');
 insert into XT_CJXX00 values ('V_BLCX', 'BLCX.dll', 'Medical.Resident.BLCX.FrmMain', 'Show', null, null, null, '2', '1', 'JH_BLCX');
 
 -- ===== 菜单（三级：一级目录、二级功能或目录、三级功能） =====
 insert into XT_CDXX00 values ('01', 'V ', null, '危急值', null, 1);
-insert into XT_CDXX00 values ('0101', 'V ', '01', '检查危急值提醒', 'V_PACSWJZ', 1);
 insert into XT_CDXX00 values ('0102', 'V ', '01', '检验危急值确认', 'V_JYWJZQR', 2);
 insert into XT_CDXX00 values ('0103', 'V ', '01', '检查危急值确认', 'V_JCWJZQR', 3);
 insert into XT_CDXX00 values ('02', 'V ', null, '病历', null, 2);
@@ -137,7 +135,7 @@ insert into XT_CJXX00 values ('V_FRONT_ZLGL_0018', null, null, 'Show', null, nul
 insert into XT_CJXX00 values ('V_FRONT_CX_0028', null, null, 'Show', null, null, null, '2', '1', 'JH_CYYZ');
 insert into XT_CJXX00 values ('V787', null, null, 'Show', null, null, null, '2', '1', 'JH_CYYZ5');
 insert into XT_CJXX00 values ('V_FRONT_CX_0041', null, null, 'Show', null, null, null, '2', '1', 'JH_XTXX');
-insert into XT_CJXX00 values ('V_ZYBRYL', 'Inpatient.dll', 'Medical.Resident.Inpatient.FrmMain', 'Show', null, null, null, '2', '1', 'JH_ZYBRYL');
+insert into XT_CJXX00 values ('V_ZYBRYL', 'Inpatient.dll', 'Medical.Resident.Inpatient.FrmMain', 'Show', null, null, '1', '2', '1', 'JH_ZYBRYL');
 insert into XT_CJXX00 values ('V165', null, null, 'Show', null, null, null, '2', '1', 'JH_ZYCXTJ');
 insert into XT_CJXX00 values ('V166', null, null, 'Show', null, null, null, '2', '1', 'JH_ZYCXTJQY');
 insert into XT_CJXX00 values ('V_CFDP', null, 'http://127.0.0.1:18080/prescription/review?userName=:userName&hospitalCode=:hospitalCode&t=:TimeStamp&token=:token', 'URL', null, '处方点评', null, '2', '1', 'JH_CFDP');

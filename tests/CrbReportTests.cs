@@ -96,15 +96,14 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Exit_with_rows_left_asks_and_closes_only_on_yes()
+        public void Exit_from_the_menu_with_rows_left_asks_and_closes_only_on_yes()
         {
-            Login("WJW001");
-            DialogResult result = DialogResult.None;
+            FrmMain frm = Login("WJW001");
             Ui.Step exit = Ui.On<FrmDisplayCrbReport>(f => Ui.Call(f, "BtnClose_Click", null, EventArgs.Empty));
-            Ui.Run(() => { using (var f = new FrmDisplayCrbReport()) result = f.ShowDialog(); },
+            MainWindowTests.Click(frm, MainWindowTests.MenuItem(frm, "病历", "传染病上报提醒"),
                 exit, Ui.Msg("还有传染病未上报，是否退出操作？", DialogResult.No),
                 exit, Ui.Msg("还有传染病未上报，是否退出操作？", DialogResult.Yes));
-            Assert.Equal(DialogResult.Yes, result);
+            Assert.Empty(Ui.Get(() => Application.OpenForms.OfType<FrmDisplayCrbReport>().ToArray()));
         }
 
         [Fact]

@@ -143,12 +143,14 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Mode_X_lists_the_alert_view_and_confirms_each_alert_through_the_platform()
+        public void Mode_X_from_the_menu_lists_the_alert_view_confirms_each_alert_through_the_platform_and_closes()
         {
             Db.Param("ZS_Observation", "X");
-            MainWindowTests.Start("WJW001", "内科一病区");
+            FrmMain frm = MainWindowTests.Start("WJW001", "内科一病区");
             int log = Db.ServicesLog().Length;
-            Ui.Run(() => new FrmDisplayCrisisValue().ShowDialog(), Save<FrmDisplayCrisisValue>("dgvCrisisValue", "clmLCYJ00", "补钾", "输注血小板"), Password("123"));
+            MainWindowTests.Click(frm, MainWindowTests.MenuItem(frm, "危急值", "检验危急值确认"),
+                Save<FrmDisplayCrisisValue>("dgvCrisisValue", "clmLCYJ00", "补钾", "输注血小板"), Password("123"));
+            Assert.Empty(Ui.Get(() => Application.OpenForms.OfType<FrmDisplayCrisisValue>().ToArray()));
 
             Assert.Equal("补钾|输注血小板", string.Join("|", Db.Query("select QRBZ00 from JY_WJZTX0 where XMLX00='0' and FLAG00='1' and QRYS00=1001 order by ID0000").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
             Assert.Contains("NTE|1||输注血小板", EsbSince(log));
@@ -221,7 +223,7 @@ namespace Medical.Resident.Tests
 
                 MainWindowTests.Click(frm, MainWindowTests.MenuItem(frm, "危急值", "检验危急值确认"));
                 MainWindowTests.Click(frm, MainWindowTests.MenuItem(frm, "危急值", "检查危急值确认"));
-                Assert.Equal(new[] { "检查危急值提醒" }, Ui.Get(() => frm.MdiChildren.Select(c => c.Text).ToArray()));
+                Assert.Equal(new[] { "住院病人一览" }, Ui.Get(() => frm.MdiChildren.Select(c => c.Text).ToArray()));
             }
             finally
             {

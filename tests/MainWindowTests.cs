@@ -129,22 +129,22 @@ namespace Medical.Resident.Tests
             Assert.Empty(Ui.Get(() => frm.MdiChildren));
 
             frm = Start("WJW001", "外科一病区");
-            Assert.Equal(new[] { "检查危急值提醒" }, Ui.Get(() => frm.MdiChildren.Select(c => c.Text).ToArray()));
+            Assert.Equal(new[] { "住院病人一览" }, Ui.Get(() => frm.MdiChildren.Select(c => c.Text).ToArray()));
         }
 
         [Fact]
         public void Plugin_forms_open_as_children_are_reused_listed_and_closed_and_a_missing_file_is_refused()
         {
             FrmMain frm = Start("WJW001", "内科一病区");
-            Click(frm, MenuItem(frm, "危急值", "检查危急值提醒"));
-            Click(frm, MenuItem(frm, "危急值", "检查危急值确认"));
-            Click(frm, MenuItem(frm, "危急值", "检查危急值提醒"));
+            Click(frm, MenuItem(frm, "病历", "住院病人一览"));
+            Click(frm, MenuItem(frm, "病历", "外部系统", "护理病历"));
+            Click(frm, MenuItem(frm, "病历", "住院病人一览"));
             Assert.Equal(2, Ui.Get(() => frm.MdiChildren.Length));
             string[] windows = Ui.Get(() => MenuItem(frm, "【窗口】").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
-            Assert.Equal(new[] { "关闭所有窗口", "", "1. 检查危急值提醒", "2. 检查危急值临床确认" }, windows);
+            Assert.Equal(new[] { "关闭所有窗口", "", "1. 住院病人一览", "2. 护理病历" }, windows);
 
             Ui.Run(() => Ui.Call(frm, "menuItemWindow_Click", MenuItem(frm, "【窗口】").DropDownItems[3], EventArgs.Empty));
-            Assert.Equal("检查危急值临床确认", Ui.Get(() => frm.ActiveMdiChild.Text));
+            Assert.Equal("护理病历", Ui.Get(() => frm.ActiveMdiChild.Text));
             Ui.Run(() => Ui.Call(frm, "menuItemWindow_Click", MenuItem(frm, "【窗口】").DropDownItems[0], EventArgs.Empty));
             Assert.Empty(Ui.Get(() => frm.MdiChildren));
 
@@ -155,7 +155,7 @@ namespace Medical.Resident.Tests
         public void Switching_department_and_logging_out_bring_the_login_back()
         {
             FrmMain frm = Start("WJW001", "内科一病区");
-            Click(frm, MenuItem(frm, "危急值", "检查危急值提醒"));
+            Click(frm, MenuItem(frm, "病历", "住院病人一览"));
             Click(frm, MenuItem(frm, "系统", "切换科室"), LoginSteps("WJW001", "123", "外科一病区"));
             Assert.Contains("科室：外科一病区", Ui.Get(() => frm.Text));
 
