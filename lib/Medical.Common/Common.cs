@@ -11,16 +11,18 @@ namespace Medical.Common
 
     /// <summary>
     /// 等待窗口。调用方在另一线程上 ShowDialog，事毕以 Thread.Abort 结束该线程。Mono 下中止若落在建窗口、画窗口的半途
-    /// 会卡住整个界面，窗口也不随线程结束而销毁；所以建窗口、显示和处理消息都在 finally 中做（中止推迟到做完），中止只在
-    /// 等待时到来：这时撤销中止，稍候（再来的中止一并撤销）关闭窗口，线程随之正常结束。
+    /// 会卡住整个界面，窗口也不随线程结束而销毁；所以先等片刻再建窗口（调用方很快做完时，中止落在这段等待里，线程直接结束，
+    /// 什么窗口也没碰），建窗口、显示和处理消息都在 finally 中做（中止推迟到做完），Mono 仍在建窗口时送来的中止也撤销；
+    /// 中止到来后撤销它，稍候（再来的中止一并撤销）关闭窗口，线程随之正常结束。
     /// </summary>
     public class FrmLoading : Form
     {
         public Label lbLoadText = new LoadLabel { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Text = "正在加载，请稍候..." };
-        private bool shown, pumping;
+        private bool shown, pumping, aborted;
 
         public FrmLoading()
         {
+            System.Threading.Thread.Sleep(500);
             FormBorderStyle = FormBorderStyle.None;
             Size = new System.Drawing.Size(300, 80);
             Controls.Add(lbLoadText);
@@ -44,12 +46,20 @@ namespace Medical.Common
 
         protected override void SetVisibleCore(bool value)
         {
-            try { } finally { base.SetVisibleCore(value); }
+            try
+            {
+                try { } finally { base.SetVisibleCore(value); }
+            }
+            catch (System.Threading.ThreadAbortException)
+            {
+                System.Threading.Thread.ResetAbort();
+                aborted = true;
+            }
             // Mono 在显示时同步触发 Shown：此后由本窗口处理消息，直到关闭或中止
-            if (!value || !shown || pumping)
+            if (!value || !(shown || aborted) || pumping)
                 return;
             pumping = true;
-            DateTime closeAt = DateTime.MaxValue;
+            DateTime closeAt = aborted ? DateTime.Now.AddMilliseconds(300) : DateTime.MaxValue;
             while (true)
             {
                 try
@@ -66,7 +76,7 @@ namespace Medical.Common
                 }
             }
             // 结束模态循环；投一条消息唤醒它，否则没有消息时它会一直等在取消息上
-            try { } finally { if (!IsDisposed) { if (DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel; BeginInvoke(new MethodInvoker(delegate { })); } }
+            try { } finally { if (!IsDisposed) { if (DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel; if (IsHandleCreated) BeginInvoke(new MethodInvoker(delegate { })); } }
         }
 
         private class LoadLabel : Label
