@@ -1,9 +1,6 @@
 using System;
-using System.Data;
-using System.Data.Common;
-using System.Data.OracleClient;
 using System.Windows.Forms;
-using Medical.Common.Data;
+using Medical.Common.Handler;
 using Medical.Common.Util;
 using Medical.Entity.Common;
 
@@ -25,12 +22,10 @@ namespace Medical.Resident.PageDoctorAdviceMS
         /// <summary>切换到病人</summary>
         public void ChosesInpatient(InpatientEntity patient)
         {
-            DataTable dt = OracleDataAccess.ExecuteDataSet("select ZYH000,XM0000,XB0000,RYCWH0 from ZY_BRXXB0 where ZYID00=:ZYID00",
-                new DbParameter[] { new OracleParameter("ZYID00", patient.InHospitalId) }).Tables[0];
-            if (dt.Rows.Count == 0)
+            InpatientEntity p = new InpatientHandler().GetBasyInpatientByInHospitalId(patient.InHospitalId);
+            if (p == null)
                 return;
-            DataRow r = dt.Rows[0];
-            lblPatient.Text = string.Format("当前病人：{0}  {1}  住院号：{2}  床号：{3}{4}", r["XM0000"], r["XB0000"], r["ZYH000"], r["RYCWH0"],
+            lblPatient.Text = string.Format("当前病人：{0}  {1}  住院号：{2}  床号：{3}{4}", p.Name, p.Sex, p.InHospitalNo, p.BedNo,
                 SystemUtil.Is_WJZCL && !string.IsNullOrEmpty(SystemUtil.WJZID0) ? "  危急值ID：" + SystemUtil.WJZID0 : "");
         }
     }

@@ -168,17 +168,7 @@ namespace Medical.Common.Handler
         /// <summary>以 UTF-8 POST 正文到 url，返回应答正文</summary>
         public static string CommonPost(string url, string contentType, string body)
         {
-            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
-            request.Method = "POST";
-            request.ContentType = contentType;
-            request.Timeout = 30000;
-            byte[] data = System.Text.Encoding.UTF8.GetBytes(body ?? "");
-            request.ContentLength = data.Length;
-            using (System.IO.Stream stream = request.GetRequestStream())
-                stream.Write(data, 0, data.Length);
-            using (System.Net.WebResponse response = request.GetResponse())
-            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
-                return reader.ReadToEnd();
+            return HttpRequestUtil.Send("POST", url, contentType, body ?? "");
         }
 
         public static DateTime GetDateTime(string yyyyMMdd, string HHmmss)
