@@ -215,7 +215,7 @@ namespace Medical.Resident.Tests
         {
             Db.Param("ZS_DLSSFTSWGHBL", "Y");
             string[] names = null;
-            Login("WJW001", "内科一病区", Ui.On<FrmBlghtx>(f => { names = Column(Ui.Field<DataGridView>(f, "dgvBl"), "XM0000"); f.Close(); }));
+            Login("WJW001", "内科一病区", Ui.On<FrmBlghtx>(f => { names = Column(Ui.Field<DataGridView>(f, "dgvList"), "XM0000"); f.Close(); }));
             Assert.Equal(new[] { "李小红" }, names);
             Login("WJW002", null);
         }

@@ -93,6 +93,33 @@ namespace Medical.Common
         }
     }
 
+    /// <summary>登录后提醒窗口的共用外观：上方说明、中间只读表格、下方“知道了”</summary>
+    public class FrmLoginRemind : Form
+    {
+        protected readonly DataGridView dgvList = new DataGridView
+        {
+            Name = "dgvList", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
+            AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, SelectionMode = DataGridViewSelectionMode.FullRowSelect
+        };
+        protected readonly Label labTip = new Label { Dock = DockStyle.Top, Height = 28, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+
+        public FrmLoginRemind(string title, string tip, string[][] columns)
+        {
+            Text = title;
+            labTip.Text = tip;
+            ClientSize = new System.Drawing.Size(600, 300);
+            StartPosition = FormStartPosition.CenterScreen;
+            MinimizeBox = false;
+            Button btnOk = new Button { Text = "知道了", Dock = DockStyle.Bottom, Height = 30 };
+            btnOk.Click += (s, e) => Close();
+            Controls.Add(dgvList);
+            Controls.Add(labTip);
+            Controls.Add(btnOk);
+            foreach (string[] c in columns)
+                dgvList.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = c[0], HeaderText = c[1], Name = c[0] });
+        }
+    }
+
     /// <summary>全局共享的窗体</summary>
     public static class PubInfo
     {
