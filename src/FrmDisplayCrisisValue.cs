@@ -217,6 +217,7 @@ namespace Medical.Resident.Main
                     // Nothing is written until the user confirms in FrmUserConfirm. Any other
                     // result returns false and the form stays open.
                     DialogResult dResult = fUserConfirm.ShowDialog();
+                    fUserConfirm.Dispose();
                     if (dResult == DialogResult.OK)
                     {
 
@@ -288,9 +289,9 @@ namespace Medical.Resident.Main
                                     string sUpdateSql = @" update jy_wjztx0 set FLAG00='1',QRRQ00='" + SystemUtil.BeginDate + "',QRSJ00='" + SystemUtil.BeginTime + "',QRYS00=" + SystemUtil.LoginUser.UserId.ToString() + ",QRBZ00='" + reportvalue1.Replace("'", "''") + "' where YJDJH0=" + NumericLiteral(sYjdjh0);
 
                                     OracleDataAccess.ExecuteNoneQuery(sUpdateSql);
-                                    wjzqrESB();
-
                                 }
+                                // wjzqrESB goes through every row itself, so it runs once after the loop.
+                                wjzqrESB();
                             }
                             else if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "Y")
                             {

@@ -160,6 +160,7 @@ namespace Medical.Resident.Main
                 {
                     FrmUserConfirm frmUserConfirm = new FrmUserConfirm();
                     DialogResult dret = frmUserConfirm.ShowDialog();
+                    frmUserConfirm.Dispose();
                     if (dret == DialogResult.OK)
                     {
                         //更新危急值处理意见

@@ -17,6 +17,7 @@ namespace Medical.Resident.Main
         public static extern bool SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
         FrmMain _mainForm;
+        System.Drawing.Point _downPoint;
         public FrmShowWJZMSG(FrmMain _frm)
         {
             _mainForm = _frm;
@@ -32,6 +33,7 @@ namespace Medical.Resident.Main
             Medical.Resident.Main.FrmWJZJSCL frm = new Medical.Resident.Main.FrmWJZJSCL(_mainForm);
             frm.TopMost=false;
             frm.ShowDialog();
+            frm.Dispose();
             this.Close();
         }
 
@@ -42,20 +44,27 @@ namespace Medical.Resident.Main
             Medical.Resident.Main.FrmWJZJSCL frm = new Medical.Resident.Main.FrmWJZJSCL(_mainForm);
             frm.TopMost=false;
             frm.ShowDialog();
+            frm.Dispose();
             this.Close();
         }
 
         private void FrmShowWJZMSG_MouseDown(object sender, MouseEventArgs e)
         {
-            // Mouse capture is released first so the system move loop can take the mouse.
-            ReleaseCapture();
-            // SC_MOVE + HTCAPTION (0xF012) starts the system title-bar drag, so the borderless
-            // popup follows the mouse.
-            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+            // Only the press point is kept: the system move loop would eat the button release, so
+            // the drag starts in MouseMove and a plain click still reaches Click.
+            _downPoint = e.Location;
         }
 
         private void FrmShowWJZMSG_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && (Math.Abs(e.X - _downPoint.X) > SystemInformation.DragSize.Width / 2 || Math.Abs(e.Y - _downPoint.Y) > SystemInformation.DragSize.Height / 2))
+            {
+                // Mouse capture is released first so the system move loop can take the mouse.
+                ReleaseCapture();
+                // SC_MOVE + HTCAPTION (0xF012) starts the system title-bar drag, so the borderless
+                // popup follows the mouse.
+                SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+            }
         }
          
     }

@@ -31,19 +31,17 @@ namespace Medical.Resident.Main
                 if (_UserList.Split(',').Length == 1)
                 {
                     // With exactly the "未接收" state for a single patient, no ID filter is applied.
-                    // When SFCXJM is true, no department filter is applied either.
                     if (StateList.Count == 1 && StateList[0] == "未接收")
                     {
-                        if (!SFCXJM)
-                        {
-                            // When ZS_WJZDQKSXS is "Y", alerts follow the patient's current
-                            // department. Otherwise they follow KDKSBH. Only alerts with no
-                            // assigned handler, or assigned to the login user, are kept.
-                            if (SystemUtil.GetSystemParameter("ZS_WJZDQKSXS", "N") == "Y")
-                                strSQL += " and (Z.ZYID00=ZYID00 AND Z.DQKS00 = " + SystemUtil.CurrentDeptRight.DeptId.ToString() + " and zdclr0 is null or Z.ZYID00=ZYID00 AND Z.DQKS00 = " + SystemUtil.CurrentDeptRight.DeptId.ToString() + " and Zdclr0 = " + SystemUtil.LoginUser.UserId.ToString() + ")";
-                            else
-                                strSQL += " and (KDKSBH = " + SystemUtil.CurrentDeptRight.DeptId.ToString() + " and zdclr0 is null or KDKSBH = " + SystemUtil.CurrentDeptRight.DeptId.ToString() + " and Zdclr0 = " + SystemUtil.LoginUser.UserId.ToString() + ")";
-                        }
+                        // The same alerts as BindWJZTabList lists in this state: those of the
+                        // department with no assigned handler. A patient listed here always has
+                        // alert tabs, so the two methods do not call each other endlessly. When
+                        // ZS_WJZDQKSXS is "Y", alerts follow the patient's current department.
+                        // Otherwise they follow KDKSBH.
+                        if (SystemUtil.GetSystemParameter("ZS_WJZDQKSXS", "N") == "Y")
+                            strSQL += " and (Z.ZYID00=ZYID00 AND Z.DQKS00 = " + SystemUtil.CurrentDeptRight.DeptId.ToString() + " and zdclr0 is null)";
+                        else
+                            strSQL += " and (KDKSBH = " + SystemUtil.CurrentDeptRight.DeptId.ToString() + " and zdclr0 is null)";
                     }
                     else
                     {
@@ -307,8 +305,8 @@ namespace Medical.Resident.Main
                                     this.dt_WJZCLSJ.Value = SystemUtil.Now.AddSeconds(70);
                                 }
                                 // The "ANJSR0 = login user" condition means that when another user
-                                // received the alert, this update matches no row. No error is
-                                // raised and the success path still runs.
+                                // received the alert, this update matches no row; nothing more is
+                                // written or sent then.
                                 strSQL = " update jy_wjztx0 set FLAg00='1', CLCS00=:CLCS00,CLYJ00=:CLYJ00,CLBZ00=:CLBZ00,QRRQ00='" + SystemUtil.BeginDate + "',QRSJ00='" + SystemUtil.BeginTime + "',QRYS00=" + SystemUtil.LoginUser.UserId.ToString() + ",ZDCLR0=" + SystemUtil.LoginUser.UserId.ToString() + ",SJCLR0=" + SystemUtil.LoginUser.UserId.ToString() + ",CLRQ00='" + this.dt_WJZCLSJ.Value.ToString("yyyyMMdd") + "',CLSJ00='" + this.dt_WJZCLSJ.Value.ToString("HH:mm:ss") + "',YSHBRQ='" + dt_xztyshbsj.Value.ToString("yyyyMMdd") + "',YSHBSJ='" + dt_xztyshbsj.Value.ToString("HH:mm:ss") + "',ANCLRQ='" + SystemUtil.BeginDate + "',ANCLSJ='" + SystemUtil.BeginTime + "' where ID0000=" + ID + " and ANJSR0=" + SystemUtil.LoginUser.UserId.ToString();
                             }
                             // The three free-text fields are bound by name. The remaining values
@@ -318,10 +316,13 @@ namespace Medical.Resident.Main
               new OracleParameter("CLYJ00",clyj),
               new OracleParameter("CLBZ00",clbz)
               };
-                            OracleDataAccess.ExecuteNoneQuery(strSQL, parm);
+                            if (OracleDataAccess.ExecuteNoneQuery(strSQL, parm) == 0)
+                            {
+                                MessageBox.Show("患者危急值已超出处理时限，其他医师正在接收/处理！");
+                                return;
+                            }
 
-                            // The handled record is inserted after the update, whether or not the
-                            // update matched a row.
+                            // The handled record is inserted after the update matched the alert.
                             string strSQl3 = @"insert into ZS_YCLWJZ(zyid00,wjzid0)values(" + Dr["ZYGHID"].ToString() + "," + ID + ")";
                             OracleDataAccess.ExecuteNoneQuery(strSQl3);
                             //通过企业微信推送危急值处理消息
@@ -564,8 +565,8 @@ namespace Medical.Resident.Main
             else
             {
                 // A patient with no matching alerts triggers a rebuild of the patient list. The
-                // rebuild selects a tab again and re-enters this method. That cycle ends only when
-                // a selected patient has alerts or no patient rows remain.
+                // rebuild selects a tab again and re-enters this method. That cycle ends when a
+                // selected patient has alerts or no patient rows remain.
                 BindTabUser();
             }
         }

@@ -63,13 +63,13 @@ namespace Medical.Resident.Main
                             }
                             else
                             {
+                                // Another doctor's alert is shown read-only here.
+                                cmb_clyj.Enabled = false;
                                 txt_CLYJ00.Enabled = false;
+                                BtnOk.Enabled = false;
+                                dt_WJZCLSJ.Enabled = false;
                                 txt_CLBZ00.Enabled = false;
                             }
-                            BtnOk.Enabled = true;
-                            dt_WJZCLSJ.Enabled = true;
-                            txt_CLYJ00.Enabled = true;
-                            txt_CLBZ00.Enabled = true;
                             btn_Confirm.Enabled = false;
                             sel_zdclr.Enabled = false;
                             chk_brcl00.Enabled = false;
@@ -103,7 +103,11 @@ namespace Medical.Resident.Main
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                SystemUtil.LogError(ex, "");
+                MessageBox.Show(ex.Message, "主程序", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 GC.Collect();
@@ -333,8 +337,9 @@ namespace Medical.Resident.Main
                 f.Controls.Add(ctrl);
                 f.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                 f.Text = "危急值病程";
-                f.ShowDialog();
                 f.TopMost = true;
+                f.ShowDialog();
+                f.Dispose();
             }
             else
             {

@@ -9,6 +9,7 @@ using Medical.Common.Data;
 using Medical.Common.Util;
 using Medical.Common.Handler;
 using System.Text;
+using System.Security;
 using Medical.Entity.Resident;
 using ModuleLib;
 using ESBModule;
@@ -216,11 +217,11 @@ namespace Medical.Resident.Main
                             sb7.Append("<Msg id=").Append("\"").Append("").Append("\"").Append(" lastUpdate=").Append("\"").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("\"").Append(" action=").Append("\"").Append("insert").Append("\"").Append(">");
                             sb7.Append("<PAT_INDEX_NO>").Append(patId).Append("</PAT_INDEX_NO>");
                             sb7.Append("<ELECTR_REQUISITION_NO>").Append(yjdjh0).Append("</ELECTR_REQUISITION_NO>");
-                            sb7.Append("<NAME>").Append(patName).Append("</NAME>");
+                            sb7.Append("<NAME>").Append(SecurityElement.Escape(patName)).Append("</NAME>");
                             sb7.Append("<CONFIRMER_CODE>").Append(SystemUtil.LoginUser.UserId.ToString()).Append("</CONFIRMER_CODE>");
                             sb7.Append("<CONFIRMER_NAME>").Append(SystemUtil.LoginUser.UserName).Append("</CONFIRMER_NAME>");
                             sb7.Append("<CONFIRMER_DATE_TIME>").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("</CONFIRMER_DATE_TIME>");
-                            sb7.Append("<CONFIRMER_NOTE>").Append(txt_CLBZ00.Text.Trim()).Append("</CONFIRMER_NOTE>");
+                            sb7.Append("<CONFIRMER_NOTE>").Append(SecurityElement.Escape(txt_CLBZ00.Text.Trim())).Append("</CONFIRMER_NOTE>");
                             sb7.Append("</Msg>");
                             sb7.Append("</MsgInfo>");
                             sb7.Append("</ESBEntry>");
@@ -314,11 +315,11 @@ namespace Medical.Resident.Main
                             sb7.Append("<Msg id=").Append("\"").Append("").Append("\"").Append(" lastUpdate=").Append("\"").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("\"").Append(" action=").Append("\"").Append("insert").Append("\"").Append(">");
                             sb7.Append("<PAT_INDEX_NO>").Append(patId).Append("</PAT_INDEX_NO>");
                             sb7.Append("<ELECTR_REQUISITION_NO>").Append(yjdjh0).Append("</ELECTR_REQUISITION_NO>");
-                            sb7.Append("<NAME>").Append(patName).Append("</NAME>");
+                            sb7.Append("<NAME>").Append(SecurityElement.Escape(patName)).Append("</NAME>");
                             sb7.Append("<CONFIRMER_CODE>").Append(SystemUtil.LoginUser.UserId.ToString()).Append("</CONFIRMER_CODE>");
                             sb7.Append("<CONFIRMER_NAME>").Append(SystemUtil.LoginUser.UserName).Append("</CONFIRMER_NAME>");
                             sb7.Append("<CONFIRMER_DATE_TIME>").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("</CONFIRMER_DATE_TIME>");
-                            sb7.Append("<CONFIRMER_NOTE>").Append(txt_CLBZ00.Text.Trim()).Append("</CONFIRMER_NOTE>");
+                            sb7.Append("<CONFIRMER_NOTE>").Append(SecurityElement.Escape(txt_CLBZ00.Text.Trim())).Append("</CONFIRMER_NOTE>");
                             sb7.Append("</Msg>");
                             sb7.Append("</MsgInfo>");
                             sb7.Append("</ESBEntry>");
@@ -365,11 +366,11 @@ namespace Medical.Resident.Main
                         strXml.Append("<Msg id=").Append("\"").Append("").Append("\"").Append(" lastUpdate=").Append("\"").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("\"").Append(" action=").Append("\"").Append("insert").Append("\"").Append(">");
                         strXml.Append("<PAT_INDEX_NO>").Append(patId).Append("</PAT_INDEX_NO>");
                         strXml.Append("<ELECTR_REQUISITION_NO>").Append(yjdjh0).Append("</ELECTR_REQUISITION_NO>");
-                        strXml.Append("<NAME>").Append(patName).Append("</NAME>");
+                        strXml.Append("<NAME>").Append(SecurityElement.Escape(patName)).Append("</NAME>");
                         strXml.Append("<CONFIRMER_CODE>").Append(SystemUtil.LoginUser.UserId.ToString()).Append("</CONFIRMER_CODE>");
                         strXml.Append("<CONFIRMER_NAME>").Append(SystemUtil.LoginUser.UserName).Append("</CONFIRMER_NAME>");
                         strXml.Append("<CONFIRMER_DATE_TIME>").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("</CONFIRMER_DATE_TIME>");
-                        strXml.Append("<CONFIRMER_NOTE>").Append(txt_CLYJ00.Text.Trim()).Append("</CONFIRMER_NOTE>");
+                        strXml.Append("<CONFIRMER_NOTE>").Append(SecurityElement.Escape(txt_CLYJ00.Text.Trim())).Append("</CONFIRMER_NOTE>");
                         strXml.Append("</Msg>");
                         strXml.Append("</MsgInfo>");
                         strXml.Append("</ESBEntry>");
@@ -440,11 +441,11 @@ namespace Medical.Resident.Main
             strInput.Append("<Msg id=").Append("\"").Append("").Append("\"").Append(" lastUpdate=").Append("\"").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("\"").Append(" action=").Append("\"").Append("insert").Append("\"").Append(">");
             strInput.Append("<PAT_INDEX_NO>").Append(brid00).Append("</PAT_INDEX_NO>");
             strInput.Append("<ELECTR_REQUISITION_NO>").Append(yjdjh0).Append("</ELECTR_REQUISITION_NO>");
-            strInput.Append("<NAME>").Append(brxm00).Append("</NAME>");
+            strInput.Append("<NAME>").Append(SecurityElement.Escape(brxm00)).Append("</NAME>");
             strInput.Append("<CONFIRMER_CODE>").Append(SystemUtil.LoginUser.UserId.ToString()).Append("</CONFIRMER_CODE>");
             strInput.Append("<CONFIRMER_NAME>").Append(SystemUtil.LoginUser.UserName).Append("</CONFIRMER_NAME>");
             strInput.Append("<CONFIRMER_DATE_TIME>").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("</CONFIRMER_DATE_TIME>");
-            strInput.Append("<CONFIRMER_NOTE>").Append(strBz).Append("</CONFIRMER_NOTE>");
+            strInput.Append("<CONFIRMER_NOTE>").Append(SecurityElement.Escape(strBz)).Append("</CONFIRMER_NOTE>");
             strInput.Append("</Msg>");
             strInput.Append("</MsgInfo>");
             strInput.Append("</ESBEntry>");
@@ -457,9 +458,10 @@ namespace Medical.Resident.Main
                 if (strResult != null)
                     LogHelper.Info("医惠检验通知接口 Response：MessageID:" + strResult.ToString());
             }
-            catch
+            catch (Exception ex)
             {
-                LogHelper.Info("医惠检验通知接口:Message:确认接口调用失败");
+                LogHelper.Error("医惠检查危急值确认接口调用失败，异常信息：" + ex.ToString());
+                MessageBox.Show("医惠检查危急值确认接口调用失败，请联系管理员！" + Environment.NewLine + "异常信息：" + ex.Message, "检查危急值确认接口调用", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
         }
@@ -555,8 +557,9 @@ namespace Medical.Resident.Main
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.Text = "危急值病程";
                     frm.WindowState = FormWindowState.Maximized;
-                    frm.ShowDialog();
                     frm.TopMost = true;
+                    frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             else

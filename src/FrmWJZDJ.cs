@@ -380,8 +380,11 @@ namespace Medical.Resident.Main
                 panel.Controls.Add(txtnl0000);
                 #endregion
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                SystemUtil.LogError(ex, "");
+                MessageBox.Show(ex.Message, "主程序", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 // GC.Collect runs on every call, whether the method returns normally or after the

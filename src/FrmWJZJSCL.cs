@@ -263,6 +263,7 @@ namespace Medical.Resident.Main
                     FrmWJZDJ frmWJZDJ = new FrmWJZDJ(rblist, false, jyywidList, testitemnameList);
                     this.WindowState = FormWindowState.Minimized;
                     frmWJZDJ.ShowDialog();
+                    frmWJZDJ.Dispose();
                 }
                 else
                 {
@@ -380,6 +381,9 @@ namespace Medical.Resident.Main
             // The header text doubles as the toggle state: 选择 checks all rows, 反选 clears them.
             if (e.ColumnIndex == clm_check.Index)
             {
+                // A checkbox still being edited is committed first, so the values set below are
+                // not overwritten by it.
+                dgvCrisisValue.EndEdit();
                 if (clm_check.HeaderText == "选择")
                 {
                     foreach (DataGridViewRow dr in dgvCrisisValue.Rows)
@@ -397,8 +401,6 @@ namespace Medical.Resident.Main
                     }
                     clm_check.HeaderText = "选择";
                 }
-                // Commits the programmatic values so the grid does not keep a stale edit.
-                dgvCrisisValue.EndEdit();
             }
         }
 

@@ -2,6 +2,7 @@ using Medical.Common.Data;
 using Medical.Common.Util;
 using Medical.Entity.Resident;
 using System;
+using System.Security;
 using System.Windows.Forms;
 
 namespace Medical.Resident.Main
@@ -25,14 +26,15 @@ namespace Medical.Resident.Main
             // One timestamp, 24-hour format, fills MsgDate, lastUpdate and CONFIRMER_DATE_TIME, so
             // all three always match in one message.
             string dateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            string _PAT_INDEX_NO = brid00;
-            string _NAME = brxm00;
-            string _ELECTR_REQUISITION_NO = yjdjh00;
-            string _CONFIRMER_CODE = SystemUtil.LoginUser.CardNumber;
-            string _CONFIRMER_NAME = SystemUtil.LoginUser.UserName;
-            string _CONFIRMER_NOTE_N = _CONFIRMER_NOTE;
-            string _CRISIS_RESULT_ID_N = _CRISIS_RESULT_ID;
-            string _HANDLE_MEASURES_N = _HANDLE_MEASURES;
+            // Every value is escaped for XML, so an ampersand or angle bracket typed in a note stays text.
+            string _PAT_INDEX_NO = SecurityElement.Escape(brid00);
+            string _NAME = SecurityElement.Escape(brxm00);
+            string _ELECTR_REQUISITION_NO = SecurityElement.Escape(yjdjh00);
+            string _CONFIRMER_CODE = SecurityElement.Escape(SystemUtil.LoginUser.CardNumber);
+            string _CONFIRMER_NAME = SecurityElement.Escape(SystemUtil.LoginUser.UserName);
+            string _CONFIRMER_NOTE_N = SecurityElement.Escape(_CONFIRMER_NOTE);
+            string _CRISIS_RESULT_ID_N = SecurityElement.Escape(_CRISIS_RESULT_ID);
+            string _HANDLE_MEASURES_N = SecurityElement.Escape(_HANDLE_MEASURES);
             string msgInfo = "<ESBEntry>";
             // 接入控制域
             msgInfo += " <AccessControl>";
@@ -83,11 +85,12 @@ namespace Medical.Resident.Main
                 if (mwResponce != null)
                     LogHelper.Info("医惠检验通知接口 Response：MessageID:" + mwResponce.ToString());
             }
-            catch
+            catch (Exception ex)
             {
-                // Every exception ends here and is not rethrown, so the caller carries on whether
-                // or not the message was sent.
-                LogHelper.Info("医惠检验通知接口:Message:确认接口调用失败");
+                // Every exception ends here and is not rethrown, so the caller carries on; the
+                // failure is logged and shown.
+                LogHelper.Error("医惠检验危急值确认接口调用失败，异常信息：" + ex.ToString());
+                MessageBox.Show("医惠检验危急值确认接口调用失败，请联系管理员！" + Environment.NewLine + "异常信息：" + ex.Message, "检验危急值确认接口调用", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

@@ -45,6 +45,10 @@ namespace Medical.Resident.Tests
             SystemUtil.Is_WJZCL = false;
         }
 
+        /// <summary>7002 received and designated to 张医生 earlier today, not yet handled.</summary>
+        private const string DesignateToMe7002 = "update JY_WJZTX0 set SFZZJS='0',JSPTBZ='住院医生站',ANJSR0=1001,ANJSRQ=to_char(sysdate,'yyyyMMdd'),ANJSSJ='00:00:00',"
+            + "SSKSBH=101,ZDCLR0=1001,QRYS00=1001,QRRQ00=to_char(sysdate,'yyyyMMdd'),QRSJ00='00:00:00' where ID0000=7002";
+
         private string ServicesSince() { return Db.ServicesLog().Substring(servicesMark); }
 
         private string ProgramLogSince() { return File.ReadAllText(LogHelper.LogFilePath).Substring(logMark); }
@@ -144,7 +148,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Handling_myself_notifies_model_2_and_opens_the_record_editor_after_refusing_missing_handler_and_measures()
+        public void Handling_myself_notifies_model_2_and_opens_the_record_editor_after_refusing_missing_handler_measures_and_another_receiver()
         {
             string editor = null;
             Receive(new[] { 7001, 7002 }, d =>
@@ -155,8 +159,13 @@ namespace Medical.Resident.Tests
                 Ui.Field<ComboBoxEx>(d, "cmb_clyj").SelectedIndex = 1;
                 Ui.Call(d, "BtnOk_Click", null, EventArgs.Empty);
                 Ui.Field<TextBox>(d, "txt_CLYJ00").Text = "静脉补钾，复查血钾";
+                // Meanwhile 李医生 received it at his station: nothing is recorded for 张医生.
+                Db.Exec("update JY_WJZTX0 set ANJSR0=1002 where ID0000=7001");
                 Ui.Call(d, "BtnOk_Click", null, EventArgs.Empty);
-            }, Ui.Msg("未指定处治医师!"), Ui.Msg("未填写处理措施！"), Ui.Msg("处理成功!"), Ui.Msg("是否创建危急值病程？", DialogResult.Yes),
+                Assert.Equal("0|0|", Alert(7001, "FLAG00") + "|" + Db.Scalar("select count(1) from ZS_YCLWJZ where WJZID0=7001") + "|" + Alert(7001, "ZDCLR0"));
+                Db.Exec("update JY_WJZTX0 set ANJSR0=1001 where ID0000=7001");
+                Ui.Call(d, "BtnOk_Click", null, EventArgs.Empty);
+            }, Ui.Msg("未指定处治医师!"), Ui.Msg("未填写处理措施！"), Ui.Msg("其他医师正在接收/处理"), Ui.Msg("处理成功!"), Ui.Msg("是否创建危急值病程？", DialogResult.Yes),
                 Ui.On<FrmSelectRecordTemplate>(s =>
                 {
                     DataGridView grid = Ui.Field<DataGridView>(s, "grid");
@@ -174,6 +183,41 @@ namespace Medical.Resident.Tests
             Assert.Contains("患者陈国强的危急值【血钾：2.1 mmol/L】已由张医生", log);
             Assert.Contains("\"feedbackId\": \"7001\"", log);
             Assert.Contains("NTE|1||处理医生:张医生", log);
+        }
+
+        [Fact]
+        public void Handling_the_last_unassigned_alert_closes_the_dialog_while_the_patient_keeps_an_assigned_one()
+        {
+            Db.Exec(DesignateToMe7002);
+            Db.Param("ZS_QYWJZBCTX", "N");
+            Receive(new[] { 7001 }, d =>
+            {
+                Ui.Field<CheckBoxX>(d, "chk_brcl00").Checked = true;
+                Ui.Field<ComboBoxEx>(d, "cmb_clyj").SelectedIndex = 1;
+                Ui.Field<TextBox>(d, "txt_CLYJ00").Text = "静脉补钾";
+                Ui.Call(d, "BtnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, d.DialogResult);
+            }, Ui.Msg("处理成功!"));
+            Assert.Equal("1|0", Alert(7001, "FLAG00") + "|" + Alert(7002, "FLAG00"));
+        }
+
+        [Fact]
+        public void An_alert_designated_to_another_doctor_cannot_be_handled_here()
+        {
+            Db.Exec(DesignateToMe7002);
+            string shown = null;
+            Receive(new[] { 7001, 7002 }, d =>
+            {
+                PickDoctor(Ui.Field<SelectBox>(d, "sel_zdclr"), "lys");
+                Ui.Field<DateTimeInput>(d, "dt_xztyshbsj").Value = DateTime.Now.AddMinutes(1);
+                Ui.Call(d, "btn_Confirm_Click", null, EventArgs.Empty);
+                // The reloaded dialog shows 7001, now 李医生's, first.
+                shown = ((System.Data.DataRow)Ui.Field<TabControl>(d, "tab_WJZItem").SelectedTab.Tag)["ID0000"] + "|" + Ui.Field<SelectBox>(d, "sel_zdclr").Text
+                    + "|" + Ui.Field<ButtonX>(d, "BtnOk").Enabled + "|" + Ui.Field<TextBox>(d, "txt_CLYJ00").Enabled;
+                Ui.Call(d, "btn_CloseForm_Click", null, EventArgs.Empty);
+            }, Ui.Msg("指定处治医师成功！"));
+            Assert.Equal("7001|李医生|False|False", shown);
+            Assert.Equal("1002|0", Alert(7001, "ZDCLR0") + "|" + Alert(7001, "FLAG00"));
         }
 
         [Fact]
@@ -251,6 +295,7 @@ namespace Medical.Resident.Tests
             string url = Db.Scalar("select VALUE0 from XT_XTCS00 where NAME00='ZS_JCPTURL'").ToString().Replace("/esb/hl7", "/yh/WS01HttpService");
             Receive(new[] { 7001, 7002 }, d =>
             {
+                Ui.Field<TextBox>(d, "txt_CLBZ00").Text = "K<3.0 & 复查";
                 Ui.Call(d, "SendMessge", "7001", 1);
                 Ui.Call(d, "SendMessge", "7004", 1);
                 Db.Param("ZS_YHWJZQRURL", url);
@@ -260,6 +305,7 @@ namespace Medical.Resident.Tests
             });
             string log = ProgramLogSince();
             Assert.Contains("MQ SDK stand-in: JYmessage", log);
+            Assert.Contains("<CONFIRMER_NOTE>K&lt;3.0 &amp; 复查</CONFIRMER_NOTE><CRISIS_RESULT_ID>7001</CRISIS_RESULT_ID>", log);
             Assert.Contains("MQ SDK stand-in: JCmessage", log);
             Assert.Contains("<OrderNo>PS25011S08001</OrderNo>", log);
             string services = ServicesSince();

@@ -143,7 +143,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Mode_X_from_the_menu_lists_the_alert_view_confirms_each_alert_through_the_platform_and_closes()
+        public void Mode_X_from_the_menu_lists_the_alert_view_confirms_each_alert_once_through_the_platform_and_closes()
         {
             Db.Param("ZS_Observation", "X");
             FrmMain frm = MainWindowTests.Start("WJW001", "内科一病区");
@@ -154,6 +154,7 @@ namespace Medical.Resident.Tests
 
             Assert.Equal("补钾|输注血小板", string.Join("|", Db.Query("select QRBZ00 from JY_WJZTX0 where XMLX00='0' and FLAG00='1' and QRYS00=1001 order by ID0000").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
             Assert.Contains("NTE|1||输注血小板", EsbSince(log));
+            Assert.Equal(2, Count(EsbSince(log), "POST /esb/"));
             Assert.Equal("0", Db.Scalar("select count(1) from VW_ZS_WJZTX0_ZYDZBL where XMLX00='0'").ToString());
         }
 
