@@ -106,7 +106,9 @@ namespace Medical.Resident.Main
         {
             try
             {
-                BtnOk_Click(BtnOk,null);
+                // Only Enter confirms; other keys, such as the arrows, just browse the departments.
+                if (e.KeyCode == Keys.Enter)
+                    BtnOk_Click(BtnOk,null);
             }
             catch ( Exception ex )
             {

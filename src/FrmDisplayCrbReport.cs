@@ -129,6 +129,11 @@ namespace Medical.Resident.Main
                     this.DialogResult = DialogResult.Yes;
                 }
             }
+            else
+            {
+                // Nothing left to report: the form closes without asking.
+                this.Close();
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -296,6 +296,7 @@ namespace Medical.Resident.Main
                                     // It polls every ZS_CXQMSJSJ milliseconds (default 1000) while
                                     // the QR dialog is modal.
                                     timerSq.AutoReset = true;
+                                    timerSq.Elapsed -= new System.Timers.ElapsedEventHandler(SearchZdSqJg);
                                     timerSq.Elapsed += new System.Timers.ElapsedEventHandler(SearchZdSqJg);
                                     timerSq.Start();
                                     frmEwm.CloseTime = new FrmEWMSC.CloseTimeHandler(CloseTime);
@@ -1114,6 +1115,7 @@ namespace Medical.Resident.Main
                         {
                             if (SystemUtil.GetSystemParameter("XT_DJDLWSURL", "N") == "N")
                             {
+                                thread.Abort();
                                 MessageBox.Show("单点登录服务参数没有配置参数名称为：XT_DJDLWSURL。", "系统单点登录");
                                 return false;
                             }
@@ -1168,19 +1170,28 @@ namespace Medical.Resident.Main
                         AuthorityServerService service = new AuthorityServerService();
                         if (SystemUtil.GetSystemParameter("XT_DJDLWSURL", "N") == "N")
                         {
+                            thread.Abort();
                             MessageBox.Show("单点登录服务参数没有配置参数名称为：XT_DJDLWSURL。", "系统单点登录");
                             return false;
                         }
                         service.Url = SystemUtil.GetSystemParameter("XT_DJDLWSURL");
                         // args[0] is "cId,sId": the part before the comma is the client id and the
                         // part after it is the session id.
-                        string[] ss = args[0].Split(',');
-                        string sId = ss[1];
-                        string cId = ss[0];
-                        resultStr = service.loginBySession(sId, cId);
-                        ReturnJson returnJson = JsonConvert.DeserializeObject<ReturnJson>(resultStr);
-                        result = returnJson.success;
-                        userId = returnJson.userID;
+                        try
+                        {
+                            string[] ss = args[0].Split(',');
+                            string sId = ss[1];
+                            string cId = ss[0];
+                            resultStr = service.loginBySession(sId, cId);
+                            ReturnJson returnJson = JsonConvert.DeserializeObject<ReturnJson>(resultStr);
+                            result = returnJson.success;
+                            userId = returnJson.userID;
+                        }
+                        catch (Exception)
+                        {
+                            thread.Abort();
+                            throw;
+                        }
                     }
 
                     thread.Abort();
@@ -1290,7 +1301,7 @@ namespace Medical.Resident.Main
             Type[] types = plugIn.GetInterfaces();
             foreach (Type type in types)
             {
-                if (type.Name == "IModuleMenuItemClick")
+                if (type.Name == "IModuleMenuItemClickHandler")
                 {
                     return true;
                 }
@@ -1909,8 +1920,9 @@ namespace Medical.Resident.Main
         }
         private void ModuleDisposedHandler()
         {
-            // Unlike the loaded-handler scan, this thread is not a background thread.
-            new Thread(() =>
+            // Unlike the loaded-handler scan, this runs on the UI thread before the process exits,
+            // so each handler's Invoke runs at once.
+            new Action(() =>
             {
                 List<string> txtInfoList = GetAllFilesInDirectory(pluginPath);
 
@@ -1949,7 +1961,7 @@ namespace Medical.Resident.Main
                     {
                     }
                 }
-            }).Start();
+            }).Invoke();
         }
 
 
@@ -2565,8 +2577,12 @@ namespace Medical.Resident.Main
             if (OtherTool.isIpAddress(dogServer))
             {
                 System.Type officeType = System.Type.GetTypeFromProgID("NsoOffice.NsoNetDog");
-                object officeObj = System.Activator.CreateInstance(officeType);
-                officeType.InvokeMember("SetNetDogServerInfo2", System.Reflection.BindingFlags.InvokeMethod, null, officeObj, new object[] { dogServer, 3152 });
+                // Skipped when the COM class is not registered on this machine.
+                if (officeType != null)
+                {
+                    object officeObj = System.Activator.CreateInstance(officeType);
+                    officeType.InvokeMember("SetNetDogServerInfo2", System.Reflection.BindingFlags.InvokeMethod, null, officeObj, new object[] { dogServer, 3152 });
+                }
             }
         }
         #endregion
@@ -2667,6 +2683,7 @@ namespace Medical.Resident.Main
             {
                 // Deactivating the main window stops LIS polling, and the next activation restarts
                 // it.
+                this.Deactivate -= new System.EventHandler(this.FrmMain_Deactivate);
                 this.Deactivate += new System.EventHandler(this.FrmMain_Deactivate);
                 try
                 {
@@ -2681,6 +2698,7 @@ namespace Medical.Resident.Main
         private void FrmMain_Deactivate(object sender, System.EventArgs e)
         {
             this.TimeLisWJZ.Stop();
+            this.Activated -= new System.EventHandler(this.FrmMain_Activated);
             this.Activated += new System.EventHandler(this.FrmMain_Activated);
         }
         private void FrmMain_Activated(object sender, System.EventArgs e)

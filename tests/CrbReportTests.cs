@@ -107,17 +107,15 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void A_doctor_in_no_group_gets_no_reminder_and_an_empty_list()
+        public void A_doctor_in_no_group_gets_no_reminder_and_an_empty_list_that_exit_closes_at_once()
         {
             FrmMain frm = Login("WJW002");
             Assert.False(Tick(frm));
-            Ui.Run(() =>
+            Ui.Run(() => { using (var f = new FrmDisplayCrbReport()) f.ShowDialog(); }, Ui.On<FrmDisplayCrbReport>(f =>
             {
-                var f = new FrmDisplayCrbReport();
-                f.Data();
                 Assert.Empty(Rows(f));
-                f.Dispose();
-            });
+                Ui.Call(f, "BtnClose_Click", null, EventArgs.Empty);
+            }));
         }
 
         [Fact]

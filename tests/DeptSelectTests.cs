@@ -35,7 +35,7 @@ namespace Medical.Resident.Tests
         }
 
         [Fact]
-        public void Double_click_and_a_key_in_the_combo_also_choose()
+        public void Double_click_and_Enter_in_the_combo_also_choose_but_other_keys_do_not()
         {
             SystemUtil.CurrentDeptRight = null;
             FrmDeptSelect dlg = Ui.Get(() => new FrmDeptSelect("WJW001"));
@@ -45,8 +45,15 @@ namespace Medical.Resident.Tests
             SystemUtil.CurrentDeptRight = null;
             var list = new List<DepartmentRightEntity> { new DepartmentRightEntity { DeptId = 101, DeptName = "内科一病区" }, new DepartmentRightEntity { DeptId = 102, DeptName = "外科一病区" } };
             dlg = Ui.Get(() => new FrmDeptSelect("WJW001", list));
-            Assert.Equal(DialogResult.OK, Show(dlg, Ui.On<FrmDeptSelect>(f => Ui.Call(f, "CmbDept_KeyDown", null, new KeyEventArgs(Keys.Enter)))));
-            Assert.Equal(101, SystemUtil.CurrentDeptRight.DeptId);
+            Assert.Equal(DialogResult.OK, Show(dlg, Ui.On<FrmDeptSelect>(f =>
+            {
+                // Browsing with an arrow key only moves the choice; Enter takes it.
+                Ui.Field<ComboBoxEx>(f, "CmbDept").SelectedIndex = 1;
+                Ui.Call(f, "CmbDept_KeyDown", null, new KeyEventArgs(Keys.Down));
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Ui.Call(f, "CmbDept_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            })));
+            Assert.Equal(102, SystemUtil.CurrentDeptRight.DeptId);
         }
 
         [Fact]

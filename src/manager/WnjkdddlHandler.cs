@@ -2,6 +2,7 @@ using Medical.Common.Data;
 using Medical.Common.Util;
 using System;
 using System.IO;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
@@ -24,12 +25,11 @@ namespace Medical.Resident.Main.manager
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append("<data>");
-                // Values are concatenated unescaped, so a value containing '<' or '&' yields XML
-                // the service cannot parse.
-                sb.Append("<appid>" + appid + "</appid>");//app ID  云计算的ID
-                sb.Append("<userid>" + userid + "</userid>");//当前操作员的HIS ID
-                sb.Append("<loginid>" + loginid + "</loginid>");//当前操作员的卫健委ID
-                sb.Append("<loginname>" + loginname + "</loginname>");//当前操作员的username 操作员账号
+                // Values are escaped for XML, so a '<' or '&' in a value stays text.
+                sb.Append("<appid>" + SecurityElement.Escape(appid) + "</appid>");//app ID  云计算的ID
+                sb.Append("<userid>" + SecurityElement.Escape(userid) + "</userid>");//当前操作员的HIS ID
+                sb.Append("<loginid>" + SecurityElement.Escape(loginid) + "</loginid>");//当前操作员的卫健委ID
+                sb.Append("<loginname>" + SecurityElement.Escape(loginname) + "</loginname>");//当前操作员的username 操作员账号
                 // The password element is always sent empty; the service is expected to identify
                 // the operator by loginid.
                 sb.Append("<password></password>");//密码为空
@@ -64,12 +64,12 @@ namespace Medical.Resident.Main.manager
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append("<data>");
-                sb.Append("<applicationid>" + applicationid + "</applicationid>");//应用编码 image HIS 1004803
-                sb.Append("<loginid>" + loginid + "</loginid>");//登陆用户ID 操作员的卫监委ID
-                sb.Append("<macaddress>" + macaddress + "</macaddress>");//登陆者物理地址
+                sb.Append("<applicationid>" + SecurityElement.Escape(applicationid) + "</applicationid>");//应用编码 image HIS 1004803
+                sb.Append("<loginid>" + SecurityElement.Escape(loginid) + "</loginid>");//登陆用户ID 操作员的卫监委ID
+                sb.Append("<macaddress>" + SecurityElement.Escape(macaddress) + "</macaddress>");//登陆者物理地址
                 // The captcha is the operator's authority ID followed by the date as YYYYMMDD and
                 // the application code; it must be 32 characters.
-                sb.Append("<captcha>" + captcha + "</captcha>");//验证码 32位 uniqueid  操作员的卫键委ID+时间（YYYYMMDD ） +应用编码
+                sb.Append("<captcha>" + SecurityElement.Escape(captcha) + "</captcha>");//验证码 32位 uniqueid  操作员的卫键委ID+时间（YYYYMMDD ） +应用编码
                 sb.Append("</data>");
 
                 service = GetServiceInstant();
@@ -97,12 +97,12 @@ namespace Medical.Resident.Main.manager
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append("<data>");
-                sb.Append("<applicationid>" + applicationid + "</applicationid>");//应用编码
-                sb.Append("<userid>" + userid + "</userid>");//操作享的his ID
-                sb.Append("<loginid>" + loginid + "</loginid>");//登陆用户ID 操作员的卫监委ID
-                sb.Append("<macaddress>" + macaddress + "</macaddress>");//登陆者物理地址
-                sb.Append("<ip>" + ip + "</ip>");//计算机盘ip
-                sb.Append("<captcha>" + captcha + "</captcha>");//验证码 32位 uniqueid  操作员的卫键委ID+时间（YYYYMMDD ） +应用编码
+                sb.Append("<applicationid>" + SecurityElement.Escape(applicationid) + "</applicationid>");//应用编码
+                sb.Append("<userid>" + SecurityElement.Escape(userid) + "</userid>");//操作享的his ID
+                sb.Append("<loginid>" + SecurityElement.Escape(loginid) + "</loginid>");//登陆用户ID 操作员的卫监委ID
+                sb.Append("<macaddress>" + SecurityElement.Escape(macaddress) + "</macaddress>");//登陆者物理地址
+                sb.Append("<ip>" + SecurityElement.Escape(ip) + "</ip>");//计算机盘ip
+                sb.Append("<captcha>" + SecurityElement.Escape(captcha) + "</captcha>");//验证码 32位 uniqueid  操作员的卫键委ID+时间（YYYYMMDD ） +应用编码
                 sb.Append("</data>");
 
                 service = GetServiceInstant();
