@@ -41,7 +41,7 @@ namespace Medical.Resident.Main
         /// Reloads the grid. Called on load and after each dialog, so rows that were fixed or
         /// reported drop out.
         /// </summary>
-        public void Data()
+        public void LoadData()
         {
             // The user's groups where both the group status and the membership status are '2'.
             string sqlStr = string.Format(@"select a.YSZID0 from ZS_YSZ000 a
@@ -86,7 +86,7 @@ namespace Medical.Resident.Main
 
         private void FrmDisplayCrbReport_Load(object sender, EventArgs e)
         {
-            Data();
+            LoadData();
         }
 
         private void btnEditZD_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace Medical.Resident.Main
             InpatientEntity inpatientEntity = inpatientHandler.GetBasyInpatientByInHospitalId(Convert.ToInt32(zyid));
             MessageBox.Show("如果诊断无法修改，请先退回病历或者病案提交，再进行诊断修改！");
             ResidentDiagnosesCreator.Instance.ShowFrmDiagnoses_TY(inpatientEntity, "0", "0", "N");
-            Data();
+            LoadData();
         }
 
         private void btnReport_Click(object sender, EventArgs e)
@@ -115,7 +115,7 @@ namespace Medical.Resident.Main
             FrmInfectionChange infectionChange = new FrmInfectionChange(inpatientEntity.InHospitalId.ToString(), "0", crbName, icd, false, true);
             infectionChange.inpatientEntity = inpatientEntity;
             infectionChange.ShowDialog();
-            Data();
+            LoadData();
         }
 
         private void BtnClose_Click(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 // Request/response/event types of the SSOWebServiceSoapService proxy (SSOWebServiceSoapService.cs), in the shape
 // wsdl.exe gives a document/literal bare service in namespace http://tempuri.org/: per operation Op the request
 // element <Op><inputdata/></Op>, the response element <OpResponse><OpResult/></OpResponse>, and the async-pattern
-// delegate and EventArgs (UsersRegisterCompletedEventHandler lives in Medical.Resident.Main.cs).
+// delegate and EventArgs (UsersRegisterCompletedEventHandler lives in UsersRegisterCompletedEventHandler.cs).
 namespace Medical.Resident.Main.manager {
     using System;
     using System.ComponentModel;

@@ -37,10 +37,10 @@ namespace Medical.Resident.Main.manager
 
 
                 service = GetServiceInstant();
-                LoginInfoRegisterResponse reseponse = service.LoginInfoRegister(new LoginInfoRegister() { inputdata = sb.ToString() });
+                LoginInfoRegisterResponse response = service.LoginInfoRegister(new LoginInfoRegister() { inputdata = sb.ToString() });
                 // A retcode of "0" means success; msg then holds the operator's login name on
                 // verify, and is meaningless on close.
-                return DESerializer<WnjkdddlResponse>(reseponse.LoginInfoRegisterResult);
+                return DESerializer<WnjkdddlResponse>(response.LoginInfoRegisterResult);
             }
             catch (Exception e)
             {
@@ -76,8 +76,8 @@ namespace Medical.Resident.Main.manager
 
                 // This logs the full request, including captcha and MAC address.
                 Medical.Common.Data.LogHelper.Info("VerifyLogin：" + sb.ToString());
-                LoginVerifyResponse reseponse = service.LoginVerify(new LoginVerify() { inputdata = sb.ToString() });
-                return DESerializer<WnjkdddlResponse>(reseponse.LoginVerifyResult);
+                LoginVerifyResponse response = service.LoginVerify(new LoginVerify() { inputdata = sb.ToString() });
+                return DESerializer<WnjkdddlResponse>(response.LoginVerifyResult);
             }
             catch (Exception e)
             {
@@ -109,8 +109,8 @@ namespace Medical.Resident.Main.manager
                 Medical.Common.Data.LogHelper.Info("ColseSystem：" + sb.ToString());
                 // Service method names such as SystemColsed must match the generated proxy
                 // exactly, so they cannot be renamed here.
-                SystemColsedResponse reseponse = service.SystemColsed(new SystemColsed() { inputdata = sb.ToString() });
-                return DESerializer<WnjkdddlResponse>(reseponse.SystemColsedResult);
+                SystemColsedResponse response = service.SystemColsed(new SystemColsed() { inputdata = sb.ToString() });
+                return DESerializer<WnjkdddlResponse>(response.SystemColsedResult);
             }
             catch (Exception e)
             {
