@@ -217,10 +217,9 @@ namespace Medical.Resident.Main
         }
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            // Registers Ctrl+L under id 100. WndProc matches it through LockHotKeyId, so the two
-            // values must stay equal. Load runs again on every re-login and registers the same id
-            // each time.
-            HotKey.RegisterHotKey(this.Handle,100, HotKey.KeyModifiers.Ctrl, Keys.L);
+            // Registers Ctrl+L under LockHotKeyId, which WndProc matches. Load runs again on every
+            // re-login and registers the same id each time.
+            HotKey.RegisterHotKey(this.Handle,LockHotKeyId, HotKey.KeyModifiers.Ctrl, Keys.L);
             // Clears the CA login state before any route runs. Login2 sets calogn again when
             // certificate login is handed to the login plugin.
             SystemUtil.calogn = false;
