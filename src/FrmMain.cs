@@ -403,11 +403,11 @@ namespace Medical.Resident.Main
                 loginId = SystemUtil.LogLogin(subSystemId, pluginId, "");
                 // Optional codes appear in parentheses in the title: Ybygdm "D01" gives "(D01)",
                 // and an empty code adds nothing.
-                string aa = string.IsNullOrEmpty(SystemUtil.LoginUser.Ybygdm) ? string.Empty : string.Format("({0})", SystemUtil.LoginUser.Ybygdm);
-                string bb = string.IsNullOrEmpty(SystemUtil.HospitalInfo.Gjbzbm) ? string.Empty : string.Format("({0})", SystemUtil.HospitalInfo.Gjbzbm);
+                string userCodeText = string.IsNullOrEmpty(SystemUtil.LoginUser.Ybygdm) ? string.Empty : string.Format("({0})", SystemUtil.LoginUser.Ybygdm);
+                string hospitalCodeText = string.IsNullOrEmpty(SystemUtil.HospitalInfo.Gjbzbm) ? string.Empty : string.Format("({0})", SystemUtil.HospitalInfo.Gjbzbm);
                 if (SystemUtil.loginUserType != "0")
-                    this.Text = "操作者：" + SystemUtil.LoginUser.UserName + aa + "-" + SystemUtil.SubDoctorName + this.systemName + "  " + SystemUtil.HospitalInfo.FullName + bb + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
-                else this.Text = "操作者：" + SystemUtil.LoginUser.UserName + aa +" " + this.systemName + "  " + SystemUtil.HospitalInfo.FullName+bb + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
+                    this.Text = "操作者：" + SystemUtil.LoginUser.UserName + userCodeText + "-" + SystemUtil.SubDoctorName + this.systemName + "  " + SystemUtil.HospitalInfo.FullName + hospitalCodeText + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
+                else this.Text = "操作者：" + SystemUtil.LoginUser.UserName + userCodeText +" " + this.systemName + "  " + SystemUtil.HospitalInfo.FullName+hospitalCodeText + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
 
                 // 按科室性质自动打开随系统启动的功能
                 DepartmentHandler departmentHandler = new DepartmentHandler();
@@ -454,10 +454,10 @@ namespace Medical.Resident.Main
                 // Any other value except "N" uses the LIS timer.
                 if (SystemUtil.GetSystemParameter("ZS_ZFWJZQR") == "Y")
                 {
-                    int vl = MenuHandler.getZFWJSPZ();
-                    if (vl > 0)
+                    int interval = MenuHandler.getZFWJSPZ();
+                    if (interval > 0)
                     {
-                        TimeZF.Interval = vl;
+                        TimeZF.Interval = interval;
                     }
                     TimeZF.Start();
                 }
@@ -513,10 +513,10 @@ namespace Medical.Resident.Main
                         // ZS_CRBXXTSJG is in minutes, so "10" gives 600000 ms. A non-numeric value
                         // leaves the timer stopped instead of failing the login; zero or a
                         // negative value also leaves it stopped.
-                        int tiem = Convert.ToInt32(SystemUtil.GetSystemParameter("ZS_CRBXXTSJG", "0"));
-                        if (tiem > 0)
+                        int minutes = Convert.ToInt32(SystemUtil.GetSystemParameter("ZS_CRBXXTSJG", "0"));
+                        if (minutes > 0)
                         {
-                            TimeCRB.Interval = tiem * 1000 * 60;
+                            TimeCRB.Interval = minutes * 1000 * 60;
                             TimeCRB.Start();
 
                         }
@@ -560,11 +560,11 @@ namespace Medical.Resident.Main
                 OtherTool.SetIme(this);
                 // ZS_PACSWJZSXJG is taken as milliseconds, not minutes. An empty or non-numeric
                 // value parses to 0, and the timer is not started.
-                string iszf = SystemUtil.GetSystemParameter("ZS_PACSWJZSXJG");
-                if (iszf != null)
+                string pacsInterval = SystemUtil.GetSystemParameter("ZS_PACSWJZSXJG");
+                if (pacsInterval != null)
                 {
                     int iTime = 0;
-                    int.TryParse(iszf, out iTime);
+                    int.TryParse(pacsInterval, out iTime);
                     if (iTime > 0)
                     {
                         timerPacsWjz.Interval = iTime;
@@ -592,8 +592,8 @@ namespace Medical.Resident.Main
                     DataTable dtcount = OracleDataAccess.ExecuteDataSet("select count(1) from zs_bljyxx where zt0000='4' and jyr000=" + Medical.Common.Util.SystemUtil.LoginUser.UserId.ToString() + " and JYRQ00<=to_char(sysdate-4,'yyyymmdd')").Tables[0];
                     if (Convert.ToInt32(dtcount.Rows[0][0]) > 0)
                     {
-                        FrmBlghtx FrmBlghtx_ = new FrmBlghtx();
-                        FrmBlghtx_.ShowDialog();
+                        FrmBlghtx frmBlghtx = new FrmBlghtx();
+                        frmBlghtx.ShowDialog();
                     }
                 }
                 if (SystemUtil.GetSystemParameter("ZS_ZDGBCXSZ", "N") == "Y")
@@ -704,14 +704,14 @@ namespace Medical.Resident.Main
                     // Collects the ids of doctor groups in which both the doctor and the group
                     // have state '2', for example "12,15". With no group, the tick ends before the
                     // diagnosis query, which would otherwise get an empty IN list.
-                    var strloincid = string.Format(@"select a.YSZID0 from ZS_YSZ000 a
+                    var strGroupSql = string.Format(@"select a.YSZID0 from ZS_YSZ000 a
                         join ZS_YSZMX0 b on a.YSZID0 = b.YSZID0 where YSBH00 = {0} and a.YSZZT0 = '2' and b.YSZT00 = '2'", SystemUtil.LoginUser.UserId);
-                    var dtlogin = OracleDataAccess.ExecuteDataSet(strloincid).Tables[0];
+                    var dtGroup = OracleDataAccess.ExecuteDataSet(strGroupSql).Tables[0];
                     var ysz = string.Empty;
                     #region 取医生的病人
-                    if (dtlogin != null)
+                    if (dtGroup != null)
                     {
-                        foreach (DataRow item in dtlogin.Rows)
+                        foreach (DataRow item in dtGroup.Rows)
                         {
                             ysz += item["YSZID0"]?.ToString() + ",";
                         }
@@ -1062,13 +1062,13 @@ namespace Medical.Resident.Main
                     string msg = string.Empty;
                     if (dddlcj == "WNJK")
                     {
-                        string ss = string.Empty;
+                        string argsText = string.Empty;
 
                         foreach (string item in args)
                         {
-                            ss += item + "|";
+                            argsText += item + "|";
                         }
-                        LogHelper.Info("卫宁单点登录参数：" + ss);
+                        LogHelper.Info("卫宁单点登录参数：" + argsText);
                         // The WNJK route needs at least seven arguments. args[1], args[3] and
                         // args[4] go to verification, and args[3] becomes the card number. A
                         // retcode of "AE" means rejected.
@@ -1101,15 +1101,15 @@ namespace Medical.Resident.Main
                     }
                     else if (dddlcj == "HZYH")
                     {
-                        string ss = string.Empty;
+                        string argsText = string.Empty;
 
                         foreach (string item in args)
                         {
-                            ss += item;
+                            argsText += item;
                         }
                         // The token value is masked before logging: "token:abc&x" is logged as
                         // "token:***&x".
-                        LogHelper.Info("医惠单点登录参数：" + Regex.Replace(ss, "token:[^&,]*", "token:***"));
+                        LogHelper.Info("医惠单点登录参数：" + Regex.Replace(argsText, "token:[^&,]*", "token:***"));
                         try
                         {
                             if (SystemUtil.GetSystemParameter("XT_DJDLWSURL", "N") == "N")
@@ -1178,9 +1178,9 @@ namespace Medical.Resident.Main
                         // part after it is the session id.
                         try
                         {
-                            string[] ss = args[0].Split(',');
-                            string sId = ss[1];
-                            string cId = ss[0];
+                            string[] sessionParts = args[0].Split(',');
+                            string sId = sessionParts[1];
+                            string cId = sessionParts[0];
                             resultStr = service.loginBySession(sId, cId);
                             ReturnJson returnJson = JsonConvert.DeserializeObject<ReturnJson>(resultStr);
                             result = returnJson.success;
@@ -1554,13 +1554,13 @@ namespace Medical.Resident.Main
                                 var sign = OtherTool.MD5Encrypt32(param);
                                 var msg = new SsoRequest<string, int, string, int, string, string>("his", SystemUtil.CurrentDeptRight.DeptId, _Plugin.Paras, SystemUtil.LoginUser.UserId, "", sign);
                                 string jsonMes = JsonConvert.SerializeObject(msg) ?? "";
-                                var ss = Medical.Common.Handler.CommonHandler.CommonPost(_Plugin.InvokeClass, "application/json", jsonMes);
-                                JToken result1 = null;
+                                var responseText = Medical.Common.Handler.CommonHandler.CommonPost(_Plugin.InvokeClass, "application/json", jsonMes);
+                                JToken data = null;
                               
-                                JObject res = JObject.Parse(ss);
-                                res.TryGetValue("data", out result1);
-                                if (result1 == null) return;
-                                string url = result1.Value<string>();
+                                JObject res = JObject.Parse(responseText);
+                                res.TryGetValue("data", out data);
+                                if (data == null) return;
+                                string url = data.Value<string>();
 
                                 EMRClientBrowser.FrmBrowser frm = new EMRClientBrowser.FrmBrowser();
                                 frm.MdiParent = this;
@@ -2041,8 +2041,8 @@ namespace Medical.Resident.Main
             // Only the exact value "TRUE" under [YZCHECK] in CheckYZ.ini enables the check. A
             // missing file or key reads as empty and gives false.
             bool b = false;
-            string ss = ReadValue1("YZCHECK", nodename, "CheckYZ.ini");
-            if (ss == "TRUE")
+            string value = ReadValue1("YZCHECK", nodename, "CheckYZ.ini");
+            if (value == "TRUE")
                 b = true;
             return b;
         }
@@ -2213,11 +2213,11 @@ namespace Medical.Resident.Main
         private void FrmMain_MdiChildActivate(object sender, System.EventArgs e)
         {
             GenerateMenuWindow();
-            string aa = string.IsNullOrEmpty(Medical.Common.Util.SystemUtil.LoginUser.Ybygdm) ? string.Empty : string.Format("({0})", Medical.Common.Util.SystemUtil.LoginUser.Ybygdm);
-            string bb = string.IsNullOrEmpty(Medical.Common.Util.SystemUtil.HospitalInfo.Gjbzbm) ? string.Empty : string.Format("({0})", Medical.Common.Util.SystemUtil.HospitalInfo.Gjbzbm);
+            string userCodeText = string.IsNullOrEmpty(Medical.Common.Util.SystemUtil.LoginUser.Ybygdm) ? string.Empty : string.Format("({0})", Medical.Common.Util.SystemUtil.LoginUser.Ybygdm);
+            string hospitalCodeText = string.IsNullOrEmpty(Medical.Common.Util.SystemUtil.HospitalInfo.Gjbzbm) ? string.Empty : string.Format("({0})", Medical.Common.Util.SystemUtil.HospitalInfo.Gjbzbm);
             if (SystemUtil.loginUserType != "0")
-                this.Text = "操作者：" + SystemUtil.LoginUser.UserName + aa + "-" + SystemUtil.SubDoctorName + this.systemName + "  " + SystemUtil.HospitalInfo.FullName + bb + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
-            else this.Text = "操作者：" + SystemUtil.LoginUser.UserName + aa + " " + this.systemName + "  " + SystemUtil.HospitalInfo.FullName+bb + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
+                this.Text = "操作者：" + SystemUtil.LoginUser.UserName + userCodeText + "-" + SystemUtil.SubDoctorName + this.systemName + "  " + SystemUtil.HospitalInfo.FullName + hospitalCodeText + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
+            else this.Text = "操作者：" + SystemUtil.LoginUser.UserName + userCodeText + " " + this.systemName + "  " + SystemUtil.HospitalInfo.FullName+hospitalCodeText + "  科室：" + SystemUtil.CurrentDeptRight.DeptName;
         }
 
 
@@ -2789,8 +2789,8 @@ namespace Medical.Resident.Main
                         if (formC.Text == "系统锁定")
                             return;
                     }
-                    SystemLocked.FrmMain FrmIndex_ = new SystemLocked.FrmMain();
-                    FrmIndex_.ShowDialog();
+                    SystemLocked.FrmMain frmLock = new SystemLocked.FrmMain();
+                    frmLock.ShowDialog();
                 }
             }
             catch (System.Exception ex)
