@@ -466,21 +466,13 @@ namespace Medical.Resident.Main
                     if (SystemUtil.GetSystemParameter("XT_HISXTDBB") != "9.0")
                     {
                         SystemUtil.zyh000s = mainHadler.GetZyh000s(SystemUtil.CurrentDeptRight.DeptId);
-                        int vl = 15000;
-                        if (vl > 0)
-                        {
-                            CheckMsg.Interval = vl;
-                        }
+                        CheckMsg.Interval = 15000;
                         CheckMsg.Start();
                     }
                 }
 				else if (SystemUtil.GetSystemParameter("ZS_ZFWJZQR") == "X")
                 {
-                    int vl = 15000;
-                    if (vl > 0)
-                    {
-                        TimeZF.Interval = vl;
-                    }
+                    TimeZF.Interval = 15000;
                     TimeZF.Start();
                 }
                 else if (SystemUtil.GetSystemParameter("ZS_ZFWJZQR", "N") != "N")
@@ -739,7 +731,7 @@ namespace Medical.Resident.Main
                         // ticking during the dialog's message loop, and the check at the top of
                         // the handler turns those ticks into no-ops.
                         isCrbHaveShow = true;
-                        DialogResult ret = frmDisplayCrb.ShowDialog();
+                        frmDisplayCrb.ShowDialog();
                         isCrbHaveShow = false;
 
                     }
@@ -2223,7 +2215,6 @@ namespace Medical.Resident.Main
 
         private void FrmMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            string cardNumber = string.Empty;
             if (SystemUtil.GetSystemParameter("ZS_DZBLSFSYXDLFS") != null && !string.IsNullOrEmpty(SystemUtil.GetSystemParameter("ZS_DZBLSFSYXDLFS").Trim()) && SystemUtil.GetSystemParameter("ZS_DZBLSFSYXDLFS").ToUpper().Trim() == "Y" && SystemUtil.LoginUser != null)
             {
                 foreach (Form item in this.MdiChildren)
@@ -2615,7 +2606,7 @@ namespace Medical.Resident.Main
                         // dialogs. It is started again once the dialog closes.
                         this.TimeZF.Stop();
                         frmCrisisValue = new FrmDisplayCrisisValue();
-                        DialogResult ret = frmCrisisValue.ShowDialog();
+                        frmCrisisValue.ShowDialog();
                         frmCrisisValue.Dispose();
 
                         this.TimeZF.Start();
@@ -2737,7 +2728,7 @@ namespace Medical.Resident.Main
                         // its message loop do not open another one. It is restarted afterwards.
                         this.timerPacsWjz.Stop();
                         PacsCrisisValue = new FrmPacsCrisisValue();
-                        DialogResult ret = PacsCrisisValue.ShowDialog();
+                        PacsCrisisValue.ShowDialog();
                         PacsCrisisValue.Dispose();
 
                         this.timerPacsWjz.Start();
@@ -2774,7 +2765,6 @@ namespace Medical.Resident.Main
                     return;
                 }
                 SystemAutoLock systemAutoLock = new SystemAutoLock();
-                long UpTime = systemAutoLock.GetLastInputTime();
                 // The last-input value is treated as milliseconds: it is divided by 1000 and
                 // compared with a time in seconds. With XT_AUTOLOCKTIME 5, time is 300, and an
                 // idle span of 301000 ms gives 301 > 300, so the screen locks. The tick interval
