@@ -1508,7 +1508,7 @@ namespace Medical.Resident.Main
 
                             if (!string.IsNullOrEmpty(url2))
                             {
-                                tokenS = $"userName={ygbh}&hospitalCode={userHOSPITALCODE}&t={timeStamp.ToString()}&secretKey=YOUR_SECRET_KEY";
+                                tokenS = $"userName={ygbh}&hospitalCode={userHOSPITALCODE}&t={timeStamp}&secretKey=YOUR_SECRET_KEY";
                                 token = OtherTool.MD5Encrypt32(tokenS);
                                 url = url2.Replace(":userName", ygbh)
                                     .Replace(":hospitalCode", userHOSPITALCODE)
@@ -1651,7 +1651,7 @@ namespace Medical.Resident.Main
                                 InsertMenuItemIds(_Plugin);
                                 break;
                             default:
-                                frm = (object)assembly.CreateInstance(_Plugin.InvokeClass, true);
+                                frm = assembly.CreateInstance(_Plugin.InvokeClass, true);
                                 break;
                         }
                     }
@@ -1679,11 +1679,11 @@ namespace Medical.Resident.Main
                                 // constructor argument.
                                 if (_Plugin.Crcs00 == null || _Plugin.Crcs00 == "")
                                 {
-                                    frm = (object)assembly.CreateInstance(_Plugin.InvokeClass, true);
+                                    frm = assembly.CreateInstance(_Plugin.InvokeClass, true);
                                 }
                                 else
                                 {
-                                    frm = (object)assembly.CreateInstance(_Plugin.InvokeClass, false, BindingFlags.CreateInstance, null, new string[] { _Plugin.Crcs00 }, null, null);
+                                    frm = assembly.CreateInstance(_Plugin.InvokeClass, false, BindingFlags.CreateInstance, null, new string[] { _Plugin.Crcs00 }, null, null);
                                     InsertMenuItemIds(_Plugin);
                                 }
                                 break;
@@ -2175,7 +2175,7 @@ namespace Medical.Resident.Main
                         {
                             // Menu text is "N. title": "2. 科室医嘱模板维护" splits at the dot to the
                             // title. A title containing its own dot is cut there.
-                            if (form.Text == menu.Text.Split('.')[1].ToString().Trim())
+                            if (form.Text == menu.Text.Split('.')[1].Trim())
                             {
                                 form.Activate();
                                 form.WindowState = FormWindowState.Maximized;
@@ -2335,9 +2335,9 @@ namespace Medical.Resident.Main
                         // 添加已查看的消息，以便不断更新消息列表
                         for (int i = 0; i < this.ms.NoticeIds.Split(',').Length; i++)
                         {
-                            if (this.ms.NoticeIds.Split(',')[i].ToString() != "")
+                            if (this.ms.NoticeIds.Split(',')[i] != "")
                             {
-                                if (!arr.Contains(this.ms.NoticeIds.Split(',')[i].ToString()))
+                                if (!arr.Contains(this.ms.NoticeIds.Split(',')[i]))
                                 {
                                     arr.Add(this.ms.NoticeIds.Split(',')[i]);
                                     if (arr.Count > 0)
