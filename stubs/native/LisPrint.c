@@ -1,5 +1,5 @@
 /* Stand-in for the LIS vendor's report print program (named in LisExePath.ini; menu 检验报告打印, V_FRONT_ZLGL_0018,
- * src/FrmMain.cs:1389-1431). The real program prints a ward's lab reports; this one appends one line recording its
+ * FrmMain.menuItem_Click). The real program prints a ward's lab reports; this one appends one line recording its
  * arguments and working directory to LisPrint.log in its working directory (the code sets it to the program's
  * folder) and exits 0. Built by build.sh as <outdir>/LisPrint/LisPrint.exe. */
 #include <stdio.h>

@@ -3,7 +3,7 @@
  *                                          one line recording the call to ZhifangLisIntf.log in the directory named by
  *                                          the env var ZHIFANGLISINTF_LOGDIR, else the current directory, and
  *                                          returns TRUE.
- * Caller: src/FrmMain.cs:139 (QueryJybg1, menu 检验结果查询). Strings arrive as UTF-8 (ANSI under Mono). */
+ * Caller: src/FrmMain.cs (QueryJybg1, menu 检验结果查询). Strings arrive as UTF-8 (ANSI under Mono). */
 #include <stdio.h>
 #include <stdlib.h>
 #include <time.h>

@@ -6,7 +6,7 @@
  *                                      ms of CLOCK_MONOTONIC, wrapping at 2^32).
  *   ReleaseCapture                     TRUE.   SendMessage(hwnd, msg, wParam, lParam)  0 (the window-drag trick
  *                                      of src/FrmShowWJZMSG.cs does nothing).
- * Callers: src/FrmShowWJZMSG.cs, HotKey and SystemAutoLock (src/FrmMain.cs:223, 2759). */
+ * Callers: src/FrmShowWJZMSG.cs, HotKey and SystemAutoLock (src/FrmMain.cs: FrmMain_Load, TimeZdgb_Tick). */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
