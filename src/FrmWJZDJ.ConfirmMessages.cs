@@ -42,7 +42,7 @@ namespace Medical.Resident.Main
             string patId = string.Empty;
             string sqlBLTX0 = @"select A.YJDJH0,a.ZDCLR0,a.anjsrq,a.anjssj,a.qrrq00,a.qrsj00,a.XMLX00,a.REQUID,B.BRXM00,b.BRID00 from  JY_WJZTX0 A, YJ_YW0000 B  where A.YJDJH0 = B.YJDJH0 and A.ID0000=" + id00000;
             DataTable dtBLTX0 = OracleDataAccess.ExecuteDataSet(sqlBLTX0).Tables[0];
-            String strIsYHJC = SystemUtil.GetSystemParameter("ZS_YHWJZQRURL", "N").ToString();
+            String strIsYHJC = SystemUtil.GetSystemParameter("ZS_YHWJZQRURL", "N");
             if (dtBLTX0 != null && dtBLTX0.Rows.Count > 0)
             {
                 yjdjh0 = dtBLTX0.Rows[0]["YJDJH0"].ToString();
@@ -102,7 +102,7 @@ namespace Medical.Resident.Main
                     //睿图检查不为空，并且是睿图的检查消息
                     if (check_sftytjcxtwjz != "N" && !string.IsNullOrEmpty(check_sftytjcxtwjz) && (string.IsNullOrEmpty(checkType) || checkType == "睿图"))
                     {
-                        string RTLICENSE = SystemUtil.GetSystemParameter("ZS_RTLICENSE", "N").ToString() == "N" ? "" : SystemUtil.GetSystemParameter("ZS_RTLICENSE", "N").ToString();
+                        string RTLICENSE = SystemUtil.GetSystemParameter("ZS_RTLICENSE", "N") == "N" ? "" : SystemUtil.GetSystemParameter("ZS_RTLICENSE", "N");
                         string jssj = DateTime.ParseExact(qrrq, "yyyyMMdd", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd");
                         StringBuilder strXml = new StringBuilder();
                         strXml.Append("<?xml version=").Append("\"").Append("1.0").Append("\"").Append(" encoding=").Append("\"").Append("UTF-8").Append("\"").Append("?>");
@@ -295,7 +295,7 @@ namespace Medical.Resident.Main
                         }
                         else
                         {
-                            string strLisURL = Medical.Common.Util.SystemUtil.GetSystemParameter("ZS_YHWJZQRURL", "N").ToString();
+                            string strLisURL = Medical.Common.Util.SystemUtil.GetSystemParameter("ZS_YHWJZQRURL", "N");
                             StringBuilder sb7 = new StringBuilder();
                             sb7.Append("<ESBEntry>");
                             sb7.Append("<AccessControl>");
@@ -349,7 +349,7 @@ namespace Medical.Resident.Main
                     #region 检验危急值确认消息
                     if (Medical.Common.Util.SystemUtil.GetSystemParameter("ZS_WJZQRYXJYURL", "N") != "N")
                     {
-                        string url = Medical.Common.Util.SystemUtil.GetSystemParameter("ZS_WJZQRYXJYURL", "N").ToString();
+                        string url = Medical.Common.Util.SystemUtil.GetSystemParameter("ZS_WJZQRYXJYURL", "N");
 
                         StringBuilder strXml = new StringBuilder();
                         strXml.Append("<?xml version=").Append("\"").Append("1.0").Append("\"").Append(" encoding=").Append("\"").Append("UTF-8").Append("\"").Append("?>");
@@ -456,7 +456,7 @@ namespace Medical.Resident.Main
                 LogHelper.Info("医惠检验通知接口请求参数 :" + strInput.ToString());
                 string strResult = (string)MainHandler.InvokeMQSDK("Medical.Resident.Main.MQSDKHander", "JCmessage", objeValue);
                 if (strResult != null)
-                    LogHelper.Info("医惠检验通知接口 Response：MessageID:" + strResult.ToString());
+                    LogHelper.Info("医惠检验通知接口 Response：MessageID:" + strResult);
             }
             catch (Exception ex)
             {

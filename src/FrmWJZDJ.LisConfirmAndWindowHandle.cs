@@ -75,15 +75,15 @@ namespace Medical.Resident.Main
             // dateTime. Any literal brace added to the template must be doubled or Format throws.
             msgInfo = string.Format(msgInfo, dateTime, _PAT_INDEX_NO, _ELECTR_REQUISITION_NO, _NAME, _CONFIRMER_CODE, _CONFIRMER_NAME, dateTime, _CONFIRMER_NOTE_N, _CRISIS_RESULT_ID_N, _HANDLE_MEASURES_N);
 
-            object[] _params = new object[] { msgInfo.ToString() };
+            object[] _params = new object[] { msgInfo };
             try
             {
-                LogHelper.Info("医惠检验通知接口请求参数 :" + msgInfo.ToString());
+                LogHelper.Info("医惠检验通知接口请求参数 :" + msgInfo);
                 // The cast throws if the handler returns a non-string; that lands in the catch
                 // below. A null reply is not logged.
                 string mwResponce = (string)MainHandler.InvokeMQSDK("Medical.Resident.Main.MQSDKHander", "JYmessage", _params);
                 if (mwResponce != null)
-                    LogHelper.Info("医惠检验通知接口 Response：MessageID:" + mwResponce.ToString());
+                    LogHelper.Info("医惠检验通知接口 Response：MessageID:" + mwResponce);
             }
             catch (Exception ex)
             {
