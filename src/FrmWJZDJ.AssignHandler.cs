@@ -324,7 +324,7 @@ namespace Medical.Resident.Main
 
                 DataRow dr = (DataRow)tab_user.SelectedTab.Tag;
                 ip = new Medical.Common.Handler.InpatientHandler().GetBasyInpatientByInHospitalId(int.Parse(dr["zyid00"].ToString()));
-                ModuleLib.NsOfficeEditorCreator.Instance.GetNsOffice(ctrl, ip, handler.GetMedicalRecordTemplate(mbid, Medical.Entity.Resident.MedicalRecordTemplateType.BLMB), item, (MedicalRecordWritEntity)null, "NEW", 0, "");
+                ModuleLib.NsOfficeEditorCreator.Instance.GetNsOffice(ctrl, ip, handler.GetMedicalRecordTemplate(mbid, Medical.Entity.Resident.MedicalRecordTemplateType.BLMB), item, null, "NEW", 0, "");
                 ctrl.Tag = "ctrlEntry" + ip.InHospitalId.ToString() + mbid.ToString() + item.Code;
 
                 ModuleLib.NsOfficeEditorCreator.Instance.EMREditorDoFun(ctrl, new EventHandler(ctrlEntry_DoFun));

@@ -250,7 +250,7 @@ namespace Medical.Resident.Main
                         DataTable dt2 = OracleDataAccess.ExecuteDataSet(strSQL2).Tables[0];
                         if (dt2 != null && dt2.Rows.Count > 0)
                         {
-                            this.inpatient = new Medical.Common.Handler.InpatientHandler().GetInpatientByInHospitalId(Convert.ToInt32(dt2.Rows[0]["zyghid"].ToString())); ;
+                            this.inpatient = new Medical.Common.Handler.InpatientHandler().GetInpatientByInHospitalId(Convert.ToInt32(dt2.Rows[0]["zyghid"].ToString()));
                             xmlx00 = dt2.Rows[0]["XMLX00"].ToString();
                             // 处理时间不能早于确认时间
                             if (dt2.Rows[0]["qrrq00"].ToString().Trim().Length > 0)
@@ -289,8 +289,7 @@ namespace Medical.Resident.Main
                                     // The report-to-doctor time must not be earlier than the
                                     // recorded receipt time. The check is skipped when no receipt
                                     // date is stored.
-                                    int ret = DateTime.Compare(anjssj, dt_xztyshbsj.Value);
-                                    if (ret > 0)
+                                    if (DateTime.Compare(anjssj, dt_xztyshbsj.Value) > 0)
                                     {
                                         MessageBox.Show("向处置医师汇报时间" + this.dt_xztyshbsj.Value.ToString("yyyyMMdd HH:mm:ss") + "不能早于接收时间 " + anjssj.ToString("yyyyMMdd HH:mm:ss") + "！");
                                         return;
