@@ -123,10 +123,10 @@ namespace Medical.Resident.Main
                         tabItem.AttachedControl = tabControlPanel;
                         tabItem.Name = "TabItem_00" + Index.ToString();
                         tabItem.Tag = Dr;
-                        DevComponents.DotNetBar.PanelEx panelEx1 = new DevComponents.DotNetBar.PanelEx();
-                        this.SetPanelEx(panelEx1, Index);
-                        tabControlPanel.Controls.Add(panelEx1);
-                        AddPanelControl(Dr, panelEx1);
+                        DevComponents.DotNetBar.PanelEx tabPanelEx = new DevComponents.DotNetBar.PanelEx();
+                        this.SetPanelEx(tabPanelEx, Index);
+                        tabControlPanel.Controls.Add(tabPanelEx);
+                        AddPanelControl(Dr, tabPanelEx);
                         tabControlPanel.TabItem = tabItem;
                         tabControlPanel.TabIndex = Index;
                         tabItem.Tag = Dr;
@@ -540,11 +540,11 @@ namespace Medical.Resident.Main
                     tabItem.Name = "TabItem_000" + Index.ToString();
                     tabItem.Tag = Dr;
 
-                    DevComponents.DotNetBar.PanelEx panelEx1 = new DevComponents.DotNetBar.PanelEx();
-                    this.SetPanelEx(panelEx1, Index);
+                    DevComponents.DotNetBar.PanelEx tabPanelEx = new DevComponents.DotNetBar.PanelEx();
+                    this.SetPanelEx(tabPanelEx, Index);
 
-                    tabControlPanel.Controls.Add(panelEx1);
-                    AddPanelWJZControl(Dr, panelEx1);
+                    tabControlPanel.Controls.Add(tabPanelEx);
+                    AddPanelWJZControl(Dr, tabPanelEx);
                     tabControlPanel.TabItem = tabItem;
                     tabControlPanel.TabIndex = Index;
                     tabItem.Tag = Dr;
