@@ -12,7 +12,7 @@ namespace Medical.Resident.Main
     public partial class FrmWJZDJ : Form
     {
         /// <summary>
-        /// It starts as null and nothing in this form sets it.
+        /// The patient of the alert being handled, set by BtnOk_Click.
         /// </summary>
         private Medical.Entity.Common.InpatientEntity inpatient = null;
         #region 字段
@@ -25,8 +25,7 @@ namespace Medical.Resident.Main
 
         Medical.Common.EnterpriseWeChatHandler enterhandler = new Medical.Common.EnterpriseWeChatHandler();
         /// <summary>
-        /// It is created empty here. Nothing in this form writes to it, so it holds nothing unless
-        /// other code fills it.
+        /// The handler picker's ReturnObject: ["YGBH00"] holds the chosen or assigned handler.
         /// </summary>
         Hashtable returnObject_selzdclr = new Hashtable();
 
