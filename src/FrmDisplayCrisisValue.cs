@@ -37,7 +37,7 @@ namespace Medical.Resident.Main
                 // ZS_Observation selects the query and the visible columns. In each branch an
                 // empty result closes the form once Load has returned (Mono fails on an MDI child
                 // closed inside Load), so a ShowDialog caller gets DialogResult.Cancel.
-                string ZS_WST = (string)SystemUtil.GetSystemParameter("ZS_Observation");
+                string ZS_WST = SystemUtil.GetSystemParameter("ZS_Observation");
 
                 if (ZS_WST != null && ZS_WST == "M")
                 {
@@ -70,7 +70,7 @@ namespace Medical.Resident.Main
                     string sqlSelect = string.Empty;
                     // With ZS_WJZDQKSXS "Y" (default "N"), the department filter uses the
                     // patient's current department DQKS00 from ZY_BRXXB0 instead of KDKSBH.
-                    if ((string)SystemUtil.GetSystemParameter("ZS_WJZDQKSXS", "N") == "Y")
+                    if (SystemUtil.GetSystemParameter("ZS_WJZDQKSXS", "N") == "Y")
                     {
                         sqlSelect = @"select a.brxm00 cname,a.zlxmjc testitemname,a.zy0000 REPORTVALUEALL,a.ywid00 SAMPLENO,a.yjdjh0   from VW_ZS_WJZTX0_ZYDZBL a,ZY_BRXXB0 b where a.ZYID00=b.ZYID00 and  a.XMLX00='0' and (b.DQKS00 = " + SystemUtil.CurrentDeptRight.DeptId + " OR a.KDYS00 = " + SystemUtil.LoginUser.UserId + ")";
                     }
@@ -231,7 +231,7 @@ namespace Medical.Resident.Main
                             // Mode M writes row by row without a shared transaction. An exception
                             // on one row, such as a null cell in clmSERIALNO, clmLCYJ00, clmtel or
                             // clmCNAME, ends the loop, and rows already processed stay written.
-                            if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "M")
+                            if (SystemUtil.GetSystemParameter("ZS_Observation") == "M")
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
@@ -264,19 +264,19 @@ namespace Medical.Resident.Main
                                         else
                                         {
                                             //调用第三方接口回传结果到LIS
-                                            ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, (int)SystemUtil.LoginUser.UserId);
+                                            ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
                                         }
                                     }
                                     else
                                     {
                                         //调用第三方接口回传结果到LIS
-                                        ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, (int)SystemUtil.LoginUser.UserId);
+                                        ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
                                     }
 
                                     MessageBox.Show("请书写危急值病程记录。", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
-                            else if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "X")
+                            else if (SystemUtil.GetSystemParameter("ZS_Observation") == "X")
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
@@ -293,7 +293,7 @@ namespace Medical.Resident.Main
                                 // wjzqrESB goes through every row itself, so it runs once after the loop.
                                 wjzqrESB();
                             }
-                            else if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "Y")
+                            else if (SystemUtil.GetSystemParameter("ZS_Observation") == "Y")
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
@@ -448,7 +448,7 @@ namespace Medical.Resident.Main
                 }
 
                 sbReplyCrisisParams.Append(@"</YLZEMRMessage>");
-                if ((string)SystemUtil.GetSystemParameter("ZS_SFDYPTFW") == "Y")
+                if (SystemUtil.GetSystemParameter("ZS_SFDYPTFW") == "Y")
                 {
                     string serviceName = "LISSERVICERECEIVECRISIS";
                     string requestMessageType = "PPR^PC2^PPR_PC1^LIS_RECV_CRITICAL";
@@ -458,7 +458,7 @@ namespace Medical.Resident.Main
                 else
                 {
                     LisService.LisWebService lisService = new Medical.Resident.Main.LisService.LisWebService();
-                    lisService.Url = ((Medical.Entity.Common.Jc_fwjhgnDTO)SystemUtil.fwjhgns["LisServiceReceiveCrisis"]).Fwdz00;
+                    lisService.Url = SystemUtil.fwjhgns["LisServiceReceiveCrisis"].Fwdz00;
                     string sResult = lisService.LisServiceReceiveCrisis(sbReplyCrisisParams.ToString());
 
                     System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
