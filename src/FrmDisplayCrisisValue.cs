@@ -182,9 +182,9 @@ namespace Medical.Resident.Main
             // Commits a note still being typed before it is read, and lets
             // dgvCrisisValue_CellValidated copy it to matching rows.
             dgvCrisisValue.EndEdit();
-            string sampleno = "";
-            string reportvalue = "";
-            string sUserName = "";
+            string serialno = "";
+            string note = "";
+            string patientName = "";
             string sTel = "";
 
             bool iflag = true;
@@ -198,11 +198,11 @@ namespace Medical.Resident.Main
                 {
                     foreach (DataGridViewRow dgvRow in dgvCrisisValue.Rows)
                     {
-                        reportvalue = Convert.ToString(dgvRow.Cells[clmLCYJ00.Name].Value);
-                        sUserName = dgvRow.Cells["clmCNAME"].Value.ToString();
-                        if (reportvalue.Trim() == "")
+                        note = Convert.ToString(dgvRow.Cells[clmLCYJ00.Name].Value);
+                        patientName = dgvRow.Cells["clmCNAME"].Value.ToString();
+                        if (note.Trim() == "")
                         {
-                            MessageBox.Show("当前病人：" + sUserName + " 处理意见未填写！", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("当前病人：" + patientName + " 处理意见未填写！", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             dgvRow.Cells[clmLCYJ00.Name].Selected = true;
                             iflag = false;
                             break;
@@ -235,13 +235,13 @@ namespace Medical.Resident.Main
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
-                                    sampleno = dgvCrisisValueRow.Cells["clmSERIALNO"].Value.ToString().Trim();
-                                    reportvalue = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
+                                    serialno = dgvCrisisValueRow.Cells["clmSERIALNO"].Value.ToString().Trim();
+                                    note = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
                                     sTel = dgvCrisisValueRow.Cells["clmtel"].Value.ToString().Trim();
-                                    sUserName = dgvCrisisValueRow.Cells["clmCNAME"].Value.ToString();
+                                    patientName = dgvCrisisValueRow.Cells["clmCNAME"].Value.ToString();
                                     DbParameter[] parameter = new DbParameter[5];
-                                    parameter[0] = new System.Data.OracleClient.OracleParameter("as_SERIALNO", sampleno);
-                                    parameter[1] = new System.Data.OracleClient.OracleParameter("as_LCYJ00", reportvalue);
+                                    parameter[0] = new System.Data.OracleClient.OracleParameter("as_SERIALNO", serialno);
+                                    parameter[1] = new System.Data.OracleClient.OracleParameter("as_LCYJ00", note);
                                     parameter[2] = new System.Data.OracleClient.OracleParameter("as_LCLXDH", sTel);
                                     parameter[3] = new System.Data.OracleClient.OracleParameter("ad_LCYGBH", SystemUtil.LoginUser.UserId);
                                     parameter[4] = new System.Data.OracleClient.OracleParameter("as_LCYGXM", SystemUtil.LoginUser.UserName);
@@ -259,18 +259,18 @@ namespace Medical.Resident.Main
                                         if (dtempInfo.Rows[0][0].ToString() == "2")
                                         {
                                             //取总开关配置，调用ESB
-                                            zfjywjzqrESB(sampleno);
+                                            zfjywjzqrESB(serialno);
                                         }
                                         else
                                         {
                                             //调用第三方接口回传结果到LIS
-                                            ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
+                                            ExecLISproc(serialno, note, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
                                         }
                                     }
                                     else
                                     {
                                         //调用第三方接口回传结果到LIS
-                                        ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
+                                        ExecLISproc(serialno, note, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
                                     }
 
                                     MessageBox.Show("请书写危急值病程记录。", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -281,12 +281,12 @@ namespace Medical.Resident.Main
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
                                     string sYjdjh0 = dgvCrisisValueRow.Cells["Yjdjh0"].Value.ToString().Trim();
-                                    string reportvalue1 = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
+                                    string rowNote = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
                                     // Single quotes in the note are doubled for the Oracle
                                     // literal, e.g. it's becomes it''s. Yjdjh0 must pass
                                     // NumericLiteral, which throws and ends the loop at the first
                                     // bad row.
-                                    string sUpdateSql = @" update jy_wjztx0 set FLAG00='1',QRRQ00='" + SystemUtil.BeginDate + "',QRSJ00='" + SystemUtil.BeginTime + "',QRYS00=" + SystemUtil.LoginUser.UserId.ToString() + ",QRBZ00='" + reportvalue1.Replace("'", "''") + "' where YJDJH0=" + NumericLiteral(sYjdjh0);
+                                    string sUpdateSql = @" update jy_wjztx0 set FLAG00='1',QRRQ00='" + SystemUtil.BeginDate + "',QRSJ00='" + SystemUtil.BeginTime + "',QRYS00=" + SystemUtil.LoginUser.UserId.ToString() + ",QRBZ00='" + rowNote.Replace("'", "''") + "' where YJDJH0=" + NumericLiteral(sYjdjh0);
 
                                     OracleDataAccess.ExecuteNoneQuery(sUpdateSql);
                                 }
