@@ -413,14 +413,14 @@ namespace Medical.Resident.Main
                 sbReplyCrisisParams.Append(@"<ServiceName>").Append(@"LisServiceReceiveCrisis").Append("</ServiceName>");
                 sbReplyCrisisParams.Append(@"</Request>");
 
-                ArrayList al = new ArrayList();
+                ArrayList sentJyywids = new ArrayList();
                 foreach (DataGridViewRow dgvRow in dgvCrisisValue.Rows)
                 {
                     string Jyywid = Convert.ToString(dgvRow.Cells["Jyywid"].Value);
                     // Only the first row per Jyywid is written and added to the message. Later
                     // rows with the same Jyywid are skipped, so they must hold the same note,
                     // which dgvCrisisValue_CellValidated keeps in step.
-                    if (al.Contains(Jyywid))
+                    if (sentJyywids.Contains(Jyywid))
                     {
                         continue;
                     }
@@ -444,7 +444,7 @@ namespace Medical.Resident.Main
 
                     sbReplyCrisisParams.Append(@"<CrisisStatus>").Append("2").Append("</CrisisStatus>");
                     sbReplyCrisisParams.Append(@"</LabCrisis>");
-                    al.Add(Jyywid);
+                    sentJyywids.Add(Jyywid);
                 }
 
                 sbReplyCrisisParams.Append(@"</YLZEMRMessage>");
@@ -801,12 +801,12 @@ namespace Medical.Resident.Main
                 if (jyywid != "")
                 {
 
-                    string clZeXm = Convert.ToString(dgvCrisisValue.CurrentRow.Cells["clmLCYJ00"].Value);
+                    string note = Convert.ToString(dgvCrisisValue.CurrentRow.Cells["clmLCYJ00"].Value);
                     foreach (DataGridViewRow row in dgvCrisisValue.Rows)
                     {
                         if (Convert.ToString(row.Cells["Jyywid"].Value) == jyywid)
                         {
-                            row.Cells[clmLCYJ00.Name].Value = clZeXm;
+                            row.Cells[clmLCYJ00.Name].Value = note;
                         }
 
                     }
