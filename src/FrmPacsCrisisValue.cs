@@ -129,8 +129,6 @@ namespace Medical.Resident.Main
         /// </summary>
         private bool SaveData()
         {
-            string strXH = string.Empty;
-
             // Commits the cell still being edited, so the opinion typed last is read below.
             this.dgvCrisisValue1.EndEdit();
             string clyj = "";
@@ -190,7 +188,6 @@ namespace Medical.Resident.Main
             {
                 OracleDataAccess.BeginTransaction();
                 StringBuilder strbuilder = new StringBuilder();
-                ArrayList arrayList = new ArrayList();
                 foreach (DataGridViewRow dr in this.dgvCrisisValue1.Rows)
                 {
                     string clyj = "";
