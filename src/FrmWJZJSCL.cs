@@ -135,8 +135,8 @@ namespace Medical.Resident.Main
             if (dgvCrisisValue.Rows.Count > 0)
             {
                 List<string> zyghidList = new List<string>();
-                List<string> jyywidList = new List<string>();
-                List<string> testitemnameList = new List<string>();
+                List<string> idList = new List<string>();
+                List<string> stateList = new List<string>();
 
                 foreach (DataGridViewRow dr in dgvCrisisValue.Rows)
                 {
@@ -154,7 +154,7 @@ namespace Medical.Resident.Main
 
                         #region 危急值ID
 
-                        if (dr.Cells["ID0000"].Value != null && !jyywidList.Contains(Convert.ToString(dr.Cells["ID0000"].Value)))
+                        if (dr.Cells["ID0000"].Value != null && !idList.Contains(Convert.ToString(dr.Cells["ID0000"].Value)))
                         {
                             #region
                             DataTable dt = null;
@@ -180,41 +180,41 @@ namespace Medical.Resident.Main
                             }
                             #endregion
 
-                            jyywidList.Add(Convert.ToString(dr.Cells["ID0000"].Value));
+                            idList.Add(Convert.ToString(dr.Cells["ID0000"].Value));
                         }
 #endregion
                         // RESULTSTATUS is 未接收, 未转达 or 未处理. 未转达 is folded into 未接收, so this list
                         // ends up holding at most those two kinds.
-                        string testitemname = Convert.ToString(dr.Cells["Column3"].Value).Trim();//结果状态
-                        if (testitemname == "未转达")
+                        string state = Convert.ToString(dr.Cells["Column3"].Value).Trim();//结果状态
+                        if (state == "未转达")
                         {
-                            testitemname = "未接收";
+                            state = "未接收";
                         }
-                        if (!testitemnameList.Contains(testitemname))
-                            testitemnameList.Add(testitemname);
+                        if (!stateList.Contains(state))
+                            stateList.Add(state);
                     }
                 }
 
                 if (zyghidList.Count > 0)
                 {
-                    string jyywidstr = string.Empty;
-                    foreach (string str in jyywidList)
+                    string idstr = string.Empty;
+                    foreach (string str in idList)
                     {
                         // Each ID is rendered as a numeric literal; an unparsable one becomes
                         // NULL, which matches no row in the IN list.
-                        jyywidstr = jyywidstr + ToSqlNumber(str) + ",";
+                        idstr = idstr + ToSqlNumber(str) + ",";
                     }
-                    if (jyywidstr.Length > 0)
+                    if (idstr.Length > 0)
                     {
                         // Drops the trailing comma, e.g. "12,34," becomes "12,34".
-                        jyywidstr = jyywidstr.Substring(0, jyywidstr.Length - 1);
+                        idstr = idstr.Substring(0, idstr.Length - 1);
                     }
 
                     // Only when every selected alert is unreceived, check again in case another
                     // user has assigned one since the grid loaded. If so, reload and stop.
-                    if (testitemnameList.Count == 1 && testitemnameList[0] == "未接收")
+                    if (stateList.Count == 1 && stateList[0] == "未接收")
                     {
-                        string sql = string.Format("select 1 from JY_WJZTX0 where nvl(ZDCLR0,0) !=0  and ID0000 in({0})", jyywidstr);
+                        string sql = string.Format("select 1 from JY_WJZTX0 where nvl(ZDCLR0,0) !=0  and ID0000 in({0})", idstr);
                         System.Data.DataTable dt = OracleDataAccess.ExecuteDataSet(sql).Tables[0];
                         if (dt != null && dt.Rows.Count > 0)
                         {
@@ -227,40 +227,40 @@ namespace Medical.Resident.Main
                     // Only rows with ZDCLR0 still null are stamped as received by this station and
                     // user. Rows assigned to a handler keep their values even when their IDs are
                     // in the list.
-                    string sqlupdate = "update JY_WJZTX0 set JSPTBZ='住院医生站' ,SFZZJS=1,ANJSRQ='" + SystemUtil.BeginDate + "',ANJSSJ='" + SystemUtil.BeginTime + "',ANJSR0=" + SystemUtil.LoginUser.UserId.ToString() + ",SSKSBH=" + SystemUtil.LoginUser.Department.DeptId.ToString() + " where ZDCLR0 is null and ID0000 in(" + jyywidstr + ")";
+                    string sqlupdate = "update JY_WJZTX0 set JSPTBZ='住院医生站' ,SFZZJS=1,ANJSRQ='" + SystemUtil.BeginDate + "',ANJSSJ='" + SystemUtil.BeginTime + "',ANJSR0=" + SystemUtil.LoginUser.UserId.ToString() + ",SSKSBH=" + SystemUtil.LoginUser.Department.DeptId.ToString() + " where ZDCLR0 is null and ID0000 in(" + idstr + ")";
                     OracleDataAccess.ExecuteNoneQuery(sqlupdate);
 
                     //插入日志
-                    string czdmc = "危急值接收/处理：危急值ID：" + jyywidstr + ",IP地址：" + OtherTool.GetIPAddress();
+                    string czdmc = "危急值接收/处理：危急值ID：" + idstr + ",IP地址：" + OtherTool.GetIPAddress();
                     // Logged after the update, with the ID list and the workstation IP.
                     doctorhandler.InsertCZRZ(1, 0, czdmc, "危急值操作", "JY_WJZTX0");
 
 
 
-                    string rblist = string.Empty;
+                    string zyghidstr = string.Empty;
                     foreach (string str in zyghidList)
                     {
-                        rblist = rblist + str + ",";
+                        zyghidstr = zyghidstr + str + ",";
                     }
 
                     // zyghidList is non-empty here, so there is always a trailing comma to drop.
-                    rblist = rblist.Substring(0, rblist.Length - 1);
+                    zyghidstr = zyghidstr.Substring(0, zyghidstr.Length - 1);
 
                     // With this parameter on, only the first patient and the first alert ID are
                     // passed on.
                     if (SystemUtil.GetSystemParameter("ZS_SFQYWJZCLTZYZJM", "N") == "Y")
                     {
-                        rblist = zyghidList[0];
+                        zyghidstr = zyghidList[0];
                         List<string> templist = new List<string>();
-                        templist.Add(jyywidList[0]);
-                        jyywidList = templist;
+                        templist.Add(idList[0]);
+                        idList = templist;
                     }
 
                     // Minimizing raises SizeChanged, whose handler closes this window. The closing
                     // check therefore runs before the handling form is shown. TopMost is dropped
                     // first so the dialog is not covered.
                     this.TopMost = false;
-                    FrmWJZDJ frmWJZDJ = new FrmWJZDJ(rblist, false, jyywidList, testitemnameList);
+                    FrmWJZDJ frmWJZDJ = new FrmWJZDJ(zyghidstr, false, idList, stateList);
                     this.WindowState = FormWindowState.Minimized;
                     frmWJZDJ.ShowDialog();
                     frmWJZDJ.Dispose();
