@@ -37,7 +37,7 @@ namespace Medical.Resident.Main
                 // ZS_Observation selects the query and the visible columns. In each branch an
                 // empty result closes the form once Load has returned (Mono fails on an MDI child
                 // closed inside Load), so a ShowDialog caller gets DialogResult.Cancel.
-                string ZS_WST = (string)SystemUtil.GetSystemParameter("ZS_Observation");
+                string ZS_WST = SystemUtil.GetSystemParameter("ZS_Observation");
 
                 if (ZS_WST != null && ZS_WST == "M")
                 {
@@ -70,7 +70,7 @@ namespace Medical.Resident.Main
                     string sqlSelect = string.Empty;
                     // With ZS_WJZDQKSXS "Y" (default "N"), the department filter uses the
                     // patient's current department DQKS00 from ZY_BRXXB0 instead of KDKSBH.
-                    if ((string)SystemUtil.GetSystemParameter("ZS_WJZDQKSXS", "N") == "Y")
+                    if (SystemUtil.GetSystemParameter("ZS_WJZDQKSXS", "N") == "Y")
                     {
                         sqlSelect = @"select a.brxm00 cname,a.zlxmjc testitemname,a.zy0000 REPORTVALUEALL,a.ywid00 SAMPLENO,a.yjdjh0   from VW_ZS_WJZTX0_ZYDZBL a,ZY_BRXXB0 b where a.ZYID00=b.ZYID00 and  a.XMLX00='0' and (b.DQKS00 = " + SystemUtil.CurrentDeptRight.DeptId + " OR a.KDYS00 = " + SystemUtil.LoginUser.UserId + ")";
                     }
@@ -182,9 +182,9 @@ namespace Medical.Resident.Main
             // Commits a note still being typed before it is read, and lets
             // dgvCrisisValue_CellValidated copy it to matching rows.
             dgvCrisisValue.EndEdit();
-            string sampleno = "";
-            string reportvalue = "";
-            string sUserName = "";
+            string serialno = "";
+            string note = "";
+            string patientName = "";
             string sTel = "";
 
             bool iflag = true;
@@ -198,11 +198,11 @@ namespace Medical.Resident.Main
                 {
                     foreach (DataGridViewRow dgvRow in dgvCrisisValue.Rows)
                     {
-                        reportvalue = Convert.ToString(dgvRow.Cells[clmLCYJ00.Name].Value);
-                        sUserName = dgvRow.Cells["clmCNAME"].Value.ToString();
-                        if (reportvalue.Trim() == "")
+                        note = Convert.ToString(dgvRow.Cells[clmLCYJ00.Name].Value);
+                        patientName = dgvRow.Cells["clmCNAME"].Value.ToString();
+                        if (note.Trim() == "")
                         {
-                            MessageBox.Show("当前病人：" + sUserName + " 处理意见未填写！", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("当前病人：" + patientName + " 处理意见未填写！", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             dgvRow.Cells[clmLCYJ00.Name].Selected = true;
                             iflag = false;
                             break;
@@ -231,17 +231,17 @@ namespace Medical.Resident.Main
                             // Mode M writes row by row without a shared transaction. An exception
                             // on one row, such as a null cell in clmSERIALNO, clmLCYJ00, clmtel or
                             // clmCNAME, ends the loop, and rows already processed stay written.
-                            if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "M")
+                            if (SystemUtil.GetSystemParameter("ZS_Observation") == "M")
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
-                                    sampleno = dgvCrisisValueRow.Cells["clmSERIALNO"].Value.ToString().Trim();
-                                    reportvalue = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
+                                    serialno = dgvCrisisValueRow.Cells["clmSERIALNO"].Value.ToString().Trim();
+                                    note = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
                                     sTel = dgvCrisisValueRow.Cells["clmtel"].Value.ToString().Trim();
-                                    sUserName = dgvCrisisValueRow.Cells["clmCNAME"].Value.ToString();
+                                    patientName = dgvCrisisValueRow.Cells["clmCNAME"].Value.ToString();
                                     DbParameter[] parameter = new DbParameter[5];
-                                    parameter[0] = new System.Data.OracleClient.OracleParameter("as_SERIALNO", sampleno);
-                                    parameter[1] = new System.Data.OracleClient.OracleParameter("as_LCYJ00", reportvalue);
+                                    parameter[0] = new System.Data.OracleClient.OracleParameter("as_SERIALNO", serialno);
+                                    parameter[1] = new System.Data.OracleClient.OracleParameter("as_LCYJ00", note);
                                     parameter[2] = new System.Data.OracleClient.OracleParameter("as_LCLXDH", sTel);
                                     parameter[3] = new System.Data.OracleClient.OracleParameter("ad_LCYGBH", SystemUtil.LoginUser.UserId);
                                     parameter[4] = new System.Data.OracleClient.OracleParameter("as_LCYGXM", SystemUtil.LoginUser.UserName);
@@ -259,41 +259,41 @@ namespace Medical.Resident.Main
                                         if (dtempInfo.Rows[0][0].ToString() == "2")
                                         {
                                             //取总开关配置，调用ESB
-                                            zfjywjzqrESB(sampleno);
+                                            zfjywjzqrESB(serialno);
                                         }
                                         else
                                         {
                                             //调用第三方接口回传结果到LIS
-                                            ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, (int)SystemUtil.LoginUser.UserId);
+                                            ExecLISproc(serialno, note, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
                                         }
                                     }
                                     else
                                     {
                                         //调用第三方接口回传结果到LIS
-                                        ExecLISproc(sampleno, reportvalue, sTel, SystemUtil.LoginUser.UserName, (int)SystemUtil.LoginUser.UserId);
+                                        ExecLISproc(serialno, note, sTel, SystemUtil.LoginUser.UserName, SystemUtil.LoginUser.UserId);
                                     }
 
                                     MessageBox.Show("请书写危急值病程记录。", "危急值临床确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
-                            else if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "X")
+                            else if (SystemUtil.GetSystemParameter("ZS_Observation") == "X")
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
                                     string sYjdjh0 = dgvCrisisValueRow.Cells["Yjdjh0"].Value.ToString().Trim();
-                                    string reportvalue1 = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
+                                    string rowNote = dgvCrisisValueRow.Cells["clmLCYJ00"].Value.ToString().Trim();
                                     // Single quotes in the note are doubled for the Oracle
                                     // literal, e.g. it's becomes it''s. Yjdjh0 must pass
                                     // NumericLiteral, which throws and ends the loop at the first
                                     // bad row.
-                                    string sUpdateSql = @" update jy_wjztx0 set FLAG00='1',QRRQ00='" + SystemUtil.BeginDate + "',QRSJ00='" + SystemUtil.BeginTime + "',QRYS00=" + SystemUtil.LoginUser.UserId.ToString() + ",QRBZ00='" + reportvalue1.Replace("'", "''") + "' where YJDJH0=" + NumericLiteral(sYjdjh0);
+                                    string sUpdateSql = @" update jy_wjztx0 set FLAG00='1',QRRQ00='" + SystemUtil.BeginDate + "',QRSJ00='" + SystemUtil.BeginTime + "',QRYS00=" + SystemUtil.LoginUser.UserId.ToString() + ",QRBZ00='" + rowNote.Replace("'", "''") + "' where YJDJH0=" + NumericLiteral(sYjdjh0);
 
                                     OracleDataAccess.ExecuteNoneQuery(sUpdateSql);
                                 }
                                 // wjzqrESB goes through every row itself, so it runs once after the loop.
                                 wjzqrESB();
                             }
-                            else if ((string)SystemUtil.GetSystemParameter("ZS_Observation") == "Y")
+                            else if (SystemUtil.GetSystemParameter("ZS_Observation") == "Y")
                             {
                                 foreach (DataGridViewRow dgvCrisisValueRow in dgvCrisisValue.Rows)
                                 {
@@ -413,14 +413,14 @@ namespace Medical.Resident.Main
                 sbReplyCrisisParams.Append(@"<ServiceName>").Append(@"LisServiceReceiveCrisis").Append("</ServiceName>");
                 sbReplyCrisisParams.Append(@"</Request>");
 
-                ArrayList al = new ArrayList();
+                ArrayList sentJyywids = new ArrayList();
                 foreach (DataGridViewRow dgvRow in dgvCrisisValue.Rows)
                 {
                     string Jyywid = Convert.ToString(dgvRow.Cells["Jyywid"].Value);
                     // Only the first row per Jyywid is written and added to the message. Later
                     // rows with the same Jyywid are skipped, so they must hold the same note,
                     // which dgvCrisisValue_CellValidated keeps in step.
-                    if (al.Contains(Jyywid))
+                    if (sentJyywids.Contains(Jyywid))
                     {
                         continue;
                     }
@@ -444,11 +444,11 @@ namespace Medical.Resident.Main
 
                     sbReplyCrisisParams.Append(@"<CrisisStatus>").Append("2").Append("</CrisisStatus>");
                     sbReplyCrisisParams.Append(@"</LabCrisis>");
-                    al.Add(Jyywid);
+                    sentJyywids.Add(Jyywid);
                 }
 
                 sbReplyCrisisParams.Append(@"</YLZEMRMessage>");
-                if ((string)SystemUtil.GetSystemParameter("ZS_SFDYPTFW") == "Y")
+                if (SystemUtil.GetSystemParameter("ZS_SFDYPTFW") == "Y")
                 {
                     string serviceName = "LISSERVICERECEIVECRISIS";
                     string requestMessageType = "PPR^PC2^PPR_PC1^LIS_RECV_CRITICAL";
@@ -458,7 +458,7 @@ namespace Medical.Resident.Main
                 else
                 {
                     LisService.LisWebService lisService = new Medical.Resident.Main.LisService.LisWebService();
-                    lisService.Url = ((Medical.Entity.Common.Jc_fwjhgnDTO)SystemUtil.fwjhgns["LisServiceReceiveCrisis"]).Fwdz00;
+                    lisService.Url = SystemUtil.fwjhgns["LisServiceReceiveCrisis"].Fwdz00;
                     string sResult = lisService.LisServiceReceiveCrisis(sbReplyCrisisParams.ToString());
 
                     System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
@@ -801,12 +801,12 @@ namespace Medical.Resident.Main
                 if (jyywid != "")
                 {
 
-                    string clZeXm = Convert.ToString(dgvCrisisValue.CurrentRow.Cells["clmLCYJ00"].Value);
+                    string note = Convert.ToString(dgvCrisisValue.CurrentRow.Cells["clmLCYJ00"].Value);
                     foreach (DataGridViewRow row in dgvCrisisValue.Rows)
                     {
                         if (Convert.ToString(row.Cells["Jyywid"].Value) == jyywid)
                         {
-                            row.Cells[clmLCYJ00.Name].Value = clZeXm;
+                            row.Cells[clmLCYJ00.Name].Value = note;
                         }
 
                     }
