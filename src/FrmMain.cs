@@ -2576,7 +2576,7 @@ namespace Medical.Resident.Main
             }
         }
         #endregion
-        public void SetTimeZF(string state)
+        public void SetTimerPacsWjz(string state)
         {
             // Any state other than "stop" starts the PACS critical-value timer.
             if (state == "stop")
@@ -2716,7 +2716,7 @@ namespace Medical.Resident.Main
                         if (dt.Rows.Count > 0)
                         {
                             // This branch leaves the timer stopped after the handling form closes.
-                            // SetTimeZF is the public way to start it again.
+                            // SetTimerPacsWjz is the public way to start it again.
                             this.timerPacsWjz.Stop();
                             FrmWJZJSCL frm = new FrmWJZJSCL(this);
                             frm.ShowDialog(this.Owner);

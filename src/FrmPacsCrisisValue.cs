@@ -47,7 +47,7 @@ namespace Medical.Resident.Main
         /// the form is empty. Lists type '1' alerts raised for the current department or ordered by
         /// the logged-in user.
         /// </summary>
-        private void FrmDisplayCrisisValue_Load(object sender, EventArgs e)
+        private void FrmPacsCrisisValue_Load(object sender, EventArgs e)
         {
             try
             {
@@ -512,7 +512,7 @@ namespace Medical.Resident.Main
             this.Name = "FrmPacsCrisisValue";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "检查危急值临床确认";
-            this.Load += new System.EventHandler(this.FrmDisplayCrisisValue_Load);
+            this.Load += new System.EventHandler(this.FrmPacsCrisisValue_Load);
             ((System.ComponentModel.ISupportInitialize)(this.bar1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCrisisValue1)).EndInit();
             this.ResumeLayout(false);

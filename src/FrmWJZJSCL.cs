@@ -117,7 +117,7 @@ namespace Medical.Resident.Main
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmDisplayCrisisValue_Load(object sender, EventArgs e)
+        private void FrmWJZJSCL_Load(object sender, EventArgs e)
         {
             QueryData();
             
@@ -353,7 +353,7 @@ namespace Medical.Resident.Main
             }
             else
             {
-                _mainForm.SetTimeZF("start");
+                _mainForm.SetTimerPacsWjz("start");
             }
 
             #endregion
@@ -843,7 +843,7 @@ namespace Medical.Resident.Main
             this.Text = "危急值接收和处理";
             this.TopMost = true;
             this.Deactivate += new System.EventHandler(this.FrmWJZJSCL_Deactivate);
-            this.Load += new System.EventHandler(this.FrmDisplayCrisisValue_Load);
+            this.Load += new System.EventHandler(this.FrmWJZJSCL_Load);
             this.SizeChanged += new System.EventHandler(this.FrmWJZJSCL_SizeChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmWJZJSCL_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.bar1)).EndInit();

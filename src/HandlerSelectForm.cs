@@ -63,7 +63,7 @@ namespace Medical.Resident.Main
 			this.DialogResult = System.Windows.Forms.DialogResult.Yes;
 		}
 
-		private void FrmWJZCLRen_Load(object sender, System.EventArgs e)
+		private void HandlerSelectForm_Load(object sender, System.EventArgs e)
 		{
 			// This runs on Load because InitializeComponent sets ReturnObject to null, so
 			// assigning it any earlier would be overwritten.
@@ -422,7 +422,7 @@ namespace Medical.Resident.Main
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "选择处理人";
 			this.TopMost = true;
-			this.Load += new System.EventHandler(this.FrmWJZCLRen_Load);
+			this.Load += new System.EventHandler(this.HandlerSelectForm_Load);
 			this.groupPanel1.ResumeLayout(false);
 			this.groupPanel1.PerformLayout();
 			this.ResumeLayout(false);

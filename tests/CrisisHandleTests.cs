@@ -39,7 +39,7 @@ namespace Medical.Resident.Tests
             // Main windows of this class stay open: stop their alert timers and drop the popups and shared flags.
             Ui.Run(() =>
             {
-                foreach (FrmMain m in Application.OpenForms.OfType<FrmMain>().ToList()) m.SetTimeZF("stop");
+                foreach (FrmMain m in Application.OpenForms.OfType<FrmMain>().ToList()) m.SetTimerPacsWjz("stop");
                 foreach (FrmShowWJZMSG b in Application.OpenForms.OfType<FrmShowWJZMSG>().ToList()) b.Close();
             });
             SystemUtil.Is_WJZCL = false;

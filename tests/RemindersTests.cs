@@ -204,7 +204,7 @@ namespace Medical.Resident.Tests
         {
             Db.Param("ZS_ISUSEWJZCL", "Y");
             FrmMain frm = Start("外科一病区");
-            Ui.Run(() => frm.SetTimeZF("start"));
+            Ui.Run(() => frm.SetTimerPacsWjz("start"));
             bool stopped = false;
             Tick(frm, "timerPacsWjz_Tick", Ui.On<FrmWJZJSCL>(f =>
             {
