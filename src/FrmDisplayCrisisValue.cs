@@ -37,9 +37,9 @@ namespace Medical.Resident.Main
                 // ZS_Observation selects the query and the visible columns. In each branch an
                 // empty result closes the form once Load has returned (Mono fails on an MDI child
                 // closed inside Load), so a ShowDialog caller gets DialogResult.Cancel.
-                string ZS_WST = SystemUtil.GetSystemParameter("ZS_Observation");
+                string observationMode = SystemUtil.GetSystemParameter("ZS_Observation");
 
-                if (ZS_WST != null && ZS_WST == "M")
+                if (observationMode != null && observationMode == "M")
                 {
                     // The bed number comes from the first ZY_BRXXB0 row whose trimmed zyh000
                     // equals the trimmed PATNO. Rows are listed for the login doctor or the
@@ -54,7 +54,7 @@ namespace Medical.Resident.Main
                         BeginInvoke(new MethodInvoker(Close));
                     }
                 }
-                else if (ZS_WST != null && ZS_WST == "X")
+                else if (observationMode != null && observationMode == "X")
                 {
                     clmPATNO.Visible = false;
                     clmSAMPLENO.Visible = true;
@@ -86,7 +86,7 @@ namespace Medical.Resident.Main
                         BeginInvoke(new MethodInvoker(Close));
                     }
                 }
-                else if (ZS_WST != null && ZS_WST == "Y")
+                else if (observationMode != null && observationMode == "Y")
                 {
                     clmSAMPLENO.Visible = true;
                     clmSERIALNO.Visible = false;
@@ -107,7 +107,7 @@ namespace Medical.Resident.Main
                         BeginInvoke(new MethodInvoker(Close));
                     }
                 }
-                else if (ZS_WST == "T" ||
+                else if (observationMode == "T" ||
                 SystemUtil.GetSystemParameter("ZS_PTQYLIS", "N") == "Y")
                 {
                     StringBuilder crisisSelect = new StringBuilder();

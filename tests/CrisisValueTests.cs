@@ -14,7 +14,7 @@ namespace Medical.Resident.Tests
         public CrisisValueTests()
         {
             Db.Reset();
-            // Only this demo alerts (5001-5004): the other demo alerts belong to other jobs' lists.
+            // Only this job's demo alerts (5001-5004): the other demo alerts belong to other jobs' lists.
             Db.Exec("delete from JY_WJZTX0 where ID0000 not between 5001 and 5004");
             // Confirmation, not the receive-and-handle list that the demo turns on.
             Db.Param("ZS_ISUSEWJZCL", "N");
