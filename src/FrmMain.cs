@@ -1913,46 +1913,43 @@ namespace Medical.Resident.Main
         {
             // Unlike the loaded-handler scan, this runs on the UI thread before the process exits,
             // so each handler's Invoke runs at once.
-            new Action(() =>
+            List<string> txtInfoList = GetAllFilesInDirectory(pluginPath);
+
+            foreach (var txtInfo in txtInfoList)
             {
-                List<string> txtInfoList = GetAllFilesInDirectory(pluginPath);
-
-                foreach (var txtInfo in txtInfoList)
+                try
                 {
-                    try
+                    if (txtInfo.Contains("Microsoft.DirectX.DirectSound.dll"))
                     {
-                        if (txtInfo.Contains("Microsoft.DirectX.DirectSound.dll"))
-                        {
-                            continue;
-                        }
-                        if (txtInfo.Contains("Multimedia.dll"))
-                        {
-                            continue;
-                        }
+                        continue;
+                    }
+                    if (txtInfo.Contains("Multimedia.dll"))
+                    {
+                        continue;
+                    }
 
-                        Assembly assembly = Assembly.LoadFile(txtInfo);
+                    Assembly assembly = Assembly.LoadFile(txtInfo);
 
-                        Type[] types = assembly.GetTypes();
-                        //遍历程序集中的所有类型
-                        foreach (Type type in types)
+                    Type[] types = assembly.GetTypes();
+                    //遍历程序集中的所有类型
+                    foreach (Type type in types)
+                    {
+                        if (IsIModuleDisposedHandler(type))
                         {
-                            if (IsIModuleDisposedHandler(type))
+
+                            ModuleLib.IModuleDisposedHandler plugIn = (IModuleDisposedHandler)assembly.CreateInstance(type.FullName);
+                            this.Invoke(new MethodInvoker(() =>
                             {
-
-                                ModuleLib.IModuleDisposedHandler plugIn = (IModuleDisposedHandler)assembly.CreateInstance(type.FullName);
-                                this.Invoke(new MethodInvoker(() =>
-                                {
-                                    plugIn.ModuleDisposed();
-                                }));
-                            }
+                                plugIn.ModuleDisposed();
+                            }));
                         }
+                    }
 
-                    }
-                    catch (Exception)
-                    {
-                    }
                 }
-            }).Invoke();
+                catch (Exception)
+                {
+                }
+            }
         }
 
 
